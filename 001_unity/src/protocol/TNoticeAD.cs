@@ -1,0 +1,57 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace sylefen
+{
+    [Serializable, ProtoContract(Name = @"TNoticeAD")]
+    public class TNoticeAD : IExtensible
+    {
+        private string _eventID;
+		[ProtoMember(1, IsRequired = true, Name=@"eventID", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string eventID
+		{
+			get { return _eventID; }
+			set { _eventID = value; }
+		}
+
+        private string _packageName;
+		[ProtoMember(2, IsRequired = true, Name=@"packageName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string packageName
+		{
+			get { return _packageName; }
+			set { _packageName = value; }
+		}
+
+        private string _imageURL = "";
+		[ProtoMember(3, IsRequired = false, Name=@"imageURL", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[DefaultValue("")]
+		public string imageURL
+		{
+			get { return _imageURL; }
+			set { _imageURL = value; }
+		}
+
+        private string _linkURL = "";
+		[ProtoMember(4, IsRequired = false, Name=@"linkURL", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[DefaultValue("")]
+		public string linkURL
+		{
+			get { return _linkURL; }
+			set { _linkURL = value; }
+		}
+
+        private string _buttonText = "";
+		[ProtoMember(5, IsRequired = false, Name=@"buttonText", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[DefaultValue("")]
+		public string buttonText
+		{
+			get { return _buttonText; }
+			set { _buttonText = value; }
+		}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.ComponentModel;
+
+using ProtoBuf;
+
+namespace sylefen
+{
+    [ProtoContract(Name = @"PetRenameResult")]
+    [global::System.Serializable]
+    public partial class PetRenameResult : global::ProtoBuf.IExtensible
+    {
+        public PetRenameResult() {}
+        
+        private int _status;
+        [ProtoMember(1, IsRequired = true, Name = @"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+
+        public int status
+        { 
+            get { return _status; }
+            set { _status = value; }
+        }
+        private string _message = string.Empty;
+        [DefaultValue("")]
+        [ProtoMember(2, IsRequired = false, Name = @"message", DataFormat = global::ProtoBuf.DataFormat.Default)]
+
+        public string message
+        {
+            get { return _message; }
+            set { _message = value; }
+        }
+        private TPlayer _player = null;
+        [ProtoMember(3, IsRequired = false, Name = @"player", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public TPlayer player
+        { 
+            get { return _player; }
+            set { _player = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Cell_Item : MonoBehaviour {
+  public UISprite sprite;
+  public UILabel label;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public partial class Scene_Game : Scene_Base
+{
+}

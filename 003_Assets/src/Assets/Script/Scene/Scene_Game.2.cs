@@ -1,0 +1,3 @@
+public partial class Scene_Game : Scene_Base
+{
+}

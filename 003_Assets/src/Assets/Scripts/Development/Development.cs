@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class Development : MonoBehaviour
+{
+    private void Awake()
+    {
+        Utility.SetActive(this, Constants.DEVELOPMENT_MODE);
+    }
+
+    private void Start()
+    {
+
+    }
+
+    private void Update()
+    {
+
+    }
+}

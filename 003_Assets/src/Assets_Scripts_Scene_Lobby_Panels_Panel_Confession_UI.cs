@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+using sylefen;
+
+public class Panel_Confession_UI : MonoBehaviour
+{
+	public Button acceptBtn;
+	public Button rejectBtn;
+	public Text content;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+using sylefen;
+
+public class Panel_LobbyChat : MonoBehaviour
+{
+}

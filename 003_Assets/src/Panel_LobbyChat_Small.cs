@@ -1,0 +1,17 @@
+using UnityEngine;
+
+
+using sylefen;
+
+public class Panel_LobbyChat_Small : MonoBehaviour
+{
+    // Use this for initialization
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class PlayerKick : MonoBehaviour
+{
+    public int index;
+    public bool observer;
+
+    //--------------------------------------------------------------------------------------------------------
+    public void OnClickButton()
+    {
+        if(observer)
+        {
+            Scene_Game.Get().OnClickObserverKick(index);
+        }
+        else
+        {
+            Scene_Game.Get().OnClickPlayerKick(index);
+        }
+    }
+    //--------------------------------------------------------------------------------------------------------
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+using sylefen;
+
+public partial class Scene_Game : Scene_Base
+{
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class _2DxFX : MonoBehaviour {
+
+
+
+public static bool ActiveShadow = true;
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class ShopTab : MonoBehaviour
+{
+	public UISprite background;
+}
