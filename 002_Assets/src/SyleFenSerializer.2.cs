@@ -5,7 +5,7 @@ public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel 
         if (instance.GetType() != typeof(global::sylefen.RequestGetPostResult))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.RequestGetPostResult), instance.GetType());
         int num1 = instance.status;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
         string str = instance.message;
         if (str != null && str != "") {
@@ -14,17 +14,17 @@ public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel 
         }
         int num2 = instance.postID;
         if (num2 != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
         }
         int num3 = instance.gachaSkinID;
         if (num3 != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
         }
         int num4 = instance.gachaSkinDayCount;
         if (num4 != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
@@ -92,7 +92,7 @@ public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel 
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.RequestKickPlayer), instance.GetType());
         long num = instance.playerID;
         if (num != 0L) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(num, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
@@ -155,7 +155,7 @@ public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel 
         if (instance.GetType() != typeof(global::sylefen.RequestPostboxResult))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.RequestPostboxResult), instance.GetType());
         int num = instance.status;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         string str = instance.message;
         if (str != null && str != "") {
@@ -276,7 +276,7 @@ public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel 
         if (instance.GetType() != typeof(global::sylefen.RequestValidateApkResult))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.RequestValidateApkResult), instance.GetType());
         int num = instance.status;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         string str = instance.message;
         if (str != null && str != "") {
@@ -463,12 +463,12 @@ public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel 
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.Say), instance.GetType());
         int num1 = instance.type;
         if (num1 != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
         }
         uint num2 = instance.color;
         if (num2 != 0U) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         }
         string str1 = instance.text;
@@ -478,7 +478,7 @@ public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel 
         }
         int num3 = instance.unitID;
         if (num3 != 0) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
         }
         string str2 = instance.unitName;
@@ -493,7 +493,7 @@ public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel 
         }
         long num4 = instance.playerID;
         if (num4 != 0L) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(num4, dest);
         }
         string str4 = instance.targetName;
@@ -592,7 +592,7 @@ public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel 
         if (instance.GetType() != typeof(global::sylefen.SceneChange))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.SceneChange), instance.GetType());
         int num = instance.scene;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
     }
@@ -625,34 +625,34 @@ public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel 
     }
 
     private static void Write(global::sylefen.SceneChange.Type obj, global::ProtoBuf.ProtoWriter dest) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
-        if (obj == global::sylefen.SceneChange.Type.MAIN_MENU) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+        if (obj == global::sylefen.SceneChange.Type.Clan) {
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.SEARCH) {
+        } else if (obj == global::sylefen.SceneChange.Type.Collection) {
             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.ATTACK_SELECT_QUEST) {
+        } else if (obj == global::sylefen.SceneChange.Type.Friend) {
             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.ATTACK_SELECT_PARTY) {
+        } else if (obj == global::sylefen.SceneChange.Type.Game) {
             global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.ATTACK_SELECT_SUPPORT) {
+        } else if (obj == global::sylefen.SceneChange.Type.Init) {
             global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.ATTACK_SELECT_HONOR) {
+        } else if (obj == global::sylefen.SceneChange.Type.Lab) {
             global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.TWIN_SELECT_PARTY) {
+        } else if (obj == global::sylefen.SceneChange.Type.Loading) {
             global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.VERSUS_SELECT_PARTY) {
+        } else if (obj == global::sylefen.SceneChange.Type.Lobby) {
             global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.MULTI_SELECT_PARTY) {
+        } else if (obj == global::sylefen.SceneChange.Type.Login) {
             global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.GUILD_SCREEN) {
+        } else if (obj == global::sylefen.SceneChange.Type.Logo) {
             global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.ROOM_SELECT_QUEST) {
+        } else if (obj == global::sylefen.SceneChange.Type.Notice) {
             global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.ROOM_SELECT_PARTY) {
+        } else if (obj == global::sylefen.SceneChange.Type.Ranking) {
             global::ProtoBuf.ProtoWriter.WriteInt32(12, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.ROOM_SELECT) {
+        } else if (obj == global::sylefen.SceneChange.Type.Setting) {
             global::ProtoBuf.ProtoWriter.WriteInt32(13, dest);
-        } else if (obj == global::sylefen.SceneChange.Type.ROOM_WAIT) {
+        } else if (obj == global::sylefen.SceneChange.Type.Shop) {
             global::ProtoBuf.ProtoWriter.WriteInt32(14, dest);
         } else {
             global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)obj);

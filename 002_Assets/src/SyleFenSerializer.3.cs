@@ -9,46 +9,46 @@ sealed public partial class SyleFenSerializer : TypeModel {
         int num;
         switch(num = source.ReadInt32()) {
         case 1:
-            result = global::sylefen.SceneChange.Type.PLAY;
+            result = global::sylefen.SceneChange.Type.Clan;
             return result;
         case 2:
-            result = global::sylefen.SceneChange.Type.SHOP;
+            result = global::sylefen.SceneChange.Type.Collection;
             return result;
         case 3:
-            result = global::sylefen.SceneChange.Type.ITEMBUY;
+            result = global::sylefen.SceneChange.Type.Friend;
             return result;
         case 4:
-            result = global::sylefen.SceneChange.Type.ITEMPARTS;
+            result = global::sylefen.SceneChange.Type.Game;
             return result;
         case 5:
-            result = global::sylefen.SceneChange.Type.ITEMENCHANT;
+            result = global::sylefen.SceneChange.Type.Init;
             return result;
         case 6:
-            result = global::sylefen.SceneChange.Type.ITEMCOOKING;
+            result = global::sylefen.SceneChange.Type.Lab;
             return result;
         case 7:
-            result = global::sylefen.SceneChange.Type.ITEMBLENDER;
+            result = global::sylefen.SceneChange.Type.Loading;
             return result;
         case 8:
-            result = global::sylefen.SceneChange.Type.INN;
+            result = global::sylefen.SceneChange.Type.Lobby;
             return result;
         case 9:
-            result = global::sylefen.SceneChange.Type.INN_COOKING;
+            result = global::sylefen.SceneChange.Type.Login;
             return result;
         case 10:
-            result = global::sylefen.SceneChange.Type.ODDS;
+            result = global::sylefen.SceneChange.Type.Logo;
             return result;
         case 11:
-            result = global::sylefen.SceneChange.Type.SELLITEM;
+            result = global::sylefen.SceneChange.Type.Notice;
             return result;
         case 12:
-            result = global::sylefen.SceneChange.Type.FRIENDLIST;
+            result = global::sylefen.SceneChange.Type.Ranking;
             return result;
         case 13:
-            result = global::sylefen.SceneChange.Type.CUSTOMMAP;
+            result = global::sylefen.SceneChange.Type.Setting;
             return result;
         case 14:
-            result = global::sylefen.SceneChange.Type.INN_BLENDER;
+            result = global::sylefen.SceneChange.Type.Shop;
             return result;
         }
         source.ThrowEnumException(typeof(global::sylefen.SceneChange.Type), num);
@@ -60,7 +60,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.SelectCustomMap), x.GetType());
         int num;
         if((num = x.idx) != default(int)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         ProtoWriter.AppendExtensionData(x, dest);
@@ -99,7 +99,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.SelectCustomMapResult), x.GetType());
         int num;
         if((num = x.status) != default(int)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         string text = x.message;
@@ -155,19 +155,19 @@ sealed public partial class SyleFenSerializer : TypeModel {
         int num;
         {
             num = x.skillID;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         long num2;
         {
             num2 = x.AttackedID;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num2, dest);
         }
         long num3;
         {
             num3 = x.AttackerID;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num3, dest);
         }
         ProtoWriter.AppendExtensionData(x, dest);
@@ -222,12 +222,12 @@ sealed public partial class SyleFenSerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.SellItem), x.GetType());
         int num;
         if((num = x.idx) != default(int)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         int num2;
         if((num2 = x.count) != default(int)) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         ProtoWriter.AppendExtensionData(x, dest);
@@ -274,7 +274,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.SellItemResult), x.GetType());
         int num;
         if((num = x.status) != default(int)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         string text = x.message;
@@ -330,7 +330,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
         long num;
         {
             num = x.playerID;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num, dest);
         }
         ProtoWriter.AppendExtensionData(x, dest);
@@ -370,7 +370,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
         int num;
         {
             num = x.status;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         string text = x.message;
@@ -425,7 +425,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.SendInviteRoom), x.GetType());
         long num;
         if((num = x.playerID) != default(long)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num, dest);
         }
         ProtoWriter.AppendExtensionData(x, dest);
@@ -464,7 +464,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.SendInviteRoomResult), x.GetType());
         int num;
         if((num = x.status) != default(int)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         string text = x.message;
@@ -520,7 +520,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
         long num;
         {
             num = x.playerID;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num, dest);
         }
         ProtoWriter.AppendExtensionData(x, dest);
@@ -560,7 +560,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
         int num;
         {
             num = x.status;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         string text = x.message;
@@ -657,7 +657,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.SetClanCommentResult), x.GetType());
         int num;
         if((num = x.status) != default(int)) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         string text = x.message;
@@ -717,7 +717,7 @@ sealed public partial class SyleFenSerializer : TypeModel {
         }
         int num;
         if((num = x.permission) != default(int)) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         string text2 = x.userName;

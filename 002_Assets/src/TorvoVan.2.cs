@@ -1,6 +1,6 @@
 using System;
 using ProtoBuf.Meta;
-public sealed partial class TorvoVan : TypeModel
+public sealed partial class SyleFenSerializer : TypeModel
 {
     private static sylefen.TChatReport Read(sylefen.TChatReport obj, ProtoBuf.ProtoReader source)
     {
@@ -95,7 +95,7 @@ public sealed partial class TorvoVan : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TChatReport), obj.GetType());
         }
         long userID = obj.userID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(userID, dest);
         string nickname = obj.nickname;
         if (nickname != null)
@@ -112,13 +112,13 @@ public sealed partial class TorvoVan : TypeModel
         long timestamp = obj.timestamp;
         if (timestamp != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(timestamp, dest);
         }
         int type = obj.type;
         if (type != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(type, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -194,7 +194,7 @@ public sealed partial class TorvoVan : TypeModel
         int type = obj.type;
         if (type != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(type, dest);
         }
         string name = obj.name;
@@ -206,7 +206,7 @@ public sealed partial class TorvoVan : TypeModel
         int serverID = obj.serverID;
         if (serverID != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(serverID, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -330,12 +330,12 @@ public sealed partial class TorvoVan : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.StopSkill), obj.GetType());
         }
         int skillID = obj.skillID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(skillID, dest);
         long unitID = obj.unitID;
         if (unitID != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(unitID, dest);
         }
         System.Collections.Generic.List<float> position = obj.position;
@@ -411,10 +411,10 @@ public sealed partial class TorvoVan : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.SpecialAction), obj.GetType());
         }
         long unitID = obj.unitID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(unitID, dest);
         int actionItemID = obj.actionItemID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(actionItemID, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -692,7 +692,7 @@ public sealed partial class TorvoVan : TypeModel
                         if (source.WireType == ProtoBuf.WireType.String)
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 obj4.Add(source.ReadInt64());
                             }
@@ -725,7 +725,7 @@ public sealed partial class TorvoVan : TypeModel
                         if (source.WireType == ProtoBuf.WireType.String)
                         {
                             ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 obj6.Add(source.ReadInt32());
                             }
@@ -838,7 +838,7 @@ public sealed partial class TorvoVan : TypeModel
         long time = obj.time;
         if (time != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(time, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -851,14 +851,14 @@ public sealed partial class TorvoVan : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.SkillAttacked), obj.GetType());
         }
         int skillID = obj.skillID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(skillID, dest);
         System.Collections.Generic.List<long> unitIDs = obj.unitIDs;
         if (unitIDs != null)
         {
             foreach (long item in unitIDs)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt64(item, dest);
             }
         }
@@ -867,7 +867,7 @@ public sealed partial class TorvoVan : TypeModel
         {
             foreach (int item2 in directions)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(item2, dest);
             }
         }
@@ -881,7 +881,7 @@ public sealed partial class TorvoVan : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.SpecialActionRequest), obj.GetType());
         }
         int actionItemID = obj.actionItemID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(actionItemID, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }

@@ -12,62 +12,62 @@ using sylefen;
 #pragma warning restore CS0612
 
 
-public sealed partial class TorvoVan : TypeModel {
+public sealed partial class SyleFenSerializer : TypeModel {
     private static void Write(TPost.Type value, ProtoWriter writer) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value) {
-            case TPost.Type.TransportPost:
+            case TPost.Type.NORMAL:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case TPost.Type.MovePost:
+            case TPost.Type.VIDEO:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case TPost.Type.MessagePost:
+            case TPost.Type.MINI_AWESOMEPACK:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case TPost.Type.ActivatePost:
+            case TPost.Type.CONFESSION:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case TPost.Type.StatusPost:
+            case TPost.Type.COUPLE_CONGRATULRATION:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case TPost.Type.AutobuyPost:
+            case TPost.Type.URL_OPEN:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case TPost.Type.RollDicePost:
+            case TPost.Type.URL_OPEN_REMAIN:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
-            case TPost.Type.StopDicePost:
+            case TPost.Type.BEST_FRIEND_REQUEST:
                 ProtoWriter.WriteInt32(7, writer);
                 break;
-            case TPost.Type.UpdateEffectPost:
+            case TPost.Type.WING_BOX:
                 ProtoWriter.WriteInt32(8, writer);
                 break;
-            case TPost.Type.ResetPost:
+            case TPost.Type.CHAT_BALLOON_BOX:
                 ProtoWriter.WriteInt32(9, writer);
                 break;
-            case TPost.Type.RollSlotPost:
+            case TPost.Type.GOD_AWESOMEPACK:
                 ProtoWriter.WriteInt32(10, writer);
                 break;
-            case TPost.Type.DefensePost:
+            case TPost.Type.NAMETAG_CAPSULE:
                 ProtoWriter.WriteInt32(11, writer);
                 break;
-            case TPost.Type.InfoPost:
+            case TPost.Type.EMBLEM:
                 ProtoWriter.WriteInt32(12, writer);
                 break;
-            case TPost.Type.ForceResetPost:
+            case TPost.Type.MAIL_FROM_USER:
                 ProtoWriter.WriteInt32(13, writer);
                 break;
-            case TPost.Type.NotifyPost:
+            case TPost.Type.MAIL_FROM_CLAN:
                 ProtoWriter.WriteInt32(14, writer);
                 break;
-            case TPost.Type.UpdateAbilityPost:
+            case TPost.Type.MAIL_FROM_GM:
                 ProtoWriter.WriteInt32(15, writer);
                 break;
-            case TPost.Type.UpdateMonstersPost:
+            case TPost.Type.MAIL_READ:
                 ProtoWriter.WriteInt32(16, writer);
                 break;
-            case TPost.Type.AudioPost:
+            case TPost.Type.AWESOMEPACK:
                 ProtoWriter.WriteInt32(17, writer);
                 break;
             default:
@@ -81,58 +81,58 @@ public sealed partial class TorvoVan : TypeModel {
         int number = reader.ReadInt32();
         switch (number) {
             case 0:
-                result = TPost.Type.TransportPost;
+                result = TPost.Type.NORMAL;
                 break;
             case 1:
-                result = TPost.Type.MovePost;
+                result = TPost.Type.VIDEO;
                 break;
             case 2:
-                result = TPost.Type.MessagePost;
+                result = TPost.Type.MINI_AWESOMEPACK;
                 break;
             case 3:
-                result = TPost.Type.ActivatePost;
+                result = TPost.Type.CONFESSION;
                 break;
             case 4:
-                result = TPost.Type.StatusPost;
+                result = TPost.Type.COUPLE_CONGRATULRATION;
                 break;
             case 5:
-                result = TPost.Type.AutobuyPost;
+                result = TPost.Type.URL_OPEN;
                 break;
             case 6:
-                result = TPost.Type.RollDicePost;
+                result = TPost.Type.URL_OPEN_REMAIN;
                 break;
             case 7:
-                result = TPost.Type.StopDicePost;
+                result = TPost.Type.BEST_FRIEND_REQUEST;
                 break;
             case 8:
-                result = TPost.Type.UpdateEffectPost;
+                result = TPost.Type.WING_BOX;
                 break;
             case 9:
-                result = TPost.Type.ResetPost;
+                result = TPost.Type.CHAT_BALLOON_BOX;
                 break;
             case 10:
-                result = TPost.Type.RollSlotPost;
+                result = TPost.Type.GOD_AWESOMEPACK;
                 break;
             case 11:
-                result = TPost.Type.DefensePost;
+                result = TPost.Type.NAMETAG_CAPSULE;
                 break;
             case 12:
-                result = TPost.Type.InfoPost;
+                result = TPost.Type.EMBLEM;
                 break;
             case 13:
-                result = TPost.Type.ForceResetPost;
+                result = TPost.Type.MAIL_FROM_USER;
                 break;
             case 14:
-                result = TPost.Type.NotifyPost;
+                result = TPost.Type.MAIL_FROM_CLAN;
                 break;
             case 15:
-                result = TPost.Type.UpdateAbilityPost;
+                result = TPost.Type.MAIL_FROM_GM;
                 break;
             case 16:
-                result = TPost.Type.UpdateMonstersPost;
+                result = TPost.Type.MAIL_READ;
                 break;
             case 17:
-                result = TPost.Type.AudioPost;
+                result = TPost.Type.AWESOMEPACK;
                 break;
             default:
                 reader.ThrowEnumException(typeof(TPost.Type), number);

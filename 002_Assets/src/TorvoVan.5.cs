@@ -3,7 +3,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using System.Collections.Generic;
 
-public sealed partial class TorvoVan : TypeModel {
+public sealed partial class SyleFenSerializer : TypeModel {
 	private static void Write(sylefen.UnregisterClanResult item, ProtoWriter writer) {
 	if((object)item.GetType() != (object)typeof(sylefen.UnregisterClanResult)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.UnregisterClanResult), item.GetType());
 		{

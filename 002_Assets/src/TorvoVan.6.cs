@@ -1,5 +1,5 @@
-public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
-    static TorvoVan() {
+public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
+    static SyleFenSerializer() {
         knownTypes = new System.Collections.Generic.Dictionary<System.Type, int>(257);
         knownTypes.Add(typeof(sylefen.AcceptClanInvite), 0);
         knownTypes.Add(typeof(sylefen.AcceptClanInviteResult), 1);

@@ -1,4 +1,4 @@
-public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
+public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
     private static sylefen.LoginResult Read(sylefen.LoginResult value, ProtoBuf.ProtoReader reader) {
         int field;
         while ((field = reader.ReadFieldHeader()) > 0) {

@@ -1,5 +1,5 @@
 public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
-	 protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+	 protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
 		 switch(key) {
 		 default:
 			 return null;

@@ -28,7 +28,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		}
 		int num = instance.status;
 		if (num != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num, dest);
 		}
 		string text = instance.message;
@@ -85,7 +85,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.Dialog), instance.GetType());
 		}
 		int num = instance.type;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		string text = instance.name;
 		if (text != null && text != "") {
@@ -106,7 +106,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		}
 		int num2 = instance.targetID;
 		if (num2 != 0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num2, dest);
 		}
 		string text3 = instance.image;
@@ -213,11 +213,11 @@ public sealed partial class SyleFenSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.DialogAnswer), instance.GetType());
 		}
 		int num = instance.answer;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		int num2 = instance.selection;
 		if (num2 != 0) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num2, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -285,15 +285,15 @@ public sealed partial class SyleFenSerializer : TypeModel {
 	}
 
 	private static void Write(sylefen.EAccountType instance, ProtoBuf.ProtoWriter dest) {
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (instance) {
-		case sylefen.EAccountType.ACCOUNT_TYPE_USER:
+		case sylefen.EAccountType.NORMAL:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case sylefen.EAccountType.ACCOUNT_TYPE_GM:
+		case sylefen.EAccountType.ANDROID:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
-		case sylefen.EAccountType.ACCOUNT_TYPE_INTERNAL:
+		case sylefen.EAccountType.IOS:
 			ProtoWriter.WriteInt32(3, dest);
 			break;
 		default:
@@ -307,13 +307,13 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		int num = source.ReadInt32();
 		switch (num) {
 		case 1:
-			result = sylefen.EAccountType.ACCOUNT_TYPE_USER;
+			result = sylefen.EAccountType.NORMAL;
 			break;
 		case 2:
-			result = sylefen.EAccountType.ACCOUNT_TYPE_GM;
+			result = sylefen.EAccountType.ANDROID;
 			break;
 		case 3:
-			result = sylefen.EAccountType.ACCOUNT_TYPE_INTERNAL;
+			result = sylefen.EAccountType.IOS;
 			break;
 		default:
 			source.ThrowEnumException(typeof(sylefen.EAccountType), num);
@@ -328,12 +328,12 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		}
 		int num = instance.emblemID;
 		if (num != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num, dest);
 		}
 		bool flag = instance.unequip;
 		if (flag) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(flag, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -380,7 +380,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.EquipEmblemResult), instance.GetType());
 		}
 		int num = instance.status;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		string text = instance.message;
 		if (text != null && text != "") {
@@ -437,17 +437,17 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		}
 		int num = instance.slot;
 		if (num != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num, dest);
 		}
 		int num2 = instance.skillID;
 		if (num2 != 0) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num2, dest);
 		}
 		int num3 = instance.count;
 		if (num3 != 0) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num3, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -515,7 +515,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		}
 		int num = instance.fieldID;
 		if (num != 0) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -643,13 +643,13 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		}
 		int num = instance.type;
 		if (num != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num, dest);
 		}
 		List<int> parameters = instance.@params;
 		if (parameters != null) {
 			foreach (int item in parameters) {
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item, dest);
 			}
 		}
@@ -680,7 +680,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 				}
 				if (source.WireType == WireType.String) {
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+					while (ProtoReader.HasSubValue(WireType.Variant, source)) {
 						list.Add(source.ReadInt32());
 					}
 					ProtoReader.EndSubItem(token, source);

@@ -1,4 +1,4 @@
-public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel
+public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel
 {
     private static void Write(global::sylefen.TPlayerPublic obj, global::ProtoBuf.ProtoWriter writer)
     {

@@ -3,14 +3,14 @@ using ProtoBuf;
 using sylefen;
 
 public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
-protected int GetKeyImpl(Type type) {
+protected override int GetKeyImpl(Type type) {
 	int result;
 	if(knownTypes.TryGetValue(type, out result)) {
 		return result;
 	}
     return -1;
 }
-protected internal void Serialize(int key, object cur, ProtoWriter writer)
+protected override void Serialize(int key, object cur, ProtoWriter writer)
 {
     switch(key)
     {

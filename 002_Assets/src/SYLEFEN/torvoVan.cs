@@ -2,9 +2,9 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
 
-namespace sylefen
-{
-	public sealed partial class TorvoVan : TypeModel
+using sylefen;
+
+	public sealed partial class SyleFenSerializer : TypeModel
 	{
 		private static TPet Read(TPet a, ProtoReader b)
 		{
@@ -1163,4 +1163,3 @@ namespace sylefen
 			return a;
 		}
 	}
-}

@@ -80,7 +80,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
       global::System.Collections.Generic.List<int>.Enumerator enumerator = list.GetEnumerator();
       while (enumerator.MoveNext()) {
         int current = enumerator.Current;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(current, dest);
       }
     }
@@ -109,7 +109,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
         }
         if (source.WireType == global::ProtoBuf.WireType.String) {
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-          while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+          while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
             list.Add(source.ReadInt32());
           }
           global::ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -136,7 +136,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
     }
     int dataID = instance.dataID;
     if (dataID != 0) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(dataID, dest);
     }
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -174,7 +174,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
     }
     int status = instance.status;
     if (status != 0) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(status, dest);
     }
     string message = instance.message;
@@ -255,12 +255,12 @@ public sealed partial class SyleFenSerializer : TypeModel {
     }
     int attackerID = instance.attackerID;
     if (attackerID != 0) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(attackerID, dest);
     }
     bool knockback = instance.knockback;
     if (knockback) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteBoolean(knockback, dest);
     }
     global::System.Collections.Generic.List<float> list = instance.position;
@@ -274,17 +274,17 @@ public sealed partial class SyleFenSerializer : TypeModel {
     }
     int attackedID = instance.attackedID;
     if (attackedID != 0) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(attackedID, dest);
     }
     int skillID = instance.skillID;
     if (skillID != 0) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(skillID, dest);
     }
     bool backAttacked = instance.backAttacked;
     if (backAttacked) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteBoolean(backAttacked, dest);
     }
     global::System.Collections.Generic.List<float> list2 = instance.direction;
@@ -298,7 +298,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
     }
     bool isCritical = instance.isCritical;
     if (isCritical) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteBoolean(isCritical, dest);
     }
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -682,7 +682,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
     }
     bool fixPosition = instance.fixPosition;
     if (fixPosition) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteBoolean(fixPosition, dest);
     }
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

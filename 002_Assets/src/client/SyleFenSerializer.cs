@@ -14,7 +14,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 		val = obj.clanID;
 		if (val != (long)default(long))
 		{
-			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64((long)val, dest);
 		}
 		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -60,7 +60,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 		val = obj.status;
 		if (val != (int)default(int))
 		{
-			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 		}
 		string strVal;
@@ -131,7 +131,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 		val = obj.playerID;
 		if (val != (long)default(long))
 		{
-			ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64((long)val, dest);
 		}
 		string strVal2;
@@ -206,7 +206,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 		val = obj.status;
 		if (val != (int)default(int))
 		{
-			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 		}
 		string strVal;
@@ -364,7 +364,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 		val = obj.status;
 		if (val != (int)default(int))
 		{
-			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 		}
 		string strVal;
@@ -446,7 +446,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 		val = obj.type;
 		if (val != (int)default(int))
 		{
-			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 		}
 		string strVal;
@@ -460,14 +460,14 @@ public sealed partial class SyleFenSerializer : TypeModel
 		val2 = obj.param1;
 		if (val2 != (long)default(long))
 		{
-			ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64((long)val2, dest);
 		}
 		long val3;
 		val3 = obj.param2;
 		if (val3 != (long)default(long))
 		{
-			ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64((long)val3, dest);
 		}
 		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -540,11 +540,11 @@ public sealed partial class SyleFenSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.AnswerBestFriend), obj.GetType());
 		long val;
 		val = obj.playerID;
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt64((long)val, dest);
 		bool val2;
 		val2 = obj.accept;
-		ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteBoolean((bool)val2, dest);
 		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
 	}
@@ -596,7 +596,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.AnswerBestFriendResult), obj.GetType());
 		int val;
 		val = obj.status;
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 		string strVal;
 		strVal = obj.message;
@@ -657,11 +657,11 @@ public sealed partial class SyleFenSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.AnswerConfession), obj.GetType());
 		long val;
 		val = obj.playerID;
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt64((long)val, dest);
 		bool val2;
 		val2 = obj.accept;
-		ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteBoolean((bool)val2, dest);
 		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
 	}
@@ -713,7 +713,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::sylefen.AnswerConfessionResult), obj.GetType());
 		int val;
 		val = obj.status;
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 		string strVal;
 		strVal = obj.message;
@@ -776,7 +776,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 		val = obj.playerID;
 		if (val != (long)default(long))
 		{
-			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64((long)val, dest);
 		}
 		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -822,7 +822,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 		val = obj.status;
 		if (val != (int)default(int))
 		{
-			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 		}
 		string strVal;

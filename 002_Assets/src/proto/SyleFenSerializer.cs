@@ -8,197 +8,197 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		int num = source.ReadInt32();
 		switch (num)
 		{
-			case 100: result = sylefen.Packet.Type.MsgPetNameColor; break;
-			case 101: result = sylefen.Packet.Type.MsgPetNameColorResult; break;
-			case 102: result = sylefen.Packet.Type.MsgPetRename; break;
-			case 103: result = sylefen.Packet.Type.MsgPetRenameResult; break;
-			case 104: result = sylefen.Packet.Type.MsgPetUserCount; break;
-			case 105: result = sylefen.Packet.Type.MsgPetUserCountResult; break;
-			case 106: result = sylefen.Packet.Type.MsgPetUserList; break;
-			case 107: result = sylefen.Packet.Type.MsgPetUserListResult; break;
-			case 108: result = sylefen.Packet.Type.MsgPetRate; break;
-			case 109: result = sylefen.Packet.Type.MsgPetRateResult; break;
-			case 110: result = sylefen.Packet.Type.MsgPetRecentRateList; break;
-			case 111: result = sylefen.Packet.Type.MsgPetRecentRateListResult; break;
-			case 112: result = sylefen.Packet.Type.MsgPetLeaveDelete; break;
-			case 113: result = sylefen.Packet.Type.MsgPetLeaveDeleteResult; break;
-			case 114: result = sylefen.Packet.Type.MsgPetLowPotion; break;
-			case 120: result = sylefen.Packet.Type.MsgPetUpdateStatus; break;
-			case 121: result = sylefen.Packet.Type.MsgPetUpdateStatusResult; break;
-			case 122: result = sylefen.Packet.Type.MsgPetCall; break;
-			case 123: result = sylefen.Packet.Type.MsgPetCallResult; break;
-			case 124: result = sylefen.Packet.Type.MsgPetAction; break;
-			case 125: result = sylefen.Packet.Type.MsgPetActionResult; break;
-			case 126: result = sylefen.Packet.Type.MsgPetFusion; break;
-			case 127: result = sylefen.Packet.Type.MsgPetFusionResult; break;
-			case 128: result = sylefen.Packet.Type.MsgPetLearnSkill; break;
-			case 131: result = sylefen.Packet.Type.MsgPetConditionRate; break;
-			case 134: result = sylefen.Packet.Type.MsgFieldPetHp; break;
-			case 135: result = sylefen.Packet.Type.MsgFieldPetStatus; break;
-			case 136: result = sylefen.Packet.Type.MsgFieldPetFood; break;
-			case 137: result = sylefen.Packet.Type.MsgFieldPetMaxHP; break;
-			case 138: result = sylefen.Packet.Type.MsgFieldPetMaxMP; break;
-			case 139: result = sylefen.Packet.Type.MsgFieldPetMaxWP; break;
-			case 140: result = sylefen.Packet.Type.MsgFieldPetFusionFactor; break;
-			case 141: result = sylefen.Packet.Type.MsgFieldPetStatusUpdate; break;
-			case 142: result = sylefen.Packet.Type.MsgFieldPetMID; break;
-			case 143: result = sylefen.Packet.Type.MsgFieldPetSlotFood; break;
-			case 144: result = sylefen.Packet.Type.MsgFieldPetMaxSlotFood; break;
-			case 145: result = sylefen.Packet.Type.MsgFieldPetExpression; break;
-			case 146: result = sylefen.Packet.Type.MsgFieldPetSpeed; break;
-			case 147: result = sylefen.Packet.Type.MsgFieldPetCallToOwner; break;
-			case 148: result = sylefen.Packet.Type.MsgFieldPetUID; break;
-			case 149: result = sylefen.Packet.Type.MsgFieldPetName; break;
-			case 150: result = sylefen.Packet.Type.MsgFieldPetFusionGauge; break;
-			case 151: result = sylefen.Packet.Type.MsgFieldPetZero; break;
-			case 152: result = sylefen.Packet.Type.MsgFieldPetColor; break;
-			case 153: result = sylefen.Packet.Type.MsgFieldPetRateIndex; break;
-			case 154: result = sylefen.Packet.Type.MsgFieldPetAI; break;
-			case 155: result = sylefen.Packet.Type.MsgFieldPetShowPercent; break;
-			case 156: result = sylefen.Packet.Type.MsgFieldPetStatusReverseFlag; break;
-			case 157: result = sylefen.Packet.Type.MsgFieldPetSkillPoint; break;
-			case 158: result = sylefen.Packet.Type.MsgFieldPetNextFusionLevel; break;
-			case 159: result = sylefen.Packet.Type.MsgFieldPetNextFusionRange; break;
-			case 160: result = sylefen.Packet.Type.MsgFieldPetLinkMixPower; break;
-			case 161: result = sylefen.Packet.Type.MsgFieldPetLinkMixMagic; break;
-			case 162: result = sylefen.Packet.Type.MsgFieldPetLinkMixHeal; break;
-			case 163: result = sylefen.Packet.Type.MsgFieldPetLinkMixSpeed; break;
-			case 164: result = sylefen.Packet.Type.MsgFieldPetLinkMixCritical; break;
-			case 165: result = sylefen.Packet.Type.MsgFieldPetEtti; break;
-			case 166: result = sylefen.Packet.Type.MsgFieldPetMagicAccuracy; break;
-			case 167: result = sylefen.Packet.Type.MsgFieldPetCriticalDamage; break;
-			case 168: result = sylefen.Packet.Type.MsgFieldPetEvasion; break;
-			case 169: result = sylefen.Packet.Type.MsgFieldPetEvasionShield; break;
-			case 170: result = sylefen.Packet.Type.MsgFieldPetHit; break;
-			case 171: result = sylefen.Packet.Type.MsgFieldPetPoisonTolerance; break;
-			case 172: result = sylefen.Packet.Type.MsgFieldPetHoldTolerance; break;
-			case 173: result = sylefen.Packet.Type.MsgFieldPetSleepTolerance; break;
-			case 174: result = sylefen.Packet.Type.MsgFieldPetStoneTolerance; break;
-			case 175: result = sylefen.Packet.Type.MsgFieldPetMute; break;
-			case 176: result = sylefen.Packet.Type.MsgFieldPetChaosTolerance; break;
-			case 177: result = sylefen.Packet.Type.MsgFieldPetSealTolerance; break;
-			case 178: result = sylefen.Packet.Type.MsgFieldPetLevelUp; break;
-			case 179: result = sylefen.Packet.Type.MsgFieldPetSoul; break;
-			case 180: result = sylefen.Packet.Type.MsgFieldPetSpiritInfusion; break;
-			case 181: result = sylefen.Packet.Type.MsgFieldEndPetMID; break;
-			case 182: result = sylefen.Packet.Type.MsgPetQU; break;
-			case 183: result = sylefen.Packet.Type.MsgPetQuResult; break;
-			case 184: result = sylefen.Packet.Type.PetSize; break;
-			case 185: result = sylefen.Packet.Type.PetSizeResult; break;
-			case 186: result = sylefen.Packet.Type.MsgRideInfo; break;
-			case 187: result = sylefen.Packet.Type.MsgSoulCrack; break;
-			case 188: result = sylefen.Packet.Type.MsgSoulCrackResult; break;
-			case 189: result = sylefen.Packet.Type.MsgSoulCrackAck; break;
-			case 190: result = sylefen.Packet.Type.MsgEnchantInfo; break;
-			case 191: result = sylefen.Packet.Type.MsgIdentify; break;
-			case 192: result = sylefen.Packet.Type.MsgIdentifyResult; break;
-			case 193: result = sylefen.Packet.Type.MsgIdentifyInfoResult; break;
-			case 194: result = sylefen.Packet.Type.MsgSetSetInfo; break;
-			case 195: result = sylefen.Packet.Type.MsgUpgradeCommon; break;
-			case 196: result = sylefen.Packet.Type.MsgUpgradeCommonResult; break;
-			case 197: result = sylefen.Packet.Type.MsgUpgradeCommonInfoResult; break;
-			case 198: result = sylefen.Packet.Type.MsgAttrInfo; break;
-			case 199: result = sylefen.Packet.Type.MsgAttrSpend; break;
-			case 200: result = sylefen.Packet.Type.MsgAttrSpendResult; break;
-			case 201: result = sylefen.Packet.Type.MsgAttrStatus; break;
-			case 202: result = sylefen.Packet.Type.MsgAttrStatusResult; break;
-			case 203: result = sylefen.Packet.Type.MsgBossInfo; break;
-			case 204: result = sylefen.Packet.Type.MsgBossInfoResult; break;
-			case 205: result = sylefen.Packet.Type.MsgBossSpawn; break;
-			case 206: result = sylefen.Packet.Type.MsgBossTeleport; break;
-			case 207: result = sylefen.Packet.Type.MsgBossTeleportResult; break;
-			case 208: result = sylefen.Packet.Type.MsgMTP; break;
-			case 209: result = sylefen.Packet.Type.MsgMTPResult; break;
-			case 210: result = sylefen.Packet.Type.MsgMTPTeleportInfo; break;
-			case 211: result = sylefen.Packet.Type.MsgOldPickUpItem; break;
-			case 216: result = sylefen.Packet.Type.MsgOtherProfileResult; break;
-			case 212: result = sylefen.Packet.Type.MsgThanksMessageInfo; break;
-			case 213: result = sylefen.Packet.Type.MsgThanksMessageOk; break;
-			case 214: result = sylefen.Packet.Type.MsgThanksMessageNo; break;
-			case 215: result = sylefen.Packet.Type.MsgThanksMessageSendChoice; break;
-			case 217: result = sylefen.Packet.Type.MsgRebirthInfo; break;
-			case 218: result = sylefen.Packet.Type.MsgRebirth; break;
-			case 219: result = sylefen.Packet.Type.MsgRebirthResult; break;
-			case 220: result = sylefen.Packet.Type.MsgRebirthShop; break;
-			case 221: result = sylefen.Packet.Type.MsgRebirthShopResult; break;
-			case 222: result = sylefen.Packet.Type.MsgSpellTreeMainInfo; break;
-			case 223: result = sylefen.Packet.Type.MsgSpellTreeMainInfoResult; break;
-			case 224: result = sylefen.Packet.Type.MsgSpellTreeMainDetailInfo; break;
-			case 225: result = sylefen.Packet.Type.MsgSpellTreeMainDetailInfoResult; break;
-			case 226: result = sylefen.Packet.Type.MsgSpellTreeMainLearn; break;
-			case 227: result = sylefen.Packet.Type.MsgSpellTreeMainLearnResult; break;
-			case 228: result = sylefen.Packet.Type.MsgSpellTreeDragonInfo; break;
-			case 229: result = sylefen.Packet.Type.MsgSpellTreeDragonInfoResult; break;
-			case 230: result = sylefen.Packet.Type.MsgSpellTreeDragonDetailInfo; break;
-			case 231: result = sylefen.Packet.Type.MsgSpellTreeDragonDetailInfoResult; break;
-			case 232: result = sylefen.Packet.Type.MsgSpellTreeDragonLearn; break;
-			case 233: result = sylefen.Packet.Type.MsgSpellTreeDragonLearnResult; break;
-			case 234: result = sylefen.Packet.Type.MsgSpellTreeByForce; break;
-			case 235: result = sylefen.Packet.Type.MsgSpellTreeByForceResult; break;
-			case 236: result = sylefen.Packet.Type.MsgSpellTreeController; break;
-			case 237: result = sylefen.Packet.Type.MsgSpellTreeControllerResult; break;
-			case 238: result = sylefen.Packet.Type.MsgQuestSetList; break;
-			case 239: result = sylefen.Packet.Type.MsgQuestSetListResult; break;
-			case 240: result = sylefen.Packet.Type.MsgQuestSetReward; break;
-			case 241: result = sylefen.Packet.Type.MsgQuestSetRewardResult; break;
-			case 242: result = sylefen.Packet.Type.MsgQuestSetCancel; break;
-			case 243: result = sylefen.Packet.Type.MsgDiceFortuneTellingList; break;
-			case 244: result = sylefen.Packet.Type.MsgDiceFortuneTellingListResult; break;
-			case 245: result = sylefen.Packet.Type.MsgDiceFortuneTellingChoice; break;
-			case 246: result = sylefen.Packet.Type.MsgDiceFortuneTellingReward; break;
-			case 247: result = sylefen.Packet.Type.MsgDiceFortuneTellingRewardResult; break;
-			case 248: result = sylefen.Packet.Type.MsgAstrologyUpdate; break;
-			case 249: result = sylefen.Packet.Type.MsgAstrologyUpdateResult; break;
-			case 250: result = sylefen.Packet.Type.MsgAstrologyCancel; break;
-			case 251: result = sylefen.Packet.Type.MsgAstrologyReward; break;
-			case 252: result = sylefen.Packet.Type.MsgAstrologyRewardResult; break;
-			case 253: result = sylefen.Packet.Type.MsgDailyStatisticsInfo; break;
-			case 254: result = sylefen.Packet.Type.MsgDailyStatisticsInfoResult; break;
-			case 255: result = sylefen.Packet.Type.MsgDailyStatisticsReward; break;
-			case 256: result = sylefen.Packet.Type.MsgDailyStatisticsRewardResult; break;
-			case 257: result = sylefen.Packet.Type.MsgSpellQuickList; break;
-			case 258: result = sylefen.Packet.Type.MsgSpellQuickListResult; break;
-			case 259: result = sylefen.Packet.Type.MsgSpellQuickListAdd; break;
-			case 260: result = sylefen.Packet.Type.MsgSpellQuickListAddResult; break;
-			case 261: result = sylefen.Packet.Type.MsgSpellQuickListDel; break;
-			case 262: result = sylefen.Packet.Type.MsgSpellQuickListDelResult; break;
-			case 263: result = sylefen.Packet.Type.MsgOpenCashShop; break;
-			case 264: result = sylefen.Packet.Type.MsgOpenCashShopReult; break;
-			case 265: result = sylefen.Packet.Type.MsgDailyStatisticsQuestList; break;
-			case 266: result = sylefen.Packet.Type.MsgDailyStatisticsQuestListResult; break;
-			case 267: result = sylefen.Packet.Type.MsgDailyStatisticsQuestCancel; break;
-			case 268: result = sylefen.Packet.Type.MsgJoinGiftEventList; break;
-			case 269: result = sylefen.Packet.Type.MsgJoinGiftEventListResult; break;
-			case 270: result = sylefen.Packet.Type.MsgJoinGiftEventGet; break;
-			case 271: result = sylefen.Packet.Type.MsgJoinGiftEventGetResult; break;
-			case 272: result = sylefen.Packet.Type.MsgWorldRanking; break;
-			case 273: result = sylefen.Packet.Type.MsgWorldRankingResult; break;
-			case 274: result = sylefen.Packet.Type.MsgPowerLevelingList; break;
-			case 275: result = sylefen.Packet.Type.MsgPowerLevelingListResult; break;
-			case 276: result = sylefen.Packet.Type.MsgPowerLevelingSet; break;
-			case 277: result = sylefen.Packet.Type.MsgPowerLevelingSetResult; break;
-			case 278: result = sylefen.Packet.Type.MsgMaximumPower; break;
-			case 279: result = sylefen.Packet.Type.MsgMaximumPowerResult; break;
-			case 280: result = sylefen.Packet.Type.MsgGuidSearch; break;
-			case 281: result = sylefen.Packet.Type.MsgGuidSearchResult; break;
-			case 282: result = sylefen.Packet.Type.MsgGuidSearchEnd; break;
-			case 283: result = sylefen.Packet.Type.MsgExpItemInfo; break;
-			case 284: result = sylefen.Packet.Type.MsgExpItemInfoResult; break;
-			case 285: result = sylefen.Packet.Type.MsgExpItemUse; break;
-			case 286: result = sylefen.Packet.Type.MsgExpItemUseResult; break;
-			case 287: result = sylefen.Packet.Type.MsgExpItemQuestList; break;
-			case 288: result = sylefen.Packet.Type.MsgExpItemQuestListResult; break;
-			case 289: result = sylefen.Packet.Type.MsgExpItemQuestFinish; break;
-			case 290: result = sylefen.Packet.Type.MsgExpItemQuestFinishResult; break;
-			case 291: result = sylefen.Packet.Type.MsgExpItemQuestCancel; break;
-			case 292: result = sylefen.Packet.Type.MsgLastRankingList; break;
-			case 293: result = sylefen.Packet.Type.MsgLastRankingListResult; break;
-			case 294: result = sylefen.Packet.Type.MsgLastRankingReward; break;
-			case 295: result = sylefen.Packet.Type.MsgLastRankingRewardResult; break;
-			case 296: result = sylefen.Packet.Type.MsgEnchantInfoResult; break;
-			case 297: result = sylefen.Packet.Type.MsgEnchantStrengthening; break;
-			case 298: result = sylefen.Packet.Type.MsgEnchantStrengtheningResult; break;
-			case 300: result = sylefen.Packet.Type.MsgBuyNPC; break;
+			case 100: result = sylefen.Packet.Type.Login; break;
+			case 101: result = sylefen.Packet.Type.LoginResult; break;
+			case 102: result = sylefen.Packet.Type.UnitMove; break;
+			case 103: result = sylefen.Packet.Type.UnitJoined; break;
+			case 104: result = sylefen.Packet.Type.UnitLeft; break;
+			case 105: result = sylefen.Packet.Type.WelcomeField; break;
+			case 106: result = sylefen.Packet.Type.Ping; break;
+			case 107: result = sylefen.Packet.Type.ShotSkill; break;
+			case 108: result = sylefen.Packet.Type.UnitUpdated; break;
+			case 109: result = sylefen.Packet.Type.UnitAttacked; break;
+			case 110: result = sylefen.Packet.Type.UnitSpawned; break;
+			case 111: result = sylefen.Packet.Type.Say; break;
+			case 112: result = sylefen.Packet.Type.EventTouched; break;
+			case 113: result = sylefen.Packet.Type.UnitMoveShort2; break;
+			case 114: result = sylefen.Packet.Type.SkillAttacked; break;
+			case 120: result = sylefen.Packet.Type.HitByUnit; break;
+			case 121: result = sylefen.Packet.Type.UseItem; break;
+			case 122: result = sylefen.Packet.Type.UseItemResult; break;
+			case 123: result = sylefen.Packet.Type.UnequipItem; break;
+			case 124: result = sylefen.Packet.Type.UnequipItemResult; break;
+			case 125: result = sylefen.Packet.Type.BuyItem; break;
+			case 126: result = sylefen.Packet.Type.BuyItemResult; break;
+			case 127: result = sylefen.Packet.Type.SellItem; break;
+			case 128: result = sylefen.Packet.Type.SellItemResult; break;
+			case 131: result = sylefen.Packet.Type.UpdateQuickSlot; break;
+			case 134: result = sylefen.Packet.Type.ShowCenterLabel; break;
+			case 135: result = sylefen.Packet.Type.FieldUpdated; break;
+			case 136: result = sylefen.Packet.Type.CreateAccount; break;
+			case 137: result = sylefen.Packet.Type.CreateAccountResult; break;
+			case 138: result = sylefen.Packet.Type.UpdatePushToken; break;
+			case 139: result = sylefen.Packet.Type.WelcomeRoom; break;
+			case 140: result = sylefen.Packet.Type.PlayerJoinedRoom; break;
+			case 141: result = sylefen.Packet.Type.PlayerLeftRoom; break;
+			case 142: result = sylefen.Packet.Type.RoomStateChanged; break;
+			case 143: result = sylefen.Packet.Type.GetRooms; break;
+			case 144: result = sylefen.Packet.Type.GetRoomsResult; break;
+			case 145: result = sylefen.Packet.Type.JoinRoom; break;
+			case 146: result = sylefen.Packet.Type.JoinRoomResult; break;
+			case 147: result = sylefen.Packet.Type.LeaveRoom; break;
+			case 148: result = sylefen.Packet.Type.StartGame; break;
+			case 149: result = sylefen.Packet.Type.CreateRoom; break;
+			case 150: result = sylefen.Packet.Type.CreateRoomResult; break;
+			case 151: result = sylefen.Packet.Type.PlayerUpdated; break;
+			case 152: result = sylefen.Packet.Type.JoinEvent; break;
+			case 153: result = sylefen.Packet.Type.JoinEventResult; break;
+			case 154: result = sylefen.Packet.Type.Rename; break;
+			case 155: result = sylefen.Packet.Type.RenameResult; break;
+			case 156: result = sylefen.Packet.Type.MakePublic; break;
+			case 157: result = sylefen.Packet.Type.MakePublicResult; break;
+			case 158: result = sylefen.Packet.Type.UnregisterClan; break;
+			case 159: result = sylefen.Packet.Type.UnregisterClanResult; break;
+			case 160: result = sylefen.Packet.Type.Alert; break;
+			case 161: result = sylefen.Packet.Type.InviteClan; break;
+			case 162: result = sylefen.Packet.Type.InviteClanResult; break;
+			case 163: result = sylefen.Packet.Type.AcceptClanInvite; break;
+			case 164: result = sylefen.Packet.Type.AcceptClanInviteResult; break;
+			case 165: result = sylefen.Packet.Type.GetClan; break;
+			case 166: result = sylefen.Packet.Type.GetClanResult; break;
+			case 167: result = sylefen.Packet.Type.BanClanMember; break;
+			case 168: result = sylefen.Packet.Type.BanClanMemberResult; break;
+			case 169: result = sylefen.Packet.Type.CreateClan; break;
+			case 170: result = sylefen.Packet.Type.CreateClanResult; break;
+			case 171: result = sylefen.Packet.Type.DestroyClan; break;
+			case 172: result = sylefen.Packet.Type.DestroyClanResult; break;
+			case 173: result = sylefen.Packet.Type.TrackPage; break;
+			case 174: result = sylefen.Packet.Type.UpdateInfo; break;
+			case 175: result = sylefen.Packet.Type.AdminCommand; break;
+			case 176: result = sylefen.Packet.Type.AdminCommandResult; break;
+			case 177: result = sylefen.Packet.Type.SyncPing; break;
+			case 178: result = sylefen.Packet.Type.SyncPong; break;
+			case 179: result = sylefen.Packet.Type.PlayerPingUpdated; break;
+			case 180: result = sylefen.Packet.Type.IncreaseClanMaxPlayers; break;
+			case 181: result = sylefen.Packet.Type.IncreaseClanMaxPlayersResult; break;
+			case 182: result = sylefen.Packet.Type.SetClanMemberAs; break;
+			case 183: result = sylefen.Packet.Type.SetClanMemberAsResult; break;
+			case 184: result = sylefen.Packet.Type.FireCustomEvent; break;
+			case 185: result = sylefen.Packet.Type.QueryBuyItem; break;
+			case 186: result = sylefen.Packet.Type.QueryBuyItemResult; break;
+			case 187: result = sylefen.Packet.Type.KickedByRoom; break;
+			case 188: result = sylefen.Packet.Type.GetFriends; break;
+			case 189: result = sylefen.Packet.Type.GetFriendsResult; break;
+			case 190: result = sylefen.Packet.Type.AddFriend; break;
+			case 191: result = sylefen.Packet.Type.AddFriendResult; break;
+			case 192: result = sylefen.Packet.Type.RemoveFriend; break;
+			case 193: result = sylefen.Packet.Type.RemoveFriendResult; break;
+			case 194: result = sylefen.Packet.Type.SetRecommendFriend; break;
+			case 195: result = sylefen.Packet.Type.SetRecommendFriendResult; break;
+			case 196: result = sylefen.Packet.Type.SetFriendComment; break;
+			case 197: result = sylefen.Packet.Type.SetFriendCommentResult; break;
+			case 198: result = sylefen.Packet.Type.BuffAdded; break;
+			case 199: result = sylefen.Packet.Type.BuffRemoved; break;
+			case 200: result = sylefen.Packet.Type.SetClanComment; break;
+			case 201: result = sylefen.Packet.Type.SetClanCommentResult; break;
+			case 202: result = sylefen.Packet.Type.FollowFriend; break;
+			case 203: result = sylefen.Packet.Type.FollowFriendResult; break;
+			case 204: result = sylefen.Packet.Type.ReportPlayer; break;
+			case 205: result = sylefen.Packet.Type.ReportPlayerResult; break;
+			case 206: result = sylefen.Packet.Type.RoomSummaryChanged; break;
+			case 207: result = sylefen.Packet.Type.EquipOneShotSkill; break;
+			case 208: result = sylefen.Packet.Type.UpdatedGameOptions; break;
+			case 209: result = sylefen.Packet.Type.SendInviteRoom; break;
+			case 210: result = sylefen.Packet.Type.SendInviteRoomResult; break;
+			case 211: result = sylefen.Packet.Type.ToggleInviteRoomOption; break;
+			case 216: result = sylefen.Packet.Type.ToggleAddFriendOption; break;
+			case 212: result = sylefen.Packet.Type.DepositClanGameMoney; break;
+			case 213: result = sylefen.Packet.Type.DepositClanGameMoneyResult; break;
+			case 214: result = sylefen.Packet.Type.ChangeClanMark; break;
+			case 215: result = sylefen.Packet.Type.ChangeClanMarkResult; break;
+			case 217: result = sylefen.Packet.Type.ChangeClanMaster; break;
+			case 218: result = sylefen.Packet.Type.ChangeClanMasterResult; break;
+			case 219: result = sylefen.Packet.Type.PutItemTile; break;
+			case 220: result = sylefen.Packet.Type.ClearItemTiles; break;
+			case 221: result = sylefen.Packet.Type.VoteCustomMap; break;
+			case 222: result = sylefen.Packet.Type.VoteCustomMapResult; break;
+			case 223: result = sylefen.Packet.Type.IncreaseCustomMapSize; break;
+			case 224: result = sylefen.Packet.Type.IncreaseCustomMapSizeResult; break;
+			case 225: result = sylefen.Packet.Type.ChangeCustomMapName; break;
+			case 226: result = sylefen.Packet.Type.ChangeCustomMapNameResult; break;
+			case 227: result = sylefen.Packet.Type.SelectCustomMap; break;
+			case 228: result = sylefen.Packet.Type.SelectCustomMapResult; break;
+			case 229: result = sylefen.Packet.Type.Dialog; break;
+			case 230: result = sylefen.Packet.Type.DialogAnswer; break;
+			case 231: result = sylefen.Packet.Type.DialogEnd; break;
+			case 232: result = sylefen.Packet.Type.ShowDamage; break;
+			case 233: result = sylefen.Packet.Type.WeaponUpgrade; break;
+			case 234: result = sylefen.Packet.Type.WeaponUpgradeResult; break;
+			case 235: result = sylefen.Packet.Type.RoomPlayerUpdated; break;
+			case 236: result = sylefen.Packet.Type.SetCustomSetting; break;
+			case 237: result = sylefen.Packet.Type.EquipEmblem; break;
+			case 238: result = sylefen.Packet.Type.EquipEmblemResult; break;
+			case 239: result = sylefen.Packet.Type.GetEmblemAlert; break;
+			case 240: result = sylefen.Packet.Type.RequestKickPlayer; break;
+			case 241: result = sylefen.Packet.Type.KickPlayerVoteStart; break;
+			case 242: result = sylefen.Packet.Type.NameCheck; break;
+			case 243: result = sylefen.Packet.Type.NameCheckResult; break;
+			case 244: result = sylefen.Packet.Type.RequestPostbox; break;
+			case 245: result = sylefen.Packet.Type.RequestPostboxResult; break;
+			case 246: result = sylefen.Packet.Type.RequestGetPost; break;
+			case 247: result = sylefen.Packet.Type.RequestGetPostResult; break;
+			case 248: result = sylefen.Packet.Type.SetGameSetting; break;
+			case 249: result = sylefen.Packet.Type.SetGameSettingResult; break;
+			case 250: result = sylefen.Packet.Type.MultiUnitJoined; break;
+			case 251: result = sylefen.Packet.Type.StopSkill; break;
+			case 252: result = sylefen.Packet.Type.ChangePlayerMode; break;
+			case 253: result = sylefen.Packet.Type.GiftItem; break;
+			case 254: result = sylefen.Packet.Type.GiftItemResult; break;
+			case 255: result = sylefen.Packet.Type.LabQueryInfo; break;
+			case 256: result = sylefen.Packet.Type.LabQueryInfoResult; break;
+			case 257: result = sylefen.Packet.Type.LabRequest; break;
+			case 258: result = sylefen.Packet.Type.LabResult; break;
+			case 259: result = sylefen.Packet.Type.QueryPlayer; break;
+			case 260: result = sylefen.Packet.Type.QueryPlayerResult; break;
+			case 261: result = sylefen.Packet.Type.ChangeClanName; break;
+			case 262: result = sylefen.Packet.Type.ChangeClanNameResult; break;
+			case 263: result = sylefen.Packet.Type.ChangeAllowObservation; break;
+			case 264: result = sylefen.Packet.Type.RequestValidateApk; break;
+			case 265: result = sylefen.Packet.Type.RequestValidateApkResult; break;
+			case 266: result = sylefen.Packet.Type.SendConfession; break;
+			case 267: result = sylefen.Packet.Type.SendConfessionResult; break;
+			case 268: result = sylefen.Packet.Type.AnswerConfession; break;
+			case 269: result = sylefen.Packet.Type.AnswerConfessionResult; break;
+			case 270: result = sylefen.Packet.Type.InputCoupon; break;
+			case 271: result = sylefen.Packet.Type.InputCouponResult; break;
+			case 272: result = sylefen.Packet.Type.CreateSubRoom; break;
+			case 273: result = sylefen.Packet.Type.JoinSecretSubRoom; break;
+			case 274: result = sylefen.Packet.Type.ShowEffect; break;
+			case 275: result = sylefen.Packet.Type.SendSelectBestFriend; break;
+			case 276: result = sylefen.Packet.Type.SendSelectBestFriendResult; break;
+			case 277: result = sylefen.Packet.Type.AnswerBestFriend; break;
+			case 278: result = sylefen.Packet.Type.AnswerBestFriendResult; break;
+			case 279: result = sylefen.Packet.Type.PetRequest; break;
+			case 280: result = sylefen.Packet.Type.PetResult; break;
+			case 281: result = sylefen.Packet.Type.PetUpdated; break;
+			case 282: result = sylefen.Packet.Type.PetRename; break;
+			case 283: result = sylefen.Packet.Type.PetRenameResult; break;
+			case 284: result = sylefen.Packet.Type.OccupationState; break;
+			case 285: result = sylefen.Packet.Type.SceneChange; break;
+			case 286: result = sylefen.Packet.Type.PetNameColor; break;
+			case 287: result = sylefen.Packet.Type.PetNameColorResult; break;
+			case 288: result = sylefen.Packet.Type.UnitMoveShort; break;
+			case 289: result = sylefen.Packet.Type.ChatReport; break;
+			case 290: result = sylefen.Packet.Type.ChatReportResult; break;
+			case 291: result = sylefen.Packet.Type.SelfAttacked; break;
+			case 292: result = sylefen.Packet.Type.SpecialActionRequest; break;
+			case 293: result = sylefen.Packet.Type.SpecialAction; break;
+			case 294: result = sylefen.Packet.Type.CashLimit; break;
+			case 295: result = sylefen.Packet.Type.CashLimitResult; break;
+			case 296: result = sylefen.Packet.Type.LoginGame; break;
+			case 297: result = sylefen.Packet.Type.LoginGameResult; break;
+			case 298: result = sylefen.Packet.Type.FireMultiCustomEvent; break;
+			case 300: result = sylefen.Packet.Type.CustomLobbyEvent; break;
 			default:
 				source.ThrowEnumException(typeof(sylefen.Packet.Type), num);
 				break;
@@ -207,25 +207,25 @@ public sealed partial class SyleFenSerializer : TypeModel {
 	}
 	private static void Write(sylefen.PetAction value, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-			case sylefen.PetAction.PetFollow:
+			case sylefen.PetAction.HAPPY:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case sylefen.PetAction.PetSit:
+			case sylefen.PetAction.SAD:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case sylefen.PetAction.PetEmote:
+			case sylefen.PetAction.EXCITED:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
-			case sylefen.PetAction.PetStop:
+			case sylefen.PetAction.LOVE:
 				ProtoWriter.WriteInt32(4, dest);
 				break;
-			case sylefen.PetAction.PetAttack:
+			case sylefen.PetAction.HELLO:
 				ProtoWriter.WriteInt32(5, dest);
 				break;
-			case sylefen.PetAction.PetMove:
+			case sylefen.PetAction.QUESTION:
 				ProtoWriter.WriteInt32(6, dest);
 				break;
 			default:
@@ -240,22 +240,22 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		switch (num)
 		{
 			case 1:
-				result = sylefen.PetAction.PetFollow;
+				result = sylefen.PetAction.HAPPY;
 				break;
 			case 2:
-				result = sylefen.PetAction.PetSit;
+				result = sylefen.PetAction.SAD;
 				break;
 			case 3:
-				result = sylefen.PetAction.PetEmote;
+				result = sylefen.PetAction.EXCITED;
 				break;
 			case 4:
-				result = sylefen.PetAction.PetStop;
+				result = sylefen.PetAction.LOVE;
 				break;
 			case 5:
-				result = sylefen.PetAction.PetAttack;
+				result = sylefen.PetAction.HELLO;
 				break;
 			case 6:
-				result = sylefen.PetAction.PetMove;
+				result = sylefen.PetAction.QUESTION;
 				break;
 			default:
 				source.ThrowEnumException(typeof(sylefen.PetAction), num);
@@ -270,7 +270,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.PetNameColor), obj.GetType());
 		}
 		int num = obj.unitID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
@@ -316,7 +316,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.PetNameColorResult), obj.GetType());
 		}
 		int num = obj.status;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		string text = obj.message;
 		if (text != null)
@@ -338,7 +338,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		int num2 = obj.colorID;
 		if (num2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num2, dest);
 		}
 		string text2 = obj.colorCode;
@@ -353,7 +353,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 		int num3 = obj.unitID;
 		if (num3 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num3, dest);
 		}
 		ProtoWriter.AppendExtensionData(obj, dest);
@@ -488,7 +488,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.PetRename), obj.GetType());
 		}
 		int num = obj.unitID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		string text = obj.name;
 		if (text != null)

@@ -1,11 +1,11 @@
-public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
+public sealed partial class SyleFenSerializer : global::ProtoBuf.Meta.TypeModel {
     private static void Write(global::sylefen.LoginResult obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::sylefen.LoginResult)) ThrowUnexpectedSubtype(typeof(global::sylefen.LoginResult), obj.GetType());
         {
             int val = obj.status;
             if (val != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -29,7 +29,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             bool val = obj.turnHackDetector;
             if(val == true)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
         }
@@ -85,7 +85,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             int val = obj.dayContinued;
             if (val != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -149,7 +149,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             bool val = obj.openLadder;
             if(val == true)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
         }
@@ -157,7 +157,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             bool val = obj.inviteRoomOption;
             if(val == true)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
         }
@@ -165,7 +165,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             bool val = obj.addFriendOption;
             if(val == true)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
         }
@@ -173,7 +173,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             bool val = obj.showNoticeIOS;
             if(val == true)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
         }
@@ -181,7 +181,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             bool val = obj.showCouponIOS;
             if(val == true)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
         }
@@ -247,7 +247,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             bool val = obj.mineralChargeEvent;
             if(val == true)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
         }
@@ -255,7 +255,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             bool val = obj.gasChargeEvent;
             if(val == true)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(31, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(31, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
         }
@@ -271,7 +271,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             bool val = obj.enableAnniversaryEvent;
             if(val == true)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(33, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(33, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
         }
@@ -287,7 +287,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             int val = obj.loginPort;
             if (val != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(35, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(35, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -323,7 +323,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             int val = obj.chatReportCount;
             if (val != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -331,7 +331,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             bool val = obj.changeChannel;
             if(val == true)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(40, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(40, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
         }
@@ -363,7 +363,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             long val = obj.hottimeFrom;
             if (val != 0L)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(44, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(44, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
             }
         }
@@ -371,7 +371,7 @@ public sealed partial class TorvoVan : global::ProtoBuf.Meta.TypeModel {
             long val = obj.hottimeTo;
             if (val != 0L)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(45, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(45, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
             }
         }

@@ -2,7 +2,7 @@ using System;
 using sylefen;
 using ProtoBuf;
 using ProtoBuf.Meta;
-public sealed class TorvoVan : TypeModel
+public sealed partial class SyleFenSerializer : TypeModel
 {
     private static Packet Read(Packet obj, ProtoReader reader)
     {
@@ -25,577 +25,577 @@ public sealed class TorvoVan : TypeModel
                         switch (enumValue)
                         {
                             case 100:
-                                value = Packet.Type.setTime;
+                                value = Packet.Type.Login;
                                 break;
                             case 101:
-                                value = Packet.Type.setPos;
+                                value = Packet.Type.LoginResult;
                                 break;
                             case 102:
-                                value = Packet.Type.killYourself;
+                                value = Packet.Type.UnitMove;
                                 break;
                             case 103:
-                                value = Packet.Type.heal;
+                                value = Packet.Type.UnitJoined;
                                 break;
                             case 104:
-                                value = Packet.Type.dealDamage;
+                                value = Packet.Type.UnitLeft;
                                 break;
                             case 105:
-                                value = Packet.Type.niceKill;
+                                value = Packet.Type.WelcomeField;
                                 break;
                             case 106:
-                                value = Packet.Type.moveOnRoute;
+                                value = Packet.Type.Ping;
                                 break;
                             case 107:
-                                value = Packet.Type.wallStatus;
+                                value = Packet.Type.ShotSkill;
                                 break;
                             case 108:
-                                value = Packet.Type.statusChanged;
+                                value = Packet.Type.UnitUpdated;
                                 break;
                             case 109:
-                                value = Packet.Type.requestStatusType;
+                                value = Packet.Type.UnitAttacked;
                                 break;
                             case 110:
-                                value = Packet.Type.receiveStatusType;
+                                value = Packet.Type.UnitSpawned;
                                 break;
                             case 111:
-                                value = Packet.Type.logout;
+                                value = Packet.Type.Say;
                                 break;
                             case 112:
-                                value = Packet.Type.disconnect;
+                                value = Packet.Type.EventTouched;
                                 break;
                             case 113:
-                                value = Packet.Type.login;
+                                value = Packet.Type.UnitMoveShort2;
                                 break;
                             case 114:
-                                value = Packet.Type.generalInfo;
+                                value = Packet.Type.SkillAttacked;
                                 break;
                             case 120:
-                                value = Packet.Type.slowerTanimation;
+                                value = Packet.Type.HitByUnit;
                                 break;
                             case 121:
-                                value = Packet.Type.stepHeavy;
+                                value = Packet.Type.UseItem;
                                 break;
                             case 122:
-                                value = Packet.Type.stepLight;
+                                value = Packet.Type.UseItemResult;
                                 break;
                             case 123:
-                                value = Packet.Type.acceptLevel;
+                                value = Packet.Type.UnequipItem;
                                 break;
                             case 124:
-                                value = Packet.Type.acceptPerk;
+                                value = Packet.Type.UnequipItemResult;
                                 break;
                             case 125:
-                                value = Packet.Type.updateCanModifyMap;
+                                value = Packet.Type.BuyItem;
                                 break;
                             case 126:
-                                value = Packet.Type.updateMap;
+                                value = Packet.Type.BuyItemResult;
                                 break;
                             case 127:
-                                value = Packet.Type.bankMessage;
+                                value = Packet.Type.SellItem;
                                 break;
                             case 128:
-                                value = Packet.Type.spawnResources;
+                                value = Packet.Type.SellItemResult;
                                 break;
                             case 131:
-                                value = Packet.Type.spawnEntity;
+                                value = Packet.Type.UpdateQuickSlot;
                                 break;
                             case 134:
-                                value = Packet.Type.requestSelf;
+                                value = Packet.Type.ShowCenterLabel;
                                 break;
                             case 135:
-                                value = Packet.Type.requestIitemsAndResources;
+                                value = Packet.Type.FieldUpdated;
                                 break;
                             case 136:
-                                value = Packet.Type.requestLevelInfo;
+                                value = Packet.Type.CreateAccount;
                                 break;
                             case 137:
-                                value = Packet.Type.requestProfile;
+                                value = Packet.Type.CreateAccountResult;
                                 break;
                             case 138:
-                                value = Packet.Type.sendSelf;
+                                value = Packet.Type.UpdatePushToken;
                                 break;
                             case 139:
-                                value = Packet.Type.sendIitemsAndResources;
+                                value = Packet.Type.WelcomeRoom;
                                 break;
                             case 140:
-                                value = Packet.Type.sendLevelInfo;
+                                value = Packet.Type.PlayerJoinedRoom;
                                 break;
                             case 141:
-                                value = Packet.Type.sendProfile;
+                                value = Packet.Type.PlayerLeftRoom;
                                 break;
                             case 142:
-                                value = Packet.Type.sendNotifications;
+                                value = Packet.Type.RoomStateChanged;
                                 break;
                             case 143:
-                                value = Packet.Type.updateBlockMap;
+                                value = Packet.Type.GetRooms;
                                 break;
                             case 144:
-                                value = Packet.Type.updateWallMap;
+                                value = Packet.Type.GetRoomsResult;
                                 break;
                             case 145:
-                                value = Packet.Type.stamina;
+                                value = Packet.Type.JoinRoom;
                                 break;
                             case 146:
-                                value = Packet.Type.freeze;
+                                value = Packet.Type.JoinRoomResult;
                                 break;
                             case 147:
-                                value = Packet.Type.poison;
+                                value = Packet.Type.LeaveRoom;
                                 break;
                             case 148:
-                                value = Packet.Type.invincible;
+                                value = Packet.Type.StartGame;
                                 break;
                             case 149:
-                                value = Packet.Type.speed;
+                                value = Packet.Type.CreateRoom;
                                 break;
                             case 150:
-                                value = Packet.Type.updateObstructMap;
+                                value = Packet.Type.CreateRoomResult;
                                 break;
                             case 151:
-                                value = Packet.Type.requestStatusInfo;
+                                value = Packet.Type.PlayerUpdated;
                                 break;
                             case 152:
-                                value = Packet.Type.recieveStatusInfo;
+                                value = Packet.Type.JoinEvent;
                                 break;
                             case 153:
-                                value = Packet.Type.PingBeginCheck;
+                                value = Packet.Type.JoinEventResult;
                                 break;
                             case 154:
-                                value = Packet.Type.PingCheck;
+                                value = Packet.Type.Rename;
                                 break;
                             case 155:
-                                value = Packet.Type.deleteAllResources;
+                                value = Packet.Type.RenameResult;
                                 break;
                             case 156:
-                                value = Packet.Type.performAction;
+                                value = Packet.Type.MakePublic;
                                 break;
                             case 157:
-                                value = Packet.Type.requestStatus;
+                                value = Packet.Type.MakePublicResult;
                                 break;
                             case 158:
-                                value = Packet.Type.receiveStatus;
+                                value = Packet.Type.UnregisterClan;
                                 break;
                             case 159:
-                                value = Packet.Type.updateElementMap;
+                                value = Packet.Type.UnregisterClanResult;
                                 break;
                             case 160:
-                                value = Packet.Type.honors;
+                                value = Packet.Type.Alert;
                                 break;
                             case 161:
-                                value = Packet.Type.honorsInfo;
+                                value = Packet.Type.InviteClan;
                                 break;
                             case 162:
-                                value = Packet.Type.SendLoginStats;
+                                value = Packet.Type.InviteClanResult;
                                 break;
                             case 163:
-                                value = Packet.Type.Dominate;
+                                value = Packet.Type.AcceptClanInvite;
                                 break;
                             case 164:
-                                value = Packet.Type.Notify;
+                                value = Packet.Type.AcceptClanInviteResult;
                                 break;
                             case 165:
-                                value = Packet.Type.sendPreview;
+                                value = Packet.Type.GetClan;
                                 break;
                             case 166:
-                                value = Packet.Type.MatchMake;
+                                value = Packet.Type.GetClanResult;
                                 break;
                             case 167:
-                                value = Packet.Type.MatchAccept;
+                                value = Packet.Type.BanClanMember;
                                 break;
                             case 168:
-                                value = Packet.Type.MatchOpponent;
+                                value = Packet.Type.BanClanMemberResult;
                                 break;
                             case 169:
-                                value = Packet.Type.buildBuilding;
+                                value = Packet.Type.CreateClan;
                                 break;
                             case 170:
-                                value = Packet.Type.myFaction;
+                                value = Packet.Type.CreateClanResult;
                                 break;
                             case 171:
-                                value = Packet.Type.factionRequest;
+                                value = Packet.Type.DestroyClan;
                                 break;
                             case 172:
-                                value = Packet.Type.leaveFaction;
+                                value = Packet.Type.DestroyClanResult;
                                 break;
                             case 173:
-                                value = Packet.Type.acceptInvite;
+                                value = Packet.Type.TrackPage;
                                 break;
                             case 174:
-                                value = Packet.Type.requestFactions;
+                                value = Packet.Type.UpdateInfo;
                                 break;
                             case 175:
-                                value = Packet.Type.saveKey;
+                                value = Packet.Type.AdminCommand;
                                 break;
                             case 176:
-                                value = Packet.Type.recoverData;
+                                value = Packet.Type.AdminCommandResult;
                                 break;
                             case 177:
-                                value = Packet.Type.createFaction;
+                                value = Packet.Type.SyncPing;
                                 break;
                             case 178:
-                                value = Packet.Type.requestFactionProfileByID;
+                                value = Packet.Type.SyncPong;
                                 break;
                             case 179:
-                                value = Packet.Type.requestFactionProfileName;
+                                value = Packet.Type.PlayerPingUpdated;
                                 break;
                             case 180:
-                                value = Packet.Type.sendFactionProfileByID;
+                                value = Packet.Type.IncreaseClanMaxPlayers;
                                 break;
                             case 181:
-                                value = Packet.Type.sendFactionProfileByName;
+                                value = Packet.Type.IncreaseClanMaxPlayersResult;
                                 break;
                             case 182:
-                                value = Packet.Type.receiveFactions;
+                                value = Packet.Type.SetClanMemberAs;
                                 break;
                             case 183:
-                                value = Packet.Type.requestLeaveFaction;
+                                value = Packet.Type.SetClanMemberAsResult;
                                 break;
                             case 184:
-                                value = Packet.Type.otherleaveFaction;
+                                value = Packet.Type.FireCustomEvent;
                                 break;
                             case 185:
-                                value = Packet.Type.sendFactionInvites;
+                                value = Packet.Type.QueryBuyItem;
                                 break;
                             case 186:
-                                value = Packet.Type.factionInvites;
+                                value = Packet.Type.QueryBuyItemResult;
                                 break;
                             case 187:
-                                value = Packet.Type.revokeFactionInvite;
+                                value = Packet.Type.KickedByRoom;
                                 break;
                             case 188:
-                                value = Packet.Type.otherInvited;
+                                value = Packet.Type.GetFriends;
                                 break;
                             case 189:
-                                value = Packet.Type.receiveStatsByID;
+                                value = Packet.Type.GetFriendsResult;
                                 break;
                             case 190:
-                                value = Packet.Type.requestMyFaction;
+                                value = Packet.Type.AddFriend;
                                 break;
                             case 191:
-                                value = Packet.Type.requestStatsByID;
+                                value = Packet.Type.AddFriendResult;
                                 break;
                             case 192:
-                                value = Packet.Type.refreshFactionRows;
+                                value = Packet.Type.RemoveFriend;
                                 break;
                             case 193:
-                                value = Packet.Type.tryKickMember;
+                                value = Packet.Type.RemoveFriendResult;
                                 break;
                             case 194:
-                                value = Packet.Type.kickMember;
+                                value = Packet.Type.SetRecommendFriend;
                                 break;
                             case 195:
-                                value = Packet.Type.memberKicked;
+                                value = Packet.Type.SetRecommendFriendResult;
                                 break;
                             case 196:
-                                value = Packet.Type.kickedYourself;
+                                value = Packet.Type.SetFriendComment;
                                 break;
                             case 197:
-                                value = Packet.Type.requestChangeAssigned;
+                                value = Packet.Type.SetFriendCommentResult;
                                 break;
                             case 198:
-                                value = Packet.Type.changeAssigned;
+                                value = Packet.Type.BuffAdded;
                                 break;
                             case 199:
-                                value = Packet.Type.changedAssigned;
+                                value = Packet.Type.BuffRemoved;
                                 break;
                             case 200:
-                                value = Packet.Type.changeAssignedArrived;
+                                value = Packet.Type.SetClanComment;
                                 break;
                             case 201:
-                                value = Packet.Type.tryDeleteFaction;
+                                value = Packet.Type.SetClanCommentResult;
                                 break;
                             case 202:
-                                value = Packet.Type.deleteFaction;
+                                value = Packet.Type.FollowFriend;
                                 break;
                             case 203:
-                                value = Packet.Type.factionDeleted;
+                                value = Packet.Type.FollowFriendResult;
                                 break;
                             case 204:
-                                value = Packet.Type.requestTrend;
+                                value = Packet.Type.ReportPlayer;
                                 break;
                             case 205:
-                                value = Packet.Type.receiveTrend;
+                                value = Packet.Type.ReportPlayerResult;
                                 break;
                             case 206:
-                                value = Packet.Type.changeColorRow;
+                                value = Packet.Type.RoomSummaryChanged;
                                 break;
                             case 207:
-                                value = Packet.Type.changeColor;
+                                value = Packet.Type.EquipOneShotSkill;
                                 break;
                             case 208:
-                                value = Packet.Type.refreshRowColor;
+                                value = Packet.Type.UpdatedGameOptions;
                                 break;
                             case 209:
-                                value = Packet.Type.otherNameColor;
+                                value = Packet.Type.SendInviteRoom;
                                 break;
                             case 210:
-                                value = Packet.Type.otherMemberSlots;
+                                value = Packet.Type.SendInviteRoomResult;
                                 break;
                             case 211:
-                                value = Packet.Type.requestChangeRank;
+                                value = Packet.Type.ToggleInviteRoomOption;
                                 break;
                             case 216:
-                                value = Packet.Type.requestAdvance;
+                                value = Packet.Type.ToggleAddFriendOption;
                                 break;
                             case 212:
-                                value = Packet.Type.changeRank;
+                                value = Packet.Type.DepositClanGameMoney;
                                 break;
                             case 213:
-                                value = Packet.Type.changedRank;
+                                value = Packet.Type.DepositClanGameMoneyResult;
                                 break;
                             case 214:
-                                value = Packet.Type.changeRankArrived;
+                                value = Packet.Type.ChangeClanMark;
                                 break;
                             case 215:
-                                value = Packet.Type.advance;
+                                value = Packet.Type.ChangeClanMarkResult;
                                 break;
                             case 217:
-                                value = Packet.Type.message;
+                                value = Packet.Type.ChangeClanMaster;
                                 break;
                             case 218:
-                                value = Packet.Type.deleteActions;
+                                value = Packet.Type.ChangeClanMasterResult;
                                 break;
                             case 219:
-                                value = Packet.Type.deleteActionsArrived;
+                                value = Packet.Type.PutItemTile;
                                 break;
                             case 220:
-                                value = Packet.Type.deleteResources;
+                                value = Packet.Type.ClearItemTiles;
                                 break;
                             case 221:
-                                value = Packet.Type.deleteResourcesArrived;
+                                value = Packet.Type.VoteCustomMap;
                                 break;
                             case 222:
-                                value = Packet.Type.receiveTookLand;
+                                value = Packet.Type.VoteCustomMapResult;
                                 break;
                             case 223:
-                                value = Packet.Type.claimedLand;
+                                value = Packet.Type.IncreaseCustomMapSize;
                                 break;
                             case 224:
-                                value = Packet.Type.abandonLand;
+                                value = Packet.Type.IncreaseCustomMapSizeResult;
                                 break;
                             case 225:
-                                value = Packet.Type.tryBuy;
+                                value = Packet.Type.ChangeCustomMapName;
                                 break;
                             case 226:
-                                value = Packet.Type.buy;
+                                value = Packet.Type.ChangeCustomMapNameResult;
                                 break;
                             case 227:
-                                value = Packet.Type.buyResp;
+                                value = Packet.Type.SelectCustomMap;
                                 break;
                             case 228:
-                                value = Packet.Type.tryBuyRow;
+                                value = Packet.Type.SelectCustomMapResult;
                                 break;
                             case 229:
-                                value = Packet.Type.buyRow;
+                                value = Packet.Type.Dialog;
                                 break;
                             case 230:
-                                value = Packet.Type.buyRowResp;
+                                value = Packet.Type.DialogAnswer;
                                 break;
                             case 231:
-                                value = Packet.Type.tryCompleteTask;
+                                value = Packet.Type.DialogEnd;
                                 break;
                             case 232:
-                                value = Packet.Type.loginLoadMessage;
+                                value = Packet.Type.ShowDamage;
                                 break;
                             case 233:
-                                value = Packet.Type.saveSessionData;
+                                value = Packet.Type.WeaponUpgrade;
                                 break;
                             case 234:
-                                value = Packet.Type.overt;
+                                value = Packet.Type.WeaponUpgradeResult;
                                 break;
                             case 235:
-                                value = Packet.Type.colorWar;
+                                value = Packet.Type.RoomPlayerUpdated;
                                 break;
                             case 236:
-                                value = Packet.Type.channelTyrant;
+                                value = Packet.Type.SetCustomSetting;
                                 break;
                             case 237:
-                                value = Packet.Type.AI;
+                                value = Packet.Type.EquipEmblem;
                                 break;
                             case 238:
-                                value = Packet.Type.boss;
+                                value = Packet.Type.EquipEmblemResult;
                                 break;
                             case 239:
-                                value = Packet.Type.enemyHealth;
+                                value = Packet.Type.GetEmblemAlert;
                                 break;
                             case 240:
-                                value = Packet.Type.nextEvent;
+                                value = Packet.Type.RequestKickPlayer;
                                 break;
                             case 241:
-                                value = Packet.Type.requestEventType;
+                                value = Packet.Type.KickPlayerVoteStart;
                                 break;
                             case 242:
-                                value = Packet.Type.receiveEventType;
+                                value = Packet.Type.NameCheck;
                                 break;
                             case 243:
-                                value = Packet.Type.bossUpdate;
+                                value = Packet.Type.NameCheckResult;
                                 break;
                             case 244:
-                                value = Packet.Type.mobUpdate;
+                                value = Packet.Type.RequestPostbox;
                                 break;
                             case 245:
-                                value = Packet.Type.userSelect;
+                                value = Packet.Type.RequestPostboxResult;
                                 break;
                             case 246:
-                                value = Packet.Type.enableZoom;
+                                value = Packet.Type.RequestGetPost;
                                 break;
                             case 247:
-                                value = Packet.Type.getMapSize;
+                                value = Packet.Type.RequestGetPostResult;
                                 break;
                             case 248:
-                                value = Packet.Type.enterName;
+                                value = Packet.Type.SetGameSetting;
                                 break;
                             case 249:
-                                value = Packet.Type.loginAccepted;
+                                value = Packet.Type.SetGameSettingResult;
                                 break;
                             case 250:
-                                value = Packet.Type.playerOfEntity;
+                                value = Packet.Type.MultiUnitJoined;
                                 break;
                             case 251:
-                                value = Packet.Type.tryToMod;
+                                value = Packet.Type.StopSkill;
                                 break;
                             case 252:
-                                value = Packet.Type.createToken;
+                                value = Packet.Type.ChangePlayerMode;
                                 break;
                             case 253:
-                                value = Packet.Type.useToken;
+                                value = Packet.Type.GiftItem;
                                 break;
                             case 254:
-                                value = Packet.Type.createItem;
+                                value = Packet.Type.GiftItemResult;
                                 break;
                             case 255:
-                                value = Packet.Type.startBuilding;
+                                value = Packet.Type.LabQueryInfo;
                                 break;
                             case 256:
-                                value = Packet.Type.finishBuilding;
+                                value = Packet.Type.LabQueryInfoResult;
                                 break;
                             case 257:
-                                value = Packet.Type.startBuildingID;
+                                value = Packet.Type.LabRequest;
                                 break;
                             case 258:
-                                value = Packet.Type.finishBuildingID;
+                                value = Packet.Type.LabResult;
                                 break;
                             case 259:
-                                value = Packet.Type.buildingRefresh;
+                                value = Packet.Type.QueryPlayer;
                                 break;
                             case 260:
-                                value = Packet.Type.redirectTo;
+                                value = Packet.Type.QueryPlayerResult;
                                 break;
                             case 261:
-                                value = Packet.Type.store;
+                                value = Packet.Type.ChangeClanName;
                                 break;
                             case 262:
-                                value = Packet.Type.receiveIitems;
+                                value = Packet.Type.ChangeClanNameResult;
                                 break;
                             case 263:
-                                value = Packet.Type.requestIitems;
+                                value = Packet.Type.ChangeAllowObservation;
                                 break;
                             case 264:
-                                value = Packet.Type.resources;
+                                value = Packet.Type.RequestValidateApk;
                                 break;
                             case 265:
-                                value = Packet.Type.entities;
+                                value = Packet.Type.RequestValidateApkResult;
                                 break;
                             case 266:
-                                value = Packet.Type.createNpcs;
+                                value = Packet.Type.SendConfession;
                                 break;
                             case 267:
-                                value = Packet.Type.buildingPriceChange;
+                                value = Packet.Type.SendConfessionResult;
                                 break;
                             case 268:
-                                value = Packet.Type.sendIitemsChange;
+                                value = Packet.Type.AnswerConfession;
                                 break;
                             case 269:
-                                value = Packet.Type.startAttack;
+                                value = Packet.Type.AnswerConfessionResult;
                                 break;
                             case 270:
-                                value = Packet.Type.finishAttack;
+                                value = Packet.Type.InputCoupon;
                                 break;
                             case 271:
-                                value = Packet.Type.startMagic;
+                                value = Packet.Type.InputCouponResult;
                                 break;
                             case 272:
-                                value = Packet.Type.finishMagic;
+                                value = Packet.Type.CreateSubRoom;
                                 break;
                             case 273:
-                                value = Packet.Type.entitiesChangedMap;
+                                value = Packet.Type.JoinSecretSubRoom;
                                 break;
                             case 274:
-                                value = Packet.Type.eventLandscapeUpdate;
+                                value = Packet.Type.ShowEffect;
                                 break;
                             case 275:
-                                value = Packet.Type.joinWaveServer;
+                                value = Packet.Type.SendSelectBestFriend;
                                 break;
                             case 276:
-                                value = Packet.Type.joinWaveServerGood;
+                                value = Packet.Type.SendSelectBestFriendResult;
                                 break;
                             case 277:
-                                value = Packet.Type.moveOnWaveServer;
+                                value = Packet.Type.AnswerBestFriend;
                                 break;
                             case 278:
-                                value = Packet.Type.gamePosAll;
+                                value = Packet.Type.AnswerBestFriendResult;
                                 break;
                             case 279:
-                                value = Packet.Type.testObstructed;
+                                value = Packet.Type.PetRequest;
                                 break;
                             case 280:
-                                value = Packet.Type.sendPlayers;
+                                value = Packet.Type.PetResult;
                                 break;
                             case 281:
-                                value = Packet.Type.orange;
+                                value = Packet.Type.PetUpdated;
                                 break;
                             case 282:
-                                value = Packet.Type.blue;
+                                value = Packet.Type.PetRename;
                                 break;
                             case 283:
-                                value = Packet.Type.otherChangeTeam;
+                                value = Packet.Type.PetRenameResult;
                                 break;
                             case 284:
-                                value = Packet.Type.changeTeam;
+                                value = Packet.Type.OccupationState;
                                 break;
                             case 285:
-                                value = Packet.Type.renewOInfo;
+                                value = Packet.Type.SceneChange;
                                 break;
                             case 286:
-                                value = Packet.Type.requestNPCGroup;
+                                value = Packet.Type.PetNameColor;
                                 break;
                             case 287:
-                                value = Packet.Type.broadcastNPCGroup;
+                                value = Packet.Type.PetNameColorResult;
                                 break;
                             case 288:
-                                value = Packet.Type.chat;
+                                value = Packet.Type.UnitMoveShort;
                                 break;
                             case 289:
-                                value = Packet.Type.review;
+                                value = Packet.Type.ChatReport;
                                 break;
                             case 290:
-                                value = Packet.Type.savePicture;
+                                value = Packet.Type.ChatReportResult;
                                 break;
                             case 291:
-                                value = Packet.Type.saveResult;
+                                value = Packet.Type.SelfAttacked;
                                 break;
                             case 292:
-                                value = Packet.Type.getPlayers;
+                                value = Packet.Type.SpecialActionRequest;
                                 break;
                             case 293:
-                                value = Packet.Type.gotPlayers;
+                                value = Packet.Type.SpecialAction;
                                 break;
                             case 294:
-                                value = Packet.Type.giveStatus;
+                                value = Packet.Type.CashLimit;
                                 break;
                             case 295:
-                                value = Packet.Type.startGame;
+                                value = Packet.Type.CashLimitResult;
                                 break;
                             case 296:
-                                value = Packet.Type.actOnItems;
+                                value = Packet.Type.LoginGame;
                                 break;
                             case 297:
-                                value = Packet.Type.chatChannel;
+                                value = Packet.Type.LoginGameResult;
                                 break;
                             case 298:
-                                value = Packet.Type.requestIitems2;
+                                value = Packet.Type.FireMultiCustomEvent;
                                 break;
                             case 300:
-                                value = Packet.Type.requestStats;
+                                value = Packet.Type.CustomLobbyEvent;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(Packet.Type), enumValue);

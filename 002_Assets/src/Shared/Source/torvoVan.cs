@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-public sealed partial class TorvoVan : TypeModel
+public sealed partial class SyleFenSerializer : TypeModel
 {
     private static void Write(global::sylefen.PetRenameResult instance, ProtoWriter dest)
     {
@@ -11,7 +11,7 @@ public sealed partial class TorvoVan : TypeModel
         if (obj.GetType() != typeof(global::sylefen.PetRenameResult))
             ThrowUnexpectedSubtype(typeof(global::sylefen.PetRenameResult), obj.GetType());
         int num1 = instance.status;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         string name1 = instance.message;
         if (name1 != null && name1 != "")
@@ -24,7 +24,7 @@ public sealed partial class TorvoVan : TypeModel
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
             SubItemToken token = ProtoWriter.StartSubItem((object)name2, dest);
-            TorvoVan.Write(name2, dest);
+            SyleFenSerializer.Write(name2, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -73,7 +73,7 @@ public sealed partial class TorvoVan : TypeModel
                     global::sylefen.PetRenameResult petRenameResult2 = instance;
                     global::sylefen.TPlayer player = instance.player;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    global::sylefen.TPlayer tplayer = TorvoVan.Read(player, source);
+                    global::sylefen.TPlayer tplayer = SyleFenSerializer.Read(player, source);
                     ProtoReader.EndSubItem(token, source);
                     if (tplayer != null)
                     {
@@ -105,12 +105,12 @@ public sealed partial class TorvoVan : TypeModel
         if (obj.GetType() != typeof(global::sylefen.PetRequest))
             ThrowUnexpectedSubtype(typeof(global::sylefen.PetRequest), obj.GetType());
         int num1 = instance.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         int num2 = instance.param1;
         if (num2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -163,22 +163,22 @@ public sealed partial class TorvoVan : TypeModel
 
     private static void Write(global::sylefen.PetRequest.Type obj, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-        if (obj == global::sylefen.PetRequest.Type.DIE)
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        if (obj == global::sylefen.PetRequest.Type.SUMMON)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (obj == global::sylefen.PetRequest.Type.EXIT)
+        else if (obj == global::sylefen.PetRequest.Type.FEED)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (obj == global::sylefen.PetRequest.Type.RENAME)
+        else if (obj == global::sylefen.PetRequest.Type.UNSUMMON)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
         else
         {
-            if (obj != global::sylefen.PetRequest.Type.FOLLOW_MODE)
+            if (obj != global::sylefen.PetRequest.Type.ACTION)
             {
                 ProtoWriter.ThrowEnumException(writer, (object)obj);
                 return;
@@ -193,13 +193,13 @@ public sealed partial class TorvoVan : TypeModel
     {
         int num = source.ReadInt32();
         if (num == 1)
-            return global::sylefen.PetRequest.Type.DIE;
+            return global::sylefen.PetRequest.Type.SUMMON;
         if (num == 2)
-            return global::sylefen.PetRequest.Type.EXIT;
+            return global::sylefen.PetRequest.Type.FEED;
         if (num == 3)
-            return global::sylefen.PetRequest.Type.RENAME;
+            return global::sylefen.PetRequest.Type.UNSUMMON;
         if (num == 4)
-            return global::sylefen.PetRequest.Type.FOLLOW_MODE;
+            return global::sylefen.PetRequest.Type.ACTION;
         source.ThrowEnumException(typeof(global::sylefen.PetRequest.Type), num);
         return default(global::sylefen.PetRequest.Type);
     }
@@ -210,7 +210,7 @@ public sealed partial class TorvoVan : TypeModel
         if (obj.GetType() != typeof(global::sylefen.PetResult))
             ThrowUnexpectedSubtype(typeof(global::sylefen.PetResult), obj.GetType());
         int num1 = instance.status;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         string name = instance.message;
         if (name != null && name != "")
@@ -221,13 +221,13 @@ public sealed partial class TorvoVan : TypeModel
         int num2 = instance.type;
         if (num2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         int num3 = instance.param1;
         if (num3 != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
         }
         global::sylefen.TPlayer player = instance.player;
@@ -235,7 +235,7 @@ public sealed partial class TorvoVan : TypeModel
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
             SubItemToken token = ProtoWriter.StartSubItem((object)player, dest);
-            TorvoVan.Write(player, dest);
+            SyleFenSerializer.Write(player, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -302,7 +302,7 @@ public sealed partial class TorvoVan : TypeModel
                     global::sylefen.PetResult petResult2 = instance;
                     global::sylefen.TPlayer player = instance.player;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    global::sylefen.TPlayer tplayer = TorvoVan.Read(player, source);
+                    global::sylefen.TPlayer tplayer = SyleFenSerializer.Read(player, source);
                     ProtoReader.EndSubItem(token, source);
                     if (tplayer != null)
                     {
@@ -338,13 +338,13 @@ public sealed partial class TorvoVan : TypeModel
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             SubItemToken token = ProtoWriter.StartSubItem((object)pet, dest);
-            TorvoVan.Write(pet, dest);
+            SyleFenSerializer.Write(pet, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
         int num = instance.action;
         if (num != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         string name = instance.dialog;
@@ -375,7 +375,7 @@ public sealed partial class TorvoVan : TypeModel
                     global::sylefen.PetUpdated petUpdated1 = instance;
                     global::sylefen.TPet pet = instance.pet;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    global::sylefen.TPet tpet = TorvoVan.Read(pet, source);
+                    global::sylefen.TPet tpet = SyleFenSerializer.Read(pet, source);
                     ProtoReader.EndSubItem(token, source);
                     if (tpet != null)
                     {
@@ -484,7 +484,7 @@ public sealed partial class TorvoVan : TypeModel
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             SubItemToken token = ProtoWriter.StartSubItem((object)player, dest);
-            TorvoVan.Write(player, dest);
+            SyleFenSerializer.Write(player, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -508,7 +508,7 @@ public sealed partial class TorvoVan : TypeModel
                 global::sylefen.PlayerJoinedRoom playerJoinedRoom = instance;
                 global::sylefen.TPlayer player = instance.player;
                 SubItemToken token = ProtoReader.StartSubItem(source);
-                global::sylefen.TPlayer tplayer = TorvoVan.Read(player, source);
+                global::sylefen.TPlayer tplayer = SyleFenSerializer.Read(player, source);
                 ProtoReader.EndSubItem(token, source);
                 if (tplayer != null)
                 {
@@ -543,7 +543,7 @@ public sealed partial class TorvoVan : TypeModel
         long num = instance.playerID;
         if (num != 0L)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -596,7 +596,7 @@ public sealed partial class TorvoVan : TypeModel
         {
             foreach (long num in lstValues1)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(num, dest);
             }
         }
@@ -605,7 +605,7 @@ public sealed partial class TorvoVan : TypeModel
         {
             foreach (int num in lstValues2)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
         }
@@ -640,7 +640,7 @@ public sealed partial class TorvoVan : TypeModel
                     if (source.WireType == WireType.String)
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
                             numList1.Add(source.ReadInt64());
                         ProtoReader.EndSubItem(token, source);
                         continue;
@@ -665,7 +665,7 @@ public sealed partial class TorvoVan : TypeModel
                     if (source.WireType == WireType.String)
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
                             numList2.Add(source.ReadInt32());
                         ProtoReader.EndSubItem(token, source);
                         continue;
@@ -714,7 +714,7 @@ public sealed partial class TorvoVan : TypeModel
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             SubItemToken token = ProtoWriter.StartSubItem((object)player, dest);
-            TorvoVan.Write(player, dest);
+            SyleFenSerializer.Write(player, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -738,7 +738,7 @@ public sealed partial class TorvoVan : TypeModel
                 global::sylefen.PlayerUpdated playerUpdated = instance;
                 global::sylefen.TPlayer player = instance.player;
                 SubItemToken token = ProtoReader.StartSubItem(source);
-                global::sylefen.TPlayer tplayer = TorvoVan.Read(player, source);
+                global::sylefen.TPlayer tplayer = SyleFenSerializer.Read(player, source);
                 ProtoReader.EndSubItem(token, source);
                 if (tplayer != null)
                 {
@@ -773,19 +773,19 @@ public sealed partial class TorvoVan : TypeModel
         int num1 = instance.x;
         if (num1 != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num1, dest);
         }
         int num2 = instance.y;
         if (num2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         int num3 = instance.tileID;
         if (num3 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -853,7 +853,7 @@ public sealed partial class TorvoVan : TypeModel
         int num = instance.itemID;
         if (num != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);

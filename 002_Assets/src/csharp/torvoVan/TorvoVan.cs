@@ -3,7 +3,7 @@ using ProtoBuf.Meta;
 using System;
 using System.Collections.Generic;
 
-public sealed partial class TorvoVan : TypeModel
+public sealed partial class SyleFenSerializer : TypeModel
 {
 	private static void Write(global::sylefen.TPlayerPrivate obj, global::ProtoBuf.ProtoWriter writer)
 	{
@@ -14,91 +14,91 @@ public sealed partial class TorvoVan : TypeModel
 		int num = obj.gameMoney;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		}
 		int num2 = obj.cashMoney;
 		if (num2 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
 		}
 		int num3 = obj.exp;
 		if (num3 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
 		}
 		int num4 = obj.oniKill;
 		if (num4 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
 		}
 		int num5 = obj.humanKill;
 		if (num5 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num5, writer);
 		}
 		int num6 = obj.rank;
 		if (num6 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num6, writer);
 		}
 		int num7 = obj.baseEXP;
 		if (num7 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num7, writer);
 		}
 		int num8 = obj.maxEXP;
 		if (num8 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num8, writer);
 		}
 		int num9 = obj.survival;
 		if (num9 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num9, writer);
 		}
 		int num10 = obj.oniAvatarID;
 		if (num10 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num10, writer);
 		}
 		int num11 = obj.humanAvatarID;
 		if (num11 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num11, writer);
 		}
 		long num12 = obj.oniAvatarEndAt;
 		if (num12 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt64(num12, writer);
 		}
 		long num13 = obj.humanAvatarEndAt;
 		if (num13 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt64(num13, writer);
 		}
 		int num14 = obj.ladderScore;
 		if (num14 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num14, writer);
 		}
 		int num15 = obj.ladderRank;
 		if (num15 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num15, writer);
 		}
 		List<global::sylefen.TItem> items = obj.items;
@@ -124,49 +124,49 @@ public sealed partial class TorvoVan : TypeModel
 		int num16 = obj.expBonusLevel;
 		if (num16 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num16, writer);
 		}
 		int num17 = obj.mineralBonusLevel;
 		if (num17 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num17, writer);
 		}
 		int num18 = obj.criticalBonusLevel;
 		if (num18 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num18, writer);
 		}
 		int num19 = obj.arrowAvatarID;
 		if (num19 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num19, writer);
 		}
 		int num20 = obj.oldLadderScore;
 		if (num20 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num20, writer);
 		}
 		int num21 = obj.oldLadderRank;
 		if (num21 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num21, writer);
 		}
 		int num22 = obj.cumuLadderScore;
 		if (num22 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num22, writer);
 		}
 		int num23 = obj.oldLadderMarkID;
 		if (num23 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num23, writer);
 		}
 		List<int> avatarIDs = obj.avatarIDs;
@@ -178,7 +178,7 @@ public sealed partial class TorvoVan : TypeModel
 				while (enumerator2.MoveNext())
 				{
 					int current2 = enumerator2.Current;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32(current2, writer);
 				}
 			}
@@ -196,7 +196,7 @@ public sealed partial class TorvoVan : TypeModel
 				while (enumerator3.MoveNext())
 				{
 					long current3 = enumerator3.Current;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt64(current3, writer);
 				}
 			}
@@ -236,19 +236,19 @@ public sealed partial class TorvoVan : TypeModel
 		int num24 = obj.chatMacroSlotLevel;
 		if (num24 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num24, writer);
 		}
 		int num25 = obj.weekLadderScore;
 		if (num25 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num25, writer);
 		}
 		int num26 = obj.weekLadderRank;
 		if (num26 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(31, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(31, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num26, writer);
 		}
 		string text = obj.bestFriendName;
@@ -260,13 +260,13 @@ public sealed partial class TorvoVan : TypeModel
 		int num27 = obj.bestFriendPresent;
 		if (num27 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(33, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(33, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num27, writer);
 		}
 		int num28 = obj.bestFriendPlayTime;
 		if (num28 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(34, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(34, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num28, writer);
 		}
 		List<global::sylefen.TPet> pets = obj.pets;
@@ -312,13 +312,13 @@ public sealed partial class TorvoVan : TypeModel
 		int num29 = obj.customRoomSlotCount;
 		if (num29 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(37, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(37, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num29, writer);
 		}
 		int num30 = obj.customRoomSize;
 		if (num30 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num30, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -558,7 +558,7 @@ public sealed partial class TorvoVan : TypeModel
 				else
 				{
 					global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						list2.Add(reader.ReadInt32());
 					}
@@ -588,7 +588,7 @@ public sealed partial class TorvoVan : TypeModel
 				else
 				{
 					global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						list3.Add(reader.ReadInt64());
 					}

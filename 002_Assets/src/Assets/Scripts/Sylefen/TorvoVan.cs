@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
     
-public sealed partial class TorvoVan : TypeModel {
+public sealed partial class SyleFenSerializer : TypeModel {
   
     private static sylefen.TEventItem Read(sylefen.TEventItem instance, ProtoReader source) {
         int fieldNumber;
@@ -42,7 +42,7 @@ public sealed partial class TorvoVan : TypeModel {
                     continue;
             }
         }
-        return instance == null ? (sylefen.TEventItem)ProtoReader.NoteObject(new sylefen.TEventItem(), source) : instance;
+        if (instance == null) ProtoReader.NoteObject(instance = new sylefen.TEventItem(), source); return instance;
     }
     private static void Write(sylefen.TField instance, ProtoWriter dest) {
         if(instance.GetType() != typeof(sylefen.TField)) ThrowUnexpectedSubtype(typeof(sylefen.TField), instance.GetType());
@@ -169,7 +169,7 @@ public sealed partial class TorvoVan : TypeModel {
                     continue;
             }
         }
-        return instance == null ? (sylefen.TField)ProtoReader.NoteObject(new sylefen.TField(), source) : instance;
+        if (instance == null) ProtoReader.NoteObject(instance = new sylefen.TField(), source); return instance;
     }
     private static void Write(sylefen.TGacha instance, ProtoWriter dest) {
         if(instance.GetType() != typeof(sylefen.TGacha)) ThrowUnexpectedSubtype(typeof(sylefen.TGacha), instance.GetType());
@@ -231,7 +231,7 @@ public sealed partial class TorvoVan : TypeModel {
                     continue;
             }
         }
-        return instance == null ? (sylefen.TGacha)ProtoReader.NoteObject(new sylefen.TGacha(), source) : instance;
+        if (instance == null) ProtoReader.NoteObject(instance = new sylefen.TGacha(), source); return instance;
     }
     private static void Write(sylefen.TGameOptions instance, ProtoWriter dest) {
         if(instance.GetType() != typeof(sylefen.TGameOptions)) ThrowUnexpectedSubtype(typeof(sylefen.TGameOptions), instance.GetType());
@@ -271,7 +271,7 @@ public sealed partial class TorvoVan : TypeModel {
                     continue;
             }
         }
-        return instance == null ? (sylefen.TGameOptions)ProtoReader.NoteObject(new sylefen.TGameOptions(), source) : instance;
+        if (instance == null) ProtoReader.NoteObject(instance = new sylefen.TGameOptions(), source); return instance;
     }
     private static void Write(sylefen.TItem instance, ProtoWriter dest) {
         if(instance.GetType() != typeof(sylefen.TItem)) ThrowUnexpectedSubtype(typeof(sylefen.TItem), instance.GetType());
@@ -370,7 +370,7 @@ public sealed partial class TorvoVan : TypeModel {
                     continue;
             }
         }
-        return instance == null ? (sylefen.TItem)ProtoReader.NoteObject(new sylefen.TItem(), source) : instance;
+        if (instance == null) ProtoReader.NoteObject(instance = new sylefen.TItem(), source); return instance;
     }
     private static void Write(sylefen.TKeyValue instance, ProtoWriter dest) {
         if(instance.GetType() != typeof(sylefen.TKeyValue)) ThrowUnexpectedSubtype(typeof(sylefen.TKeyValue), instance.GetType());
@@ -418,7 +418,7 @@ public sealed partial class TorvoVan : TypeModel {
                     continue;
             }
         }
-        return instance == null ? (sylefen.TKeyValue)ProtoReader.NoteObject(new sylefen.TKeyValue(), source) : instance;
+        if (instance == null) ProtoReader.NoteObject(instance = new sylefen.TKeyValue(), source); return instance;
     }
     private static void Write(sylefen.TLab instance, ProtoWriter dest) {
         if(instance.GetType() != typeof(sylefen.TLab)) ThrowUnexpectedSubtype(typeof(sylefen.TLab), instance.GetType());
@@ -535,7 +535,7 @@ public sealed partial class TorvoVan : TypeModel {
                     continue;
             }
         }
-        return instance == null ? (sylefen.TLab)ProtoReader.NoteObject(new sylefen.TLab(), source) : instance;
+        if (instance == null) ProtoReader.NoteObject(instance = new sylefen.TLab(), source); return instance;
     }
     private static void Write(sylefen.TLab.Status instance, ProtoWriter dest) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);

@@ -1,7 +1,7 @@
 using System;
 using ProtoBuf.Meta;
 
-public sealed partial class TorvoVan : TypeModel
+public sealed partial class SyleFenSerializer : TypeModel
 {
 	private static void Write(global::sylefen.QueryBuyItemResult a, global::ProtoBuf.ProtoWriter b)
 	{
@@ -10,7 +10,7 @@ public sealed partial class TorvoVan : TypeModel
 			int c = a.status;
 			if (c != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
 			}
 			string d = a.message;
@@ -22,19 +22,19 @@ public sealed partial class TorvoVan : TypeModel
 			int e = a.itemID;
 			if (e != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(e, b);
 			}
 			int f = a.price;
 			if (f != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(f, b);
 			}
 			int g = a.nextLevel;
 			if (g != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(g, b);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -134,7 +134,7 @@ public sealed partial class TorvoVan : TypeModel
 		if (object.ReferenceEquals(a.GetType(), typeof(global::sylefen.QueryPlayer)))
 		{
 			int c = a.type;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
 			string d = a.value;
 			if (d != null)
@@ -145,13 +145,13 @@ public sealed partial class TorvoVan : TypeModel
 			int e = a.accountType;
 			if (e != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(e, b);
 			}
 			int f = a.lang;
 			if (f != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(f, b);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -237,7 +237,7 @@ public sealed partial class TorvoVan : TypeModel
 
 	private static void Write(global::sylefen.QueryPlayer.Type a, global::ProtoBuf.ProtoWriter b)
 	{
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 		if (a == global::sylefen.QueryPlayer.Type.PlayerTypeEmail)
 		{
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
@@ -280,7 +280,7 @@ public sealed partial class TorvoVan : TypeModel
 		if (object.ReferenceEquals(a.GetType(), typeof(global::sylefen.QueryPlayerResult)))
 		{
 			int d = a.status;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
 			string e = a.message;
 			if (e != null && e != "")
@@ -293,7 +293,7 @@ public sealed partial class TorvoVan : TypeModel
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
 				global::ProtoBuf.SubItemToken c = global::ProtoBuf.ProtoWriter.StartSubItem(f, b);
-				TorvoVan.Write(f, b);
+				SyleFenSerializer.Write(f, b);
 				global::ProtoBuf.ProtoWriter.EndSubItem(c, b);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -348,7 +348,7 @@ public sealed partial class TorvoVan : TypeModel
 				global::sylefen.QueryPlayerResult result = a;
 				global::sylefen.TPlayer message = a.player;
 				global::ProtoBuf.SubItemToken c = global::ProtoBuf.ProtoReader.StartSubItem(b);
-				global::sylefen.TPlayer player = TorvoVan.Read(message, b);
+				global::sylefen.TPlayer player = SyleFenSerializer.Read(message, b);
 				global::ProtoBuf.ProtoReader.EndSubItem(c, b);
 				if (player != null)
 				{
@@ -381,7 +381,7 @@ public sealed partial class TorvoVan : TypeModel
 			int c = a.dataID;
 			if (c != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -435,7 +435,7 @@ public sealed partial class TorvoVan : TypeModel
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);
 				global::ProtoBuf.SubItemToken d = global::ProtoBuf.ProtoWriter.StartSubItem(c, b);
-				TorvoVan.Write(c, b);
+				SyleFenSerializer.Write(c, b);
 				global::ProtoBuf.ProtoWriter.EndSubItem(d, b);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -471,7 +471,7 @@ public sealed partial class TorvoVan : TypeModel
 				global::sylefen.QuestUpdated result = a;
 				global::sylefen.TQuest quest = a.quest;
 				global::ProtoBuf.SubItemToken c = global::ProtoBuf.ProtoReader.StartSubItem(b);
-				global::sylefen.TQuest value = TorvoVan.Read(quest, b);
+				global::sylefen.TQuest value = SyleFenSerializer.Read(quest, b);
 				global::ProtoBuf.ProtoReader.EndSubItem(c, b);
 				if (value != null)
 				{
@@ -495,7 +495,7 @@ public sealed partial class TorvoVan : TypeModel
 			long c = a.playerID;
 			if (c != 0L)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt64(c, b);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -547,7 +547,7 @@ public sealed partial class TorvoVan : TypeModel
 			int c = a.status;
 			if (c != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
 			}
 			string d = a.message;
@@ -679,7 +679,7 @@ public sealed partial class TorvoVan : TypeModel
 			int d = a.status;
 			if (d != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
 			}
 			string e = a.message;
@@ -693,7 +693,7 @@ public sealed partial class TorvoVan : TypeModel
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
 				global::ProtoBuf.SubItemToken c = global::ProtoBuf.ProtoWriter.StartSubItem(f, b);
-				TorvoVan.Write(f, b);
+				SyleFenSerializer.Write(f, b);
 				global::ProtoBuf.ProtoWriter.EndSubItem(c, b);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -748,7 +748,7 @@ public sealed partial class TorvoVan : TypeModel
 				global::sylefen.RenameResult result = a;
 				global::sylefen.TPlayer message = a.player;
 				global::ProtoBuf.SubItemToken c = global::ProtoBuf.ProtoReader.StartSubItem(b);
-				global::sylefen.TPlayer player = TorvoVan.Read(message, b);
+				global::sylefen.TPlayer player = SyleFenSerializer.Read(message, b);
 				global::ProtoBuf.ProtoReader.EndSubItem(c, b);
 				if (player != null)
 				{
@@ -781,13 +781,13 @@ public sealed partial class TorvoVan : TypeModel
 			long c = a.playerID;
 			if (c != 0L)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt64(c, b);
 			}
 			int d = a.reason;
 			if (d != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -851,7 +851,7 @@ public sealed partial class TorvoVan : TypeModel
 			int c = a.status;
 			if (c != 0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 				global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
 			}
 			string d = a.message;
@@ -924,7 +924,7 @@ public sealed partial class TorvoVan : TypeModel
 		if (object.ReferenceEquals(a.GetType(), typeof(global::sylefen.RequestGetPost)))
 		{
 			int c = a.postID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
 		}

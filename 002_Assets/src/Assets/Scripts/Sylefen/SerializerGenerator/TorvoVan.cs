@@ -3,7 +3,7 @@ using sylefen;
 using ProtoBuf.Meta;
 using ProtoBuf;
 
-public sealed partial class TorvoVan : TypeModel
+public sealed partial class SyleFenSerializer : TypeModel
 {
 	#region Helper methods
 		private static sylefen.SetClanMemberAs Read(sylefen.SetClanMemberAs obj, ProtoReader source)

@@ -420,10 +420,10 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (szObj)
         {
-            case sylefen.TNotice.Type.MESSAGE:
+            case sylefen.TNotice.Type.TEXT:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case sylefen.TNotice.Type.GOLDBONUS:
+            case sylefen.TNotice.Type.IMAGE:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
             default:
@@ -438,10 +438,10 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel
         switch (value)
         {
             case 1:
-                result = sylefen.TNotice.Type.MESSAGE;
+                result = sylefen.TNotice.Type.TEXT;
                 break;
             case 2:
-                result = sylefen.TNotice.Type.GOLDBONUS;
+                result = sylefen.TNotice.Type.IMAGE;
                 break;
             default:
                 source.ThrowEnumException(typeof(sylefen.TNotice.Type), value);

@@ -46,6 +46,7 @@ namespace sylefen
                             
                 [ProtoEnum(Name = @"ACTION", Value = 4)]
                 ACTION = 4,
+                EMOTION = ACTION,
             }
   
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using sylefen;
 using ProtoBuf;
 using ProtoBuf.Meta;
-public sealed partial class TorvoVan : TypeModel
+public sealed partial class SyleFenSerializer : TypeModel
 {
 	private static void Write(TClan a, ProtoWriter b)
 	{
@@ -14,7 +14,7 @@ public sealed partial class TorvoVan : TypeModel
 		long val = a.id;
 		if (val != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val, b);
 		}
 		string val2 = a.name;
@@ -26,7 +26,7 @@ public sealed partial class TorvoVan : TypeModel
 		long val3 = a.ownerID;
 		if (val3 != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val3, b);
 		}
 		List<TPlayer> val4 = a.players;
@@ -44,25 +44,25 @@ public sealed partial class TorvoVan : TypeModel
 		long val7 = a.subOwnerID;
 		if (val7 != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val7, b);
 		}
 		int val8 = a.maxPlayers;
 		if (val8 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val8, b);
 		}
 		int val9 = a.oldLadderScore;
 		if (val9 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val9, b);
 		}
 		int val10 = a.oldLadderRank;
 		if (val10 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val10, b);
 		}
 		string val11 = a.comment;
@@ -74,61 +74,61 @@ public sealed partial class TorvoVan : TypeModel
 		int val12 = a.rank;
 		if (val12 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val12, b);
 		}
 		int val13 = a.score;
 		if (val13 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val13, b);
 		}
 		int val14 = a.level;
 		if (val14 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val14, b);
 		}
 		int val15 = a.gameMoney;
 		if (val15 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(13, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val15, b);
 		}
 		int val16 = a.mark0ID;
 		if (val16 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(14, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val16, b);
 		}
 		long val17 = a.mark0Color;
 		if (val17 != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(15, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val17, b);
 		}
 		int val18 = a.mark1ID;
 		if (val18 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val18, b);
 		}
 		long val19 = a.mark1Color;
 		if (val19 != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(17, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(17, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val19, b);
 		}
 		int val20 = a.nextGameMoney;
 		if (val20 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(18, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(18, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val20, b);
 		}
 		int val21 = a.ladderMarkID;
 		if (val21 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(19, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(19, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val21, b);
 		}
 		List<long> val22 = a.subOwnerIDs;
@@ -137,32 +137,32 @@ public sealed partial class TorvoVan : TypeModel
 			List<long> val23 = val22;
 			foreach (long item2 in val23)
 			{
-				ProtoWriter.WriteFieldHeader(20, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(20, WireType.Variant, b);
 				ProtoWriter.WriteInt64(item2, b);
 			}
 		}
 		long val24 = a.aceID;
 		if (val24 != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(21, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(21, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val24, b);
 		}
 		long val25 = a.championID;
 		if (val25 != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(22, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(22, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val25, b);
 		}
 		long val26 = a.noblessID;
 		if (val26 != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(23, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(23, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val26, b);
 		}
 		long val27 = a.veteranID;
 		if (val27 != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(24, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(24, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val27, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -231,7 +231,7 @@ public sealed partial class TorvoVan : TypeModel
 				{
 					List<TPlayer> elem2 = val5;
 					SubItemToken val6 = ProtoReader.StartSubItem(b);
-					TPlayer elem3 = Read(null, b);
+					TPlayer elem3 = Read((TPlayer)null, b);
 					ProtoReader.EndSubItem(val6, b);
 					elem2.Add(elem3);
 				}
@@ -432,7 +432,7 @@ public sealed partial class TorvoVan : TypeModel
 					break;
 				}
 				SubItemToken val3 = ProtoReader.StartSubItem(b);
-				while (ProtoReader.HasSubValue(WireType.Varint, b))
+				while (ProtoReader.HasSubValue(WireType.Variant, b))
 				{
 					val2.Add(b.ReadInt64());
 				}
@@ -514,7 +514,7 @@ public sealed partial class TorvoVan : TypeModel
 		int val = a.type;
 		if (val != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val, b);
 		}
 		List<int> val2 = a.@params;
@@ -523,7 +523,7 @@ public sealed partial class TorvoVan : TypeModel
 			List<int> val3 = val2;
 			foreach (int item in val3)
 			{
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				ProtoWriter.WriteInt32(item, b);
 			}
 		}
@@ -572,7 +572,7 @@ public sealed partial class TorvoVan : TypeModel
 					break;
 				}
 				SubItemToken val2 = ProtoReader.StartSubItem(b);
-				while (ProtoReader.HasSubValue(WireType.Varint, b))
+				while (ProtoReader.HasSubValue(WireType.Variant, b))
 				{
 					val.Add(b.ReadInt32());
 				}
@@ -616,7 +616,7 @@ public sealed partial class TorvoVan : TypeModel
 		int val2 = a.round;
 		if (val2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val2, b);
 		}
 		float val3 = a.time;
@@ -628,19 +628,19 @@ public sealed partial class TorvoVan : TypeModel
 		int val4 = a.rank;
 		if (val4 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val4, b);
 		}
 		bool val5 = a.mine;
 		if (val5)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(val5, b);
 		}
 		int val6 = a.score;
 		if (val6 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val6, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -755,19 +755,19 @@ public sealed partial class TorvoVan : TypeModel
 		int val = a.effectID;
 		if (val != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val, b);
 		}
 		int val2 = a.x;
 		if (val2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val2, b);
 		}
 		int val3 = a.y;
 		if (val3 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val3, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -844,25 +844,25 @@ public sealed partial class TorvoVan : TypeModel
 		int val = a.dataID;
 		if (val != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val, b);
 		}
 		long val2 = a.createdAt;
 		if (val2 != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val2, b);
 		}
 		int val3 = a.currValue;
 		if (val3 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val3, b);
 		}
 		int val4 = a.condValue;
 		if (val4 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val4, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -950,25 +950,25 @@ public sealed partial class TorvoVan : TypeModel
 		long val = a.id;
 		if (val != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt64(val, b);
 		}
 		int val2 = a.dataID;
 		if (val2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val2, b);
 		}
 		int val3 = a.eventID;
 		if (val3 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val3, b);
 		}
 		int val4 = a.eventCount;
 		if (val4 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 			ProtoWriter.WriteInt32(val4, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
