@@ -177,7 +177,7 @@ public class GameClient : EventDispatcher
 	public void handleDisconnected() {
 		Scene_Base activeScene = GameManager.Get().currentScene;
 		if (GameManager.Get().useGameServer && activeScene is Scene_Game) {
-			if (type == ClientManager.ClientType.FIRST) {
+			if (type == ClientManager.ClientType.LOBBY) {
 				client = null;
 				return;
 			}

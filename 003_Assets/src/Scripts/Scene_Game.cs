@@ -10,7 +10,6 @@ using sylefen; // proto
 using DG.Tweening;    //DOTween
 
 //Tapjoy, Advertisement
-using Tapjoy;
 using UnityEngine.Advertisements;
 
 public partial class Scene_Game : Scene_Base

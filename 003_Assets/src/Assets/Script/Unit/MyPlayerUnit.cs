@@ -1,6 +1,6 @@
 using UnityEngine;
 using sylefen;
-using Terrain2D;
+using static Terrain2D;
 using Spine.Unity;
 
 public class MyPlayerUnit : PlayerUnit {
@@ -317,7 +317,7 @@ public class MyPlayerUnit : PlayerUnit {
 
     void CheckItemTiles()
     {
-        Terrain2D.Terrain2D terrain = Scene_Game.Get().terrain;
+        Terrain2D terrain = Scene_Game.Get().terrain;
 
         ItemTile itemTile = terrain.collideItemTile(this.gamePosition);
         if (itemTile == null) return;

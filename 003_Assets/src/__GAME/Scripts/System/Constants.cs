@@ -24,6 +24,51 @@ public class Constants
 	public static bool USE_XIGNCODE = true;
 	public static bool ONESTORE = false;
 
+	public const string VERSION = "VERSION";
+	public const string TARGET_VERSION = "2.2.2";
+	public const string XML_PATH = "Data/*";
+
+	public const string ASSET_GAMEDATA = "gamedata";
+	public const string ASSET_UNIT = "unit";
+	public const string ASSET_ITEM = "item_";
+	public const string ASSET_MAP = "map";
+	public const string ASSET_SKILL = "skill";
+	public const string ASSET_CLAN_MARK = "clanmark";
+	public const string ASSET_ITEM_TILE = "itemtile";
+	public const string ASSET_EMBLEM_GUIDE = "emblemguide";
+	public const string ASSET_LAB = "lab";
+	public const string ASSET_GAMEMODE = "gamemode";
+	public const string ASSET_COLLECTION = "collection";
+	public const string ASSET_PATTERN = "pattern";
+	public const string ASSET_TUTORIAL = "tutorial";
+	public const string ASSET_UPGRADE = "upgrade";
+	public const string ASSET_ATTENDANCE = "attendance";
+
+	public const string KEY_ID = Key.USER_ID;
+	public const string KEY_PASSWORD = Key.PASSWORD;
+	public const string KEY_GUEST_ID = Key.GUEST_USER_ID;
+	public const string KEY_GUEST_ID_CONFIRMED = "GUEST_USER_ID_CONFIRMED";
+	public const string KEY_PLAYER_GUID = "PLAYER_GUID";
+	public const string KEY_ZH_ID = "ZH_ID";
+	public const string KEY_FIRST_PLAY = "FIRST_PLAY";
+	public const string KEY_AGREE_TERMS = Key.TERMS_AGREE;
+	public const string KEY_AUTO_LOGIN = Key.USE_AUTOLOGIN;
+	public const string KEY_LATEST_LOGIN_TYPE = Key.LAST_ACCOUNT_TYPE;
+
+	public const int ACCOUNT_TYPE_ZH = AccountType.ZH;
+	public const int ACCOUNT_TYPE_GPGS = AccountType.GOOGLE;
+	public const int ACCOUNT_TYPE_FB = AccountType.FACEBOOK;
+	public const int ACCOUNT_TYPE_GC = AccountType.GAMECENTER;
+	public const int ACCOUNT_TYPE_GUEST = AccountType.GUEST;
+
+	public const string PLATFORM_ANDROID = "Android";
+	public const string UNKNOWN = "n/a";
+
+	public const string ONESTORE_APPID = "YOUR_ONESTORE_APPID";
+	public const string ADMOB_BANNER_ID = "YOUR_ADMOB_BANNER_ID";
+	public const string ADMOB_INTERSTITIAL_ID = "YOUR_ADMOB_INTERSTITIAL_ID";
+	public const string ADMOB_IOS_BANNER_ID = "YOUR_ADMOB_IOS_BANNER_ID";
+
     public static UnityEngine.Color32[] ClanMarkColors = new UnityEngine.Color32[]
     {
         new UnityEngine.Color32(131, 24, 24, 255),
@@ -147,6 +192,22 @@ public class Constants
 				return "http://web.patch-server.example/updates_3/";
 			}
 		}
+	}
+
+	public class Path {
+		public const string MODE_BUTTON_IMAGE_PATH = "UI/Mode/";
+		public const string MODE_BUTTON_IMAGE_NAME_FORMAT = "mode_button_{0}";
+		public const string LOCALIZING_MODE_NAME_IMAGE_PATH = "ModeName/mode_name_{0}";
+	}
+
+	public class Localizing {
+		public const string LOC_COMMON_PEOPLE = "common_people";
+		public const string LOC_COMMON_ROUND = "common_round";
+		public const string LOC_COMMON_SPECIFIED_NUMBER_OF_PEOPLE = "{0} {1}";
+		public const string LOC_GAME_CREATE_ROOM = "game_create_room";
+		public const string LOC_GAME_INFINITY = "∞";
+		public const string LOC_GAME_MODE_NAME_format = "game_mode_name_{0}";
+		public const string LOC_GAME_MODE_EXPLAIN_format = "game_mode_explain_{0}";
 	}
 
 	public class Login {
@@ -307,6 +368,16 @@ public class Constants
     // Mode는 하드코딩해서 변하지 않기 때문에 swtich 문 내부에 다른 mode를 명시할 수 있다.
     public class Mode
     {
+        public enum eID
+        {
+            TEST = 100
+        }
+
+        public static int[] GetPlayerLimits( int mode )
+        {
+            return IsTeamMode(mode) ? new int[] { 2, 4, 6, 8 } : new int[] { 2, 3, 4, 5, 6, 7, 8 };
+        }
+
         public const int INFECTION = 0;
         public const int CATCH = 1;
         public const int BOMB = 2;
@@ -824,6 +895,8 @@ public class Constants
 	public enum ResultAdType {
 		TnK_ONLY = 0,
 		ADMOB_ONLY = 1,
-		ADMOB_TNK = 2
+		ADMOB_TNK = 2,
+		PICKING_ONLY = 3,
+		INMOBI_TNK = 4
 	}
 }

@@ -1,0 +1,5 @@
+public static class BundleNameSceneName
+{
+	public const string LOGO = "Logo";
+	public const string LANGUAGE = "Title";
+}

@@ -1,0 +1,13 @@
+namespace Global
+{
+	public enum Language
+	{
+		KOREAN,
+		ENGLISH,
+		JAPANESE,
+		GERMAN,
+		TAIWANESE,
+		SPANISH,
+		NONE
+	}
+}

@@ -1,0 +1,183 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+using sylefen;
+
+public abstract class Scene_Base : MonoBehaviour, EventListener
+{
+	// packets that arrive while a scene gathers them (login while the channel assets load); the next scene replays them
+	public static List<Packet> WAITING_PACKETS = new List<Packet>();
+
+	public Canvas canvas;
+	public GameObject snowParticle;
+
+	[HideInInspector]
+	public bool gatheringPackets;
+
+	[HideInInspector]
+	public List<string> needToUnload = new List<string>();
+
+	protected Panel_Alert loadingAlert;
+
+	public virtual void Awake()
+	{
+		GameManager.Get().currentScene = this;
+
+		ClientManager.Get().AddListener(this);
+		GameManager.Get().addListener(this);
+	}
+
+	public virtual void Start()
+	{
+		if (WAITING_PACKETS.Count == 0)
+		{
+			return;
+		}
+
+		List<Packet> packets = new List<Packet>(WAITING_PACKETS);
+		WAITING_PACKETS.Clear();
+
+		for (int i = 0; i < packets.Count; i++)
+		{
+			GameEvent e = new GameEvent(GameEventType.SOCKET_GOT_PACKET);
+			e.args[0] = packets[i];
+			handleEvent(e);
+		}
+	}
+
+	public virtual void LateUpdate()
+	{
+		ClientManager.Get().LateUpdate();
+	}
+
+	public virtual void OnDestroy()
+	{
+		ClientManager.Get().RemoveListener(this);
+		GameManager.Get().removeListener(this);
+
+		if (GameManager.Get().currentScene == this)
+		{
+			GameManager.Get().currentScene = null;
+		}
+
+		if (needToUnload.Count > 0)
+		{
+			AssetBundleManager.get().UnloadAll(needToUnload, false, false);
+			needToUnload.Clear();
+		}
+	}
+
+	public virtual void handleEvent(GameEvent e)
+	{
+		if (gatheringPackets && e.type == GameEventType.SOCKET_GOT_PACKET)
+		{
+			WAITING_PACKETS.Add(e.args[0] as Packet);
+		}
+	}
+
+	public virtual void OnBack()
+	{
+		OnBackBase();
+	}
+
+	public bool OnBackBase()
+	{
+		return GameManager.Get().hidePopup();
+	}
+
+	public virtual void doTest()
+	{
+	}
+
+	public virtual Panel_Alert showLoadingAlert(string text = null)
+	{
+		text = text ?? LocalizerUtility.Localized("loading");
+		if (loadingAlert != null)
+			loadingAlert.messageLabel.text = text;
+		else
+			loadingAlert = GameManager.Get().showAlert(text, Panel_Alert.ButtonType.NONE, null);
+
+		return loadingAlert;
+	}
+
+	public void hideLoadingAlert()
+	{
+		if (loadingAlert != null)
+		{
+			loadingAlert.hide();
+		}
+
+		loadingAlert = null;
+	}
+
+	public void PlayBGM(string bgm)
+	{
+		if (Utility.IsNullOrEmpty(bgm))
+		{
+			return;
+		}
+
+		AudioController.PlayMusic(bgm);
+	}
+
+	public void ShowSnowParticle()
+	{
+		if (snowParticle != null)
+		{
+			snowParticle.SetActive(true);
+		}
+	}
+
+	public void RefreshTopbar()
+	{
+		if (Topbar.Get() != null)
+		{
+			Topbar.Get().RefreshMoney();
+		}
+
+		Panel_TopBar topBar = FindObjectOfType<Panel_TopBar>();
+		if (topBar != null)
+		{
+			topBar.Refresh();
+		}
+	}
+
+	public void SendBuyItemRequest(int dataID, int param1 = 0, List<int> setItemID = null, string signedData = null, string signature = null, int option = -1, int eventBuy = 0)
+	{
+		BuyItem buyItem = new BuyItem();
+		buyItem.dataID = dataID;
+		buyItem.param1 = param1;
+		if (setItemID != null)
+			buyItem.setItemID.AddRange(setItemID);
+		if (signedData != null)
+			buyItem.signedData = signedData;
+		if (signature != null)
+			buyItem.signature = signature;
+		buyItem.option = option;
+		buyItem.onestore = Constants.ONESTORE;
+		buyItem.eventBuy = eventBuy;
+
+		Utility.Log("SendBuyItemRequest " + dataID);
+		ClientManager.SendPacket(Packet.Type.BuyItem, buyItem);
+	}
+
+	public void SendGiftItem(int dataID, int target, string signedData, string signature)
+	{
+		GiftItem giftItem = new GiftItem();
+		giftItem.dataID = dataID;
+		giftItem.targetID = target;
+		if (signedData != null)
+			giftItem.signedData = signedData;
+		if (signature != null)
+			giftItem.signature = signature;
+		giftItem.onestore = Constants.ONESTORE;
+
+		Utility.Log("SendGiftItem " + dataID + " to " + target);
+		ClientManager.SendPacket(Packet.Type.GiftItem, giftItem);
+	}
+
+	protected virtual IEnumerator EP2_OutroAnimation()
+	{
+		yield break;
+	}
+}

@@ -1,0 +1,5 @@
+public enum FollowRoomType
+{
+    ID,
+    TYPE
+}

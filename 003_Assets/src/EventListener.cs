@@ -1,0 +1,4 @@
+public interface EventListener
+{
+	void handleEvent(GameEvent e);
+}

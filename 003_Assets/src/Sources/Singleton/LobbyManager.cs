@@ -1,0 +1,4 @@
+public static class LobbyManager
+{
+	public const string SHOP_PREFAB_NAME = "ShopManager";
+}

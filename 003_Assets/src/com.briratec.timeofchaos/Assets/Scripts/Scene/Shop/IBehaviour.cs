@@ -1,0 +1,6 @@
+public interface IBehaviour
+{
+    void Initialize(ShopCellBase shopCell);
+    void Refresh();
+    void OnClickButton();
+}

@@ -1,0 +1,20 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace Host
+{
+	// The start: plays the Unity player's part for the game's code.
+	public static class Program
+	{
+		public static int Main(string[] args)
+		{
+			PlayerLoop.resourcesFolder = Path.Combine(AppContext.BaseDirectory, "Resources");
+			PlayerLoop.prefsFile = Path.Combine(Directory.GetCurrentDirectory(), "PlayerPrefs.json");
+			SceneManager.sceneTable = SceneTable.Lookup;
+			new InputRunner(Console.In, true).Run("Scene_Init");
+			return 0;
+		}
+	}
+}

@@ -1,0 +1,460 @@
+// Stand-in for the game server (the real one is not available here): each request answered with the result the client waits for.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using ProtoBuf;
+using sylefen;
+
+namespace GameServer
+{
+	public class Handlers
+	{
+		const int SUCCESS = 0;
+		const int FAILED = -1;
+		const int NOT_SUPPORTED_VERSION = -8;
+		const int NOT_SUPPORTED_PATCH = -338;
+
+		// Packet.Type -> the sylefen message of the same name, and request -> its result type ("X" -> "XResult", "XRequest" -> "XResult").
+		static readonly Dictionary<Packet.Type, Type> messageTypes = new Dictionary<Packet.Type, Type>();
+		static readonly Dictionary<Packet.Type, Packet.Type> resultTypes = new Dictionary<Packet.Type, Packet.Type>();
+
+		// Room events passed on as they are to the other players in the sender's room.
+		static readonly HashSet<Packet.Type> relayed = new HashSet<Packet.Type> {
+			Packet.Type.FireCustomEvent, Packet.Type.FireMultiCustomEvent, Packet.Type.UnitMove, Packet.Type.UnitMoveShort,
+			Packet.Type.UnitMoveShort2, Packet.Type.ShotSkill, Packet.Type.StopSkill, Packet.Type.UnitAttacked,
+			Packet.Type.SkillAttacked, Packet.Type.SelfAttacked, Packet.Type.EventTouched
+		};
+
+		// Requests that the client sends without waiting for an answer.
+		static readonly HashSet<Packet.Type> unanswered = new HashSet<Packet.Type> {
+			Packet.Type.SyncPong, Packet.Type.TrackPage, Packet.Type.UpdatePushToken, Packet.Type.ToggleInviteRoomOption,
+			Packet.Type.ToggleAddFriendOption, Packet.Type.ChangePlayerMode, Packet.Type.ChangeAllowObservation
+		};
+
+		static Handlers()
+		{
+			Assembly messages = typeof(Packet).Assembly;
+			Dictionary<string, Packet.Type> byName = new Dictionary<string, Packet.Type>();
+			foreach (FieldInfo field in typeof(Packet.Type).GetFields(BindingFlags.Public | BindingFlags.Static))
+			{
+				Packet.Type value = (Packet.Type)field.GetValue(null);
+				byName[field.Name] = value;
+				Type type = messages.GetType("sylefen." + field.Name);
+				if (type != null && typeof(IExtensible).IsAssignableFrom(type) && !messageTypes.ContainsKey(value))
+				{
+					messageTypes.Add(value, type);
+				}
+			}
+
+			foreach (KeyValuePair<Packet.Type, Type> pair in messageTypes)
+			{
+				string name = pair.Value.Name;
+				Packet.Type result;
+				if (byName.TryGetValue(name + "Result", out result)
+					|| (name.EndsWith("Request") && byName.TryGetValue(name.Substring(0, name.Length - 7) + "Result", out result)))
+				{
+					if (messageTypes.ContainsKey(result))
+					{
+						resultTypes[pair.Key] = result;
+					}
+				}
+			}
+		}
+
+		readonly World world;
+
+		// The client version and patch version this server serves; 0 serves the version the client sends.
+		public int clientVersion;
+		public int patchVersion;
+
+		public Handlers(World world)
+		{
+			this.world = world;
+		}
+
+		public void Handle(Session session, Packet packet)
+		{
+			Type messageType;
+			object request = messageTypes.TryGetValue(packet.type, out messageType) ? PacketCodec.GetMessage(packet, messageType) : null;
+
+			lock (world.sync)
+			{
+				switch (packet.type)
+				{
+				case Packet.Type.Ping:
+					session.Send(Packet.Type.Ping, new SyncPing { time = session.Time });
+					return;
+				case Packet.Type.Login:
+					HandleLogin(session, (Login)request);
+					return;
+				case Packet.Type.QueryPlayer:
+					HandleQueryPlayer(session, (QueryPlayer)request);
+					return;
+				case Packet.Type.CreateAccount:
+					HandleCreateAccount(session, (CreateAccount)request);
+					return;
+				case Packet.Type.NameCheck:
+					HandleNameCheck(session, (NameCheck)request);
+					return;
+				case Packet.Type.BuyItem:
+				{
+					BuyItem buy = (BuyItem)request;
+					session.Send(Packet.Type.BuyItemResult, new BuyItemResult { status = FAILED, message = PurchaseRefusal(buy.signedData), itemID = buy.dataID, eventBuy = buy.eventBuy, player = MyTPlayer(session) });
+					return;
+				}
+				case Packet.Type.GiftItem:
+				{
+					GiftItem gift = (GiftItem)request;
+					session.Send(Packet.Type.GiftItemResult, new GiftItemResult { status = FAILED, message = PurchaseRefusal(gift.signedData), itemID = gift.dataID });
+					return;
+				}
+				case Packet.Type.InputCoupon:
+					session.Send(Packet.Type.InputCouponResult, new InputCouponResult { status = FAILED, message = "This coupon is not valid." });
+					return;
+				case Packet.Type.SceneChange:
+					if (session.player != null)
+					{
+						session.player.scene = ((SceneChange)request).scene;
+					}
+					return;
+				case Packet.Type.GetRooms:
+					HandleGetRooms(session);
+					return;
+				case Packet.Type.CreateRoom:
+				case Packet.Type.CreateSubRoom:
+					HandleCreateRoom(session, PacketCodec.GetMessage<CreateSubRoom>(packet) ?? new CreateSubRoom());
+					return;
+				case Packet.Type.JoinRoom:
+				{
+					JoinRoom join = (JoinRoom)request;
+					HandleJoinRoom(session, join.roomID, join.secret);
+					return;
+				}
+				case Packet.Type.JoinSecretSubRoom:
+				{
+					JoinSecretSubRoom join = (JoinSecretSubRoom)request;
+					HandleJoinRoom(session, join.id, join.secret);
+					return;
+				}
+				case Packet.Type.LeaveRoom:
+					LeaveRoom(session.player);
+					return;
+				case Packet.Type.Say:
+					HandleSay(session, (Say)request);
+					return;
+				case Packet.Type.SpecialActionRequest:
+					if (session.player != null)
+					{
+						SpecialAction action = new SpecialAction { unitID = session.player.id, actionItemID = ((SpecialActionRequest)request).actionItemID };
+						SendToRoom(session.player, Packet.Type.SpecialAction, action, true);
+					}
+					return;
+				}
+
+				if (relayed.Contains(packet.type))
+				{
+					if (session.player != null && session.player.room != null)
+					{
+						foreach (Player other in session.player.room.players)
+						{
+							if (other != session.player && other.session != null)
+							{
+								other.session.Send(packet);
+							}
+						}
+					}
+				}
+				else if (resultTypes.ContainsKey(packet.type))
+				{
+					session.Send(resultTypes[packet.type], (IExtensible)MakeResult(session, request, messageTypes[resultTypes[packet.type]]));
+				}
+				else if (!unanswered.Contains(packet.type))
+				{
+					Console.WriteLine("GameServer: no answer for " + packet.type);
+				}
+			}
+		}
+
+		public void Disconnected(Session session)
+		{
+			lock (world.sync)
+			{
+				Player player = session.player;
+				if (player == null)
+				{
+					return;
+				}
+				LeaveRoom(player);
+				player.session = null;
+				session.player = null;
+			}
+		}
+
+		void HandleLogin(Session session, Login login)
+		{
+			LoginResult result = new LoginResult();
+			if (clientVersion != 0 && login.clientVersion != clientVersion)
+			{
+				result.status = NOT_SUPPORTED_VERSION;
+				result.message = "A new version is available. Please update the game.";
+			}
+			else if (patchVersion != 0 && login.patchVersion != patchVersion)
+			{
+				result.status = NOT_SUPPORTED_PATCH;
+				result.message = "New game data is available. The game will restart.";
+			}
+			else
+			{
+				Player player = world.FindByUserID(login.userID, login.accountType);
+				if (player == null)
+				{
+					player = world.AddAccount(login.userID, login.password, login.userID, login.email, login.accountType);
+				}
+
+				if (!string.IsNullOrEmpty(player.password) && player.password != login.password)
+				{
+					result.status = FAILED;
+					result.message = "The ID or password is wrong.";
+				}
+				else
+				{
+					if (player.session != null && player.session != session)
+					{
+						Session old = player.session;
+						Disconnected(old);
+					}
+					player.session = session;
+					session.player = player;
+
+					result.status = SUCCESS;
+					result.message = string.Empty;
+					result.player = player.ToTPlayer();
+					result.channel = new TChannel { type = 0, name = "LOCAL", serverID = 1 };
+					result.changeChannel = login.changeChannel;
+					result.inviteRoomOption = true;
+					result.addFriendOption = true;
+				}
+			}
+			session.Send(Packet.Type.LoginResult, result);
+		}
+
+		void HandleQueryPlayer(Session session, QueryPlayer query)
+		{
+			Player found = query.type == (int)QueryPlayer.Type.NICKNAME ? world.FindByName(query.value) : world.FindByUserID(query.value, query.accountType);
+			session.Send(Packet.Type.QueryPlayerResult, new QueryPlayerResult { status = SUCCESS, message = string.Empty, player = found != null ? found.ToTPlayer() : null });
+		}
+
+		void HandleCreateAccount(Session session, CreateAccount create)
+		{
+			CreateAccountResult result = new CreateAccountResult();
+			bool guest = string.IsNullOrEmpty(create.userID);
+			if (!guest && world.FindByUserID(create.userID, create.accountType) != null)
+			{
+				result.status = FAILED;
+				result.message = "This ID is already in use.";
+			}
+			else if (world.FindByName(create.name) != null)
+			{
+				result.status = FAILED;
+				result.message = "This nickname is already in use.";
+			}
+			else
+			{
+				Player player = world.AddAccount(create.userID, create.password, create.name, create.email, create.accountType);
+				result.status = SUCCESS;
+				result.message = string.Empty;
+				result.guestID = guest ? player.userID : string.Empty;
+			}
+			session.Send(Packet.Type.CreateAccountResult, result);
+		}
+
+		void HandleNameCheck(Session session, NameCheck check)
+		{
+			NameCheckResult result = new NameCheckResult();
+			if (string.IsNullOrEmpty(check.name) || check.name.Trim().Length == 0)
+			{
+				result.status = FAILED;
+				result.message = "Please enter a nickname.";
+			}
+			else if (world.FindByName(check.name) != null)
+			{
+				result.status = FAILED;
+				result.message = "This nickname is already in use.";
+			}
+			else
+			{
+				result.status = SUCCESS;
+				result.message = "This nickname is available.";
+			}
+			session.Send(Packet.Type.NameCheckResult, result);
+		}
+
+		static string PurchaseRefusal(string signedData)
+		{
+			return string.IsNullOrEmpty(signedData) ? "Not enough money." : "The purchase could not be verified.";
+		}
+
+		TPlayer MyTPlayer(Session session)
+		{
+			return session.player != null ? session.player.ToTPlayer() : null;
+		}
+
+		void HandleGetRooms(Session session)
+		{
+			GetRoomsResult result = new GetRoomsResult();
+			foreach (Room room in world.Rooms)
+			{
+				result.rooms.Add(room.ToStub());
+			}
+			result.userCount = world.Online().Count;
+			result.boardText = string.Empty;
+			session.Send(Packet.Type.GetRoomsResult, result);
+		}
+
+		void HandleCreateRoom(Session session, CreateSubRoom create)
+		{
+			Player player = session.player;
+			if (player == null)
+			{
+				return;
+			}
+			LeaveRoom(player);
+			Room room = world.AddRoom(create.name, create.mode, create.playerLimit, create.secret, player.id, true);
+			EnterRoom(player, room);
+		}
+
+		void HandleJoinRoom(Session session, long roomID, string secret)
+		{
+			Player player = session.player;
+			Room room = world.FindRoom(roomID);
+			if (player == null || room == null || room.players.Count >= room.maxPlayers
+				|| (!string.IsNullOrEmpty(room.secret) && room.secret != secret))
+			{
+				session.Send(Packet.Type.JoinRoomResult, new JoinRoomResult());
+				return;
+			}
+			if (player.room != room)
+			{
+				LeaveRoom(player);
+				EnterRoom(player, room);
+			}
+		}
+
+		void EnterRoom(Player player, Room room)
+		{
+			room.players.Add(player);
+			player.room = room;
+			SendToRoom(player, Packet.Type.PlayerJoinedRoom, new PlayerJoinedRoom { player = player.ToTPlayer() }, false);
+			player.session.Send(Packet.Type.WelcomeRoom, new WelcomeRoom { room = room.ToTRoom() });
+			SendToRoom(player, Packet.Type.RoomStateChanged, new RoomStateChanged { room = room.ToTRoom() }, true);
+		}
+
+		void LeaveRoom(Player player)
+		{
+			if (player == null || player.room == null)
+			{
+				return;
+			}
+			Room room = player.room;
+			SendToRoom(player, Packet.Type.PlayerLeftRoom, new PlayerLeftRoom { playerID = player.id }, false);
+			room.players.Remove(player);
+			player.room = null;
+			if (room.players.Count == 0)
+			{
+				world.RemoveRoom(room);
+				return;
+			}
+			if (room.masterPlayerID == player.id)
+			{
+				room.masterPlayerID = room.players[0].id;
+			}
+			SendToRoom(room.players[0], Packet.Type.RoomStateChanged, new RoomStateChanged { room = room.ToTRoom() }, true);
+		}
+
+		void HandleSay(Session session, Say say)
+		{
+			Player player = session.player;
+			if (player == null)
+			{
+				return;
+			}
+			say.playerID = player.id;
+			say.unitName = player.name;
+
+			// Everyone in the sender's room hears it, the sender included; outside rooms, everyone in the lobby.
+			List<Player> listeners = player.room != null ? player.room.players : world.Online().FindAll(p => p.room == null);
+			foreach (Player listener in listeners)
+			{
+				if (listener.session != null)
+				{
+					listener.session.Send(Packet.Type.Say, say);
+				}
+			}
+		}
+
+		void SendToRoom(Player player, Packet.Type type, IExtensible message, bool includeSelf)
+		{
+			if (player.room == null)
+			{
+				if (includeSelf && player.session != null)
+				{
+					player.session.Send(type, message);
+				}
+				return;
+			}
+			foreach (Player other in player.room.players)
+			{
+				if ((includeSelf || other != player) && other.session != null)
+				{
+					other.session.Send(type, message);
+				}
+			}
+		}
+
+		// A result with status success, the request's fields of the same name copied back, the player where the result carries one.
+		object MakeResult(Session session, object request, Type resultType)
+		{
+			object result = Activator.CreateInstance(resultType);
+			foreach (PropertyInfo property in resultType.GetProperties())
+			{
+				if (property.GetCustomAttribute<ProtoMemberAttribute>() == null)
+				{
+					continue;
+				}
+
+				PropertyInfo source = request != null ? request.GetType().GetProperty(property.Name) : null;
+				if (source != null && source.PropertyType == property.PropertyType && source.GetCustomAttribute<ProtoMemberAttribute>() != null)
+				{
+					if (property.CanWrite)
+					{
+						property.SetValue(result, source.GetValue(request));
+					}
+					else if (property.GetValue(result) is System.Collections.IList list && source.GetValue(request) is System.Collections.IEnumerable items)
+					{
+						foreach (object item in items)
+						{
+							list.Add(item);
+						}
+					}
+				}
+				else if (property.Name == "status" && property.PropertyType == typeof(int))
+				{
+					property.SetValue(result, SUCCESS);
+				}
+				else if (property.Name == "message" && property.PropertyType == typeof(string))
+				{
+					property.SetValue(result, string.Empty);
+				}
+				else if (property.PropertyType == typeof(TPlayer) && property.CanWrite)
+				{
+					property.SetValue(result, MyTPlayer(session));
+				}
+				else if (property.PropertyType == typeof(TLab) && property.CanWrite)
+				{
+					property.SetValue(result, new TLab());
+				}
+			}
+			return result;
+		}
+	}
+}

@@ -1,0 +1,99 @@
+// Stand-in for the game server (the real one is not available here): one client's TCP connection.
+using System;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+using ProtoBuf;
+using sylefen;
+
+namespace GameServer
+{
+	public class Session
+	{
+		readonly TcpClient client;
+		readonly NetworkStream stream;
+		readonly Handlers handlers;
+		readonly object sendLock = new object();
+		readonly DateTime startedAt = DateTime.UtcNow;
+
+		public Player player;
+		public bool closed;
+
+		public Session(TcpClient client, Handlers handlers)
+		{
+			this.client = client;
+			this.handlers = handlers;
+			client.NoDelay = true;
+			stream = client.GetStream();
+		}
+
+		public long Time
+		{
+			get { return (long)(DateTime.UtcNow - startedAt).TotalMilliseconds; }
+		}
+
+		public void Run()
+		{
+			Thread thread = new Thread(ReadLoop) { IsBackground = true, Name = "GameServer.Session" };
+			thread.Start();
+		}
+
+		void ReadLoop()
+		{
+			try
+			{
+				Packet packet;
+				while ((packet = PacketCodec.Read(stream)) != null)
+				{
+					try
+					{
+						handlers.Handle(this, packet);
+					}
+					catch (Exception ex)
+					{
+						Console.Error.WriteLine("GameServer: " + packet.type + " failed: " + ex);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				if (!(ex is IOException || ex is ObjectDisposedException))
+				{
+					Console.Error.WriteLine("GameServer: read failed: " + ex);
+				}
+			}
+			finally
+			{
+				Close();
+			}
+		}
+
+		public void Send(Packet.Type type, IExtensible message)
+		{
+			Send(PacketCodec.Make(type, message, Time));
+		}
+
+		public void Send(Packet packet)
+		{
+			byte[] frame = PacketCodec.Encode(packet);
+			lock (sendLock)
+			{
+				try
+				{
+					stream.Write(frame, 0, frame.Length);
+					stream.Flush();
+				}
+				catch (Exception)
+				{
+				}
+			}
+		}
+
+		public void Close()
+		{
+			closed = true;
+			handlers.Disconnected(this);
+			try { client.Close(); } catch (Exception) { }
+		}
+	}
+}

@@ -1,0 +1,165 @@
+// Stand-in for the game server (the real one is not available here): the accounts, players and rooms it holds in memory.
+using System;
+using System.Collections.Generic;
+using sylefen;
+
+namespace GameServer
+{
+	public class Player
+	{
+		public long id;
+		public string userID;
+		public string password;
+		public string name;
+		public string email;
+		public int accountType;
+		public int scene;
+		public Session session;
+		public Room room;
+
+		public TPlayer ToTPlayer()
+		{
+			TPlayer player = new TPlayer();
+			player.id = id;
+			player.@public = new TPlayerPublic();
+			player.@public.name = name;
+			player.@public.userID = userID;
+			player.@public.level = 1;
+			player.@public.nowAccess = session != null;
+			player.@private = new TPlayerPrivate();
+			player.game = new TPlayerGame();
+			return player;
+		}
+	}
+
+	public class Room
+	{
+		public long id;
+		public string name;
+		public string secret;
+		public int mode;
+		public int maxPlayers;
+		public int state;
+		public long masterPlayerID;
+		public bool isSubRoom;
+		public List<Player> players = new List<Player>();
+
+		public TRoom ToTRoom()
+		{
+			TRoom room = new TRoom();
+			room.id = id;
+			room.name = name;
+			room.secret = secret;
+			room.mode = mode;
+			room.maxPlayers = maxPlayers;
+			room.state = state;
+			room.masterPlayerID = masterPlayerID;
+			room.creatorID = masterPlayerID;
+			room.isSubRoom = isSubRoom;
+			room.curPlayersCount = players.Count;
+			foreach (Player p in players)
+			{
+				room.players.Add(p.ToTPlayer());
+			}
+			return room;
+		}
+
+		public TRoomStub ToStub()
+		{
+			TRoomStub stub = new TRoomStub();
+			stub.id = id;
+			stub.name = name;
+			stub.hasSecret = !string.IsNullOrEmpty(secret);
+			stub.players = players.Count;
+			stub.maxPlayers = maxPlayers;
+			stub.mode = mode;
+			return stub;
+		}
+	}
+
+	// Everything here is guarded by the World's lock (the sessions run on their own threads).
+	public class World
+	{
+		public readonly object sync = new object();
+		readonly List<Player> accounts = new List<Player>();
+		readonly Dictionary<long, Room> rooms = new Dictionary<long, Room>();
+		long nextPlayerID = 1000;
+		long nextRoomID = 1;
+
+		public int PlayerCount
+		{
+			get { lock (sync) { return Online().Count; } }
+		}
+
+		public List<Player> Online()
+		{
+			List<Player> online = new List<Player>();
+			foreach (Player p in accounts)
+			{
+				if (p.session != null)
+				{
+					online.Add(p);
+				}
+			}
+			return online;
+		}
+
+		public Player FindByUserID(string userID, int accountType)
+		{
+			return accounts.Find(p => p.userID == userID && p.accountType == accountType);
+		}
+
+		public Player FindByName(string name)
+		{
+			return accounts.Find(p => !string.IsNullOrEmpty(name) && p.name == name);
+		}
+
+		public Player FindByID(long id)
+		{
+			return accounts.Find(p => p.id == id);
+		}
+
+		public Player AddAccount(string userID, string password, string name, string email, int accountType)
+		{
+			Player player = new Player();
+			player.id = nextPlayerID++;
+			player.userID = string.IsNullOrEmpty(userID) ? "guest" + player.id : userID;
+			player.password = password;
+			player.name = string.IsNullOrEmpty(name) ? "Player" + player.id : name;
+			player.email = email;
+			player.accountType = accountType;
+			accounts.Add(player);
+			return player;
+		}
+
+		public ICollection<Room> Rooms
+		{
+			get { return rooms.Values; }
+		}
+
+		public Room FindRoom(long id)
+		{
+			Room room;
+			return rooms.TryGetValue(id, out room) ? room : null;
+		}
+
+		public Room AddRoom(string name, int mode, int maxPlayers, string secret, long masterPlayerID, bool isSubRoom)
+		{
+			Room room = new Room();
+			room.id = nextRoomID++;
+			room.name = name;
+			room.mode = mode;
+			room.maxPlayers = maxPlayers > 0 ? maxPlayers : 8;
+			room.secret = secret ?? string.Empty;
+			room.masterPlayerID = masterPlayerID;
+			room.isSubRoom = isSubRoom;
+			rooms.Add(room.id, room);
+			return room;
+		}
+
+		public void RemoveRoom(Room room)
+		{
+			rooms.Remove(room.id);
+		}
+	}
+}

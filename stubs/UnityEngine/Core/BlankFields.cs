@@ -1,0 +1,100 @@
+// Stand-in for the scene data Unity deserializes into a component: serialized fields left null get blank values (the Unity engine is not available here).
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	internal static class BlankFields
+	{
+		// Blank components get blank fields of their own down to this depth; deeper ones stay null.
+		const int MaxDepth = 3;
+
+		[ThreadStatic] static List<Component> chain;
+		static readonly Dictionary<Type, FieldInfo[]> cache = new Dictionary<Type, FieldInfo[]>();
+
+		static FieldInfo[] SerializedFields(Type type)
+		{
+			FieldInfo[] fields;
+			lock (cache)
+				if (cache.TryGetValue(type, out fields))
+					return fields;
+			List<FieldInfo> list = new List<FieldInfo>();
+			for (Type t = type; t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsInitOnly && (f.Attributes & FieldAttributes.NotSerialized) == 0 && (f.IsPublic || HasSerializeField(f)))
+						list.Add(f);
+			fields = list.ToArray();
+			lock (cache)
+				cache[type] = fields;
+			return fields;
+		}
+
+		static bool HasSerializeField(FieldInfo f)
+		{
+			foreach (object a in f.GetCustomAttributes(false))
+				if (a.GetType().Name == "SerializeField" || a.GetType().Name == "SerializeFieldAttribute")
+					return true;
+			return false;
+		}
+
+		internal static void Fill(Component owner)
+		{
+			if (chain == null)
+				chain = new List<Component>();
+			foreach (FieldInfo f in SerializedFields(owner.GetType()))
+			{
+				if (f.GetValue(owner) != null)
+					continue;
+				Type ft = f.FieldType;
+				object value = null;
+				if (ft == typeof(string))
+					value = "";
+				else if (ft.IsArray && ft.GetArrayRank() == 1)
+					value = Array.CreateInstance(ft.GetElementType(), 0);
+				else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+					value = Activator.CreateInstance(ft);
+				else if (chain.Count < MaxDepth && (ft == typeof(GameObject) || IsBlankComponent(ft)))
+					value = Blank(owner, f.Name, ft);
+				if (value != null)
+					f.SetValue(owner, value);
+			}
+		}
+
+		static bool IsBlankComponent(Type ft)
+		{
+			return typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && ft != typeof(Component) && ft != typeof(Behaviour) && ft != typeof(MonoBehaviour);
+		}
+
+		// A child GameObject named after the field, carrying a component of the field's type; an owner of that type up the chain is used instead.
+		static object Blank(Component owner, string fieldName, Type ft)
+		{
+			if (ft != typeof(GameObject))
+			{
+				for (int i = chain.Count - 1; i >= 0; i--)
+					if (ft.IsInstanceOfType(chain[i]))
+						return chain[i];
+			}
+			GameObject go = new GameObject(fieldName);
+			go.transform.SetParent(owner.transform, false);
+			if (ft == typeof(GameObject))
+				return go;
+			if (typeof(Transform).IsAssignableFrom(ft))
+				return ft.IsInstanceOfType(go.transform) ? go.transform : null;
+			chain.Add(owner);
+			try
+			{
+				return go.AddComponent(ft);
+			}
+			catch (Exception e)
+			{
+				Debug.LogException(e);
+				return null;
+			}
+			finally
+			{
+				chain.RemoveAt(chain.Count - 1);
+			}
+		}
+	}
+}
