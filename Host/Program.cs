@@ -13,6 +13,7 @@ namespace Host
 			PlayerLoop.resourcesFolder = Path.Combine(AppContext.BaseDirectory, "Resources");
 			PlayerLoop.prefsFile = Path.Combine(Directory.GetCurrentDirectory(), "PlayerPrefs.json");
 			SceneManager.sceneTable = SceneTable.Lookup;
+			SceneManager.sceneLoaded += SceneTable.OnSceneLoaded;
 			new InputRunner(Console.In, true).Run("Scene_Init");
 			return 0;
 		}

@@ -219,6 +219,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 			case global::sylefen.Packet.Type.LoginGame: ProtoWriter.WriteInt32(296, dest); break;
 			case global::sylefen.Packet.Type.LoginGameResult: ProtoWriter.WriteInt32(297, dest); break;
 			case global::sylefen.Packet.Type.FireMultiCustomEvent: ProtoWriter.WriteInt32(298, dest); break;
+			case global::sylefen.Packet.Type.GET_COLLECT: ProtoWriter.WriteInt32(299, dest); break;
 			case global::sylefen.Packet.Type.CustomLobbyEvent: ProtoWriter.WriteInt32(300, dest); break;
 			default: ProtoWriter.ThrowEnumException(dest, obj); break;
 		}

@@ -42,10 +42,10 @@ public class Panel_NickColorOpened : PopupPanel
 
 	public void SetColor(int colorID, string colorCode)
 	{
-		if (colorCode.StartsWith(Global.EFFECT_SPECIAL))
+		if (colorCode.StartsWith(Global.Default.Global.EFFECT_SPECIAL))
 		{
 			colorBase.mainTexture 
-				= (Texture2D)GetTexture(int.Parse(colorCode.Replace(Global.EFFECT_SPECIAL, string.Empty)));
+				= (Texture2D)GetTexture(int.Parse(colorCode.Replace(Global.Default.Global.EFFECT_SPECIAL, string.Empty)));
 			colorBase.color = Color.white;
 			Utility.SetActive(colorOver, false);
 		}

@@ -68,7 +68,7 @@ public class Panel_PetNicknameCheck : PopupPanel
 							param.param2 = nickname;
 
 							Utility.AppendValue(packet, param);
-							GameClient.get().sendPacket(packet, false);
+							ClientManager.SendPacket(packet, false);
 						}
 						else
 						{
@@ -80,7 +80,7 @@ public class Panel_PetNicknameCheck : PopupPanel
 							param.unitID = _petToRename.unitID;
 
 							Utility.AppendValue(packet, param);
-							GameClient.get().sendPacket(packet, false);
+							ClientManager.SendPacket(packet, false);
 						}
 					}
 					_input.label.text = string.Empty;

@@ -72,7 +72,7 @@ public class PostBoxCell : MonoBehaviour
         if (post.type == (int)PostType.BestFriend)
         {
             Refresh();
-            getBtnLabel.text = LocalizerUtility.Localized(48120);
+            getBtnLabel.text = StrDictionary.str(48120);
         }
         else if (post.type == (int)PostType.CoupleSystem || post.type == (int)PostType.CoupleAnswer)
         {
@@ -100,7 +100,7 @@ public class PostBoxCell : MonoBehaviour
     {
         if (_post == null)
         {
-            GameManager.Get().showAlert(LocalizerUtility.Localized(48090), Panel_Alert.ButtonType.OKAY);
+            GameManager.Get().showAlert(StrDictionary.str(48090), Panel_Alert.ButtonType.OKAY);
             return;
         }
 
@@ -112,10 +112,10 @@ public class PostBoxCell : MonoBehaviour
 
         long remainTimeLong = (long)(_post.untilAt-Utility.getTime());
         remainTime.text = string.Format("{0}", Utility.ItemBeautyTime(remainTimeLong, false));
-        remainTimeLabel.text = string.Format("{0}", LocalizerUtility.Localized(50156));
+        remainTimeLabel.text = string.Format("{0}", StrDictionary.str(50156));
         remainGameObj.SetActive(true);
 
-        getBtnLabel.text = LocalizerUtility.Localized(45139);
+        getBtnLabel.text = StrDictionary.str(45139);
 
 
         imageBtn.normalSprite = ConstLobby.BTN_NORMAL_YELLOW;
@@ -147,7 +147,7 @@ public class PostBoxCell : MonoBehaviour
     {
         if (_post == null)
         {
-            GameManager.Get().showAlert(LocalizerUtility.Localized(48090), Panel_Alert.ButtonType.OKAY);
+            GameManager.Get().showAlert(StrDictionary.str(48090), Panel_Alert.ButtonType.OKAY);
             return;
         }
 
@@ -160,10 +160,10 @@ public class PostBoxCell : MonoBehaviour
 
         long remainTimeLong = (long) (_post.untilAt-Utility.getTime());
         remainTime.text = string.Format("{0}", Utility.ItemBeautyTime(remainTimeLong, false));
-        remainTimeLabel.text = string.Format("{0}", LocalizerUtility.Localized(50156));
+        remainTimeLabel.text = string.Format("{0}", StrDictionary.str(50156));
         remainGameObj.SetActive(true);
 
-        getBtnLabel.text = LocalizerUtility.Localized(45156);
+        getBtnLabel.text = StrDictionary.str(45156);
 
         imageBtn.normalSprite = ConstCoupleSystem.TEXTUREPART_BTN_NORMAL;
         imageBtn.hoverSprite = ConstCoupleSystem.TEXTUREPART_BTN_HOVER;
@@ -191,11 +191,11 @@ public class PostBoxCell : MonoBehaviour
         Utility.SetActive(content, true);
         Utility.SetActive(coupleContent, false);
         Utility.SetActive(cellBackgroud, true);
-        content.text = LocalizerUtility.Localized(55078);
+        content.text = StrDictionary.str(55078);
         
         remainGameObj.SetActive(false);
 
-        getBtnLabel.text = LocalizerUtility.Localized(50568);
+        getBtnLabel.text = StrDictionary.str(50568);
 
         imageBtn.normalSprite = ConstLobby.BTN_NORMAL_YELLOW;
         imageBtn.hoverSprite = ConstLobby.BTN_HOVER_BLUE;
@@ -282,7 +282,7 @@ public class PostBoxCell : MonoBehaviour
             Panel_Confession_UI newWindow = GameObject.Instantiate(uiPrefab).GetComponent<Panel_Confession_UI>();
             newWindow.transform.SetParent(manager.confessionCanvas.transform, false);
 
-            Panel_Confession panel = manager.gameObject.AddChild(prefab).GetComponent<Panel_Confession>();
+            Panel_Confession panel = NGUITools.AddChild(manager.gameObject, prefab).GetComponent<Panel_Confession>();
             panel.transform.localPosition = new Vector2(0f, 40f);
             panel.Init(newWindow, _post);
         }
@@ -290,7 +290,7 @@ public class PostBoxCell : MonoBehaviour
         {
 
             if (Scene_Lobby.Get().bestFriendState == Constants.BestFriendState.Registered) {
-                GameManager.Get().showAlert( LocalizerUtility.Localized(0x7A887E16), Panel_Alert.ButtonType.OKAY);
+                GameManager.Get().showAlert( StrDictionary.str(0x7A887E16), Panel_Alert.ButtonType.OKAY);
                 ClientManager.SendPacket(Packet.Type.ANSWER_BEST_FRIEND,
                             new AnswerBestFriend
                             {
@@ -313,7 +313,7 @@ public class PostBoxCell : MonoBehaviour
 
    
             GameManager.Get().showCustomAlert(ConstLobby.UI_TOP_TITLE_BEST_FRIEND, 
-                LocalizerUtility.Localized(5081326),
+                StrDictionary.str(5081326),
                 (Panel_Alert alert, int result) => {
                 {
                         
@@ -338,7 +338,7 @@ public class PostBoxCell : MonoBehaviour
 
                     }
                 },
-                Panel_Alert.ButtonType.YES_NO, LocalizerUtility.Localized(45270), LocalizerUtility.Localized(48060), false); 
+                Panel_Alert.ButtonType.YES_NO, StrDictionary.str(45270), StrDictionary.str(48060), false); 
         }
         else
         {// 쪽지, 선물 확인
@@ -385,11 +385,11 @@ public class PostBoxCell : MonoBehaviour
             break;
         }
 
-        GameManager.Get().showAlert(LocalizerUtility.Localized(49101), Panel_Alert.ButtonType.OKAY);
+        GameManager.Get().showAlert(StrDictionary.str(49101), Panel_Alert.ButtonType.OKAY);
     }
 
     void OnVideoAdAllFailed()
     {
-        GameManager.Get().showAlert(LocalizerUtility.Localized(49102), Panel_Alert.ButtonType.OKAY);
+        GameManager.Get().showAlert(StrDictionary.str(49102), Panel_Alert.ButtonType.OKAY);
     }
 }

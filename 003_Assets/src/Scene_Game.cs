@@ -36,8 +36,8 @@ public partial class Scene_Game : Scene_Base {
 
 		if( Constants.Defense2Map.Ep1.IsStage4(mapId))	defense2Intro = StartCoroutine(Defesne2Ep1BossIntro());
 		else if( Constants.Defense2Map.Ep2.IsStage5(mapId) )	defense2Intro = StartCoroutine(Defesne2Ep2BossIntro());
-		else if( Constants.Defense2Map.Ep3.IsStage1(mapId) )	defense2Intro = StartCoroutine(Defense2Ep3Stage1Intro());
-		else if( Constants.Defense2Map.Ep3.IsStage2(mapId) )	defense2Intro = StartCoroutine(Defense2Ep3Stage2Intro());
+		else if( Constants.Defense2Map.Ep3.IsStage1(mapId) )	defense2Intro = StartCoroutine(EP3Stage1IntroDirecting());
+		else if( Constants.Defense2Map.Ep3.IsStage2(mapId) )	defense2Intro = StartCoroutine(EP3Stage2IntroDirecting(Vector3.zero));
 		else if( Constants.Defense2Map.Ep3.IsStage3(mapId) )	defense2Intro = StartCoroutine(Defense2Ep3Stage3Intro());
 		else if( Constants.Defense2Map.Ep3.IsStage4(mapId) )	defense2Intro = StartCoroutine(Defense2Ep3Stage4Intro());
 		else if( Constants.Defense2Map.Extra1.IsStage3(mapId) )	defense2Intro = StartCoroutine(HeroesEp1Intro());
@@ -62,11 +62,11 @@ public partial class Scene_Game : Scene_Base {
 			_isDuringDefense2Outro = true;
 
 		if( Constants.Defense2Map.Ep1.IsStage4(mapId) )		defense2Outro = StartCoroutine(Defense2BossEp1Outro());
-		else if( Constants.Defense2Map.Ep2.IsStage5(mapId) )	defense2Outro = StartCoroutine(Defense2BossEp2Outro());
+		else if( Constants.Defense2Map.Ep2.IsStage5(mapId) )	defense2Outro = StartCoroutine(EP2_OutroAnimation());
 		else if( Constants.Defense2Map.Ep3.IsStage0(mapId) )	defense2Outro = StartCoroutine(Defense2Ep3Stage0Outro());
 		else if( Constants.Defense2Map.Ep3.IsStage1(mapId) )	defense2Outro = StartCoroutine(Defense2Ep3Stage1Outro());
 		else if( Constants.Defense2Map.Ep3.IsStage2(mapId) )	defense2Outro = StartCoroutine(Defense2Ep3Stage2Outro());
-		else if( Constants.Defense2Map.Ep3.IsStage3(mapId) )	defense2Outro = StartCoroutine(Defense2Ep3Stage3Outro());
+		else if( Constants.Defense2Map.Ep3.IsStage3(mapId) )	defense2Outro = StartCoroutine(_DF2OutroSeq());
 		else if( Constants.Defense2Map.Ep3.IsStage4(mapId) )	defense2Outro = StartCoroutine(Defense2Ep3Stage4Outro());
 		else if( Constants.Defense2Map.Extra1.IsStage3(mapId) )	defense2Outro = StartCoroutine(HeroesEp1Outro());
 	}
@@ -172,7 +172,7 @@ public partial class Scene_Game : Scene_Base {
 		while (i < worldCanvas.transform.childCount)
 		{
 			unit = worldCanvas.transform.GetChild(i).GetComponent<MovableUnit>();
-			if (unit != null && !unit.Contains (UnitState.UNIT_STATE_DEAD) && Constants.EnemyTag.IsHuman(unit.unitInfo))
+			if (unit != null && !unit.Contains (UnitState.UNIT_STATE_DEAD) && Constants.EnemyTag.IsHuman(unit.unitInfo.enemyTag))
 			{
 				unit.Emoticon(emoticonName, roopTime);
 			}
@@ -188,7 +188,7 @@ public partial class Scene_Game : Scene_Base {
 		while (i < worldCanvas.transform.childCount)
 		{
 			unit = worldCanvas.transform.GetChild(i).GetComponent<PlayerUnit>();
-			if (unit != null && Constants.EnemyTag.IsHuman(unit.unitInfo))
+			if (unit != null && Constants.EnemyTag.IsHuman(unit.unitInfo.enemyTag))
 			{
 				unit.SetTransparent (true, true);
 				if (unit is MyPlayerUnit)
@@ -209,7 +209,7 @@ public partial class Scene_Game : Scene_Base {
 		while (i < worldCanvas.transform.childCount)
 		{
 			unit = worldCanvas.transform.GetChild(i).GetComponent<MovableUnit>();
-			if (unit != null && Constants.EnemyTag.IsHuman(unit.unitInfo))
+			if (unit != null && Constants.EnemyTag.IsHuman(unit.unitInfo.enemyTag))
 			{
 				unit.gamePosition = new Vector2(1000, 1000);
 				if (unit is MyPlayerUnit)
@@ -230,7 +230,7 @@ public partial class Scene_Game : Scene_Base {
 		while (i < worldCanvas.transform.childCount)
 		{
 			unit = worldCanvas.transform.GetChild(i).GetComponent<PlayerUnit>();
-			if (unit != null && Constants.EnemyTag.IsHuman(unit.unitInfo))
+			if (unit != null && Constants.EnemyTag.IsHuman(unit.unitInfo.enemyTag))
 			{
 				unit.SetTransparent (false, true);
 				if (unit is MyPlayerUnit)

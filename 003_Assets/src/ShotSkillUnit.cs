@@ -105,7 +105,7 @@ public class ShotSkillUnit : UnitBase
             }
         }
 
-        if (skill.effectType == ResourceSkill.EffectType.NORMAL)
+        if (skill.effectType == ResourceSkill.EffectType.DIRECT)
         {
             _sprite.removeOnFinish = true;
             _sprite.actionName = "Play";
@@ -199,7 +199,7 @@ public class ShotSkillUnit : UnitBase
             skill.effectType == ResourceSkill.EffectType.PUSH)
             CheckUnits();
 
-        if (skill.effectType == ResourceSkill.EffectType.NORMAL)
+        if (skill.effectType == ResourceSkill.EffectType.DIRECT)
         {
             bool isEventMode = Scene_Game.Get() != null &&
                                Scene_Game.Get().room != null &&
@@ -533,7 +533,7 @@ public class ShotSkillUnit : UnitBase
                 hitUnitGameObject.Add(collider2DArr[i].gameObject);
             }
         }
-        else if (_skill.effectType == ResourceSkill.EffectType.NORMAL ||
+        else if (_skill.effectType == ResourceSkill.EffectType.DIRECT ||
                  _skill.effectType == ResourceSkill.EffectType.EXPLODE)
         {
             Vector2 targetPosition = gameDirection * (float)_skill.shotDistance;

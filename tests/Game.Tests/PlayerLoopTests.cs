@@ -34,7 +34,7 @@ namespace Game.Tests
 		[Fact]
 		public void SceneLoadBuildsRootClassesAndDropsThePreviousScene()
 		{
-			SceneManager.sceneTable = name => name == "Fades" ? new[] { "CanvasGroupAlphaTween", "NoSuchClass" } : name == "Empty" ? new string[0] : null;
+			SceneManager.sceneTable = (name, mode) => name == "Fades" ? new[] { "CanvasGroupAlphaTween", "NoSuchClass" } : name == "Empty" ? new string[0] : null;
 			SceneManager.LoadScene("Fades");
 			Assert.Null(Object.FindObjectOfType<CanvasGroupAlphaTween>());
 			PlayerLoop.RunFrame(0.02f);

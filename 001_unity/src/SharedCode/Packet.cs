@@ -14,6 +14,15 @@ namespace sylefen
 
     private IExtension extensionObject;
 
+    public Packet()
+    {
+    }
+
+    public Packet(Packet.Type type)
+    {
+      _type = type;
+    }
+
     // type
 
     [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -428,6 +437,8 @@ namespace sylefen
       LoginGameResult = 297,
       [ProtoEnum(Name = @"FireMultiCustomEvent", Value = 298)]
       FireMultiCustomEvent = 298,
+      [ProtoEnum(Name = @"GET_COLLECT", Value = 299)]
+      GET_COLLECT = 299,
       [ProtoEnum(Name = @"CustomLobbyEvent", Value = 300)]
       CustomLobbyEvent = 300,
       ACCEPT_CLAN_INVITE_RESULT = AcceptClanInviteResult,
@@ -503,8 +514,10 @@ namespace sylefen
       PET_REQ = PetRequest,
       PET_REQUEST = PetRequest,
       PING = Ping,
+      PLAYER_INFO_UPDATE = PlayerUpdated,
       PLAYER_PING_UPDATED = PlayerPingUpdated,
       PLAYER_WEAPON_UPGRADE = WeaponUpgrade,
+      PONG = SyncPong,
       POSTBOX = RequestPostbox,
       POSTBOX_GET = RequestGetPost,
       QUERY_PLAYER = QueryPlayer,
@@ -552,6 +565,7 @@ namespace sylefen
       UNIT_STATE_CHANGED = UnitMove,
       UNREGISTER_CLAN = UnregisterClan,
       UNREGISTER_CLAN_RESULT = UnregisterClanResult,
+      UPDATE_MY_PLAYER = PlayerUpdated,
       UPDATE_PUSH_TOKEN = UpdatePushToken,
       USE_ITEM = UseItem,
       USE_SKILL_2 = ShotSkill,

@@ -198,6 +198,7 @@ public sealed partial class SyleFenSerializer : TypeModel {
 			case 296: result = sylefen.Packet.Type.LoginGame; break;
 			case 297: result = sylefen.Packet.Type.LoginGameResult; break;
 			case 298: result = sylefen.Packet.Type.FireMultiCustomEvent; break;
+			case 299: result = sylefen.Packet.Type.GET_COLLECT; break;
 			case 300: result = sylefen.Packet.Type.CustomLobbyEvent; break;
 			default:
 				source.ThrowEnumException(typeof(sylefen.Packet.Type), num);

@@ -8,7 +8,7 @@ public class Panel_BuySkin_Alert : Panel_Alert
 	public override void initialize(string message, ButtonType buttonType = ButtonType.OKAY, Callback callback= null,
 		string okLabel = null, string noLabel = null)
 	{
-		initializeInner(message, buttonType, callback, Localized.BUY_7DAY, Localized.BUY_30DAY);
+		initializeInner(message, buttonType, callback);
 	}
 
 	public void initializeInner(string message, ButtonType buttonType = ButtonType.OKAY, Callback callback= null,

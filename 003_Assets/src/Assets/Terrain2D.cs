@@ -676,6 +676,22 @@ public class Terrain2D : MonoBehaviour
 		}
 	}
 
+	public void repaintAllTiles()
+	{
+		for (int i = 0; i < this._mapData.mHeight; i++)
+		{
+			for (int j = 0; j < this._mapData.mWidth; j++)
+			{
+				ItemTile itemTile = this.itemTiles[i, j];
+				if (itemTile != null)
+				{
+					itemTile.detachRenderer(this);
+				}
+			}
+		}
+		this.forceRefresh();
+	}
+
 	public void ClearSecretMarksAndGoals()
 	{
 		if (this._mapObjectPool != null)

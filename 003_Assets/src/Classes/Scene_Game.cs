@@ -14,7 +14,7 @@ public partial class Scene_Game : Scene_Base
 			{
 				continue;
 			}
-			if (movableUnit.unitInfo.isZombie != 1)
+			if (Constants.EnemyTag.IsHuman(movableUnit.unitInfo.enemyTag))
 			{
 				continue;
 			}

@@ -34,7 +34,7 @@ public class GasCell : MonoBehaviour
 
 	public void Initialize(int idx)
 	{
-		resourceId = sylefen.Constants.ItemID.GAS_ITEMS[idx];
+		resourceId = Constants.ItemID.GAS_ITEMS[idx];
         _platformLabel.id = resourceId;
 		_resItem = ResourceManager.Get().getItemByID (resourceId);
         Refresh();

@@ -3,7 +3,7 @@ using UnityEngine;
 public class ChannelCell : MonoBehaviour
 {
     Panel_ChangeChannel _panel = null;
-    ServerManager.Server _server = null;
+    ServerManager.Server _server;
     public ServerManager.Server server { get { return _server; } }
 
     [SerializeField] UISlider _slider;

@@ -118,6 +118,16 @@ public class Localizer {
         }
     }
 
+    public enum Text
+    {
+        Text_00032 = 32,
+    }
+
+    public string GetText(int id)
+    {
+        return Localize(((Text)id).ToString());
+    }
+
     public static string GetModeName(int mode)
     {
         return LocalizerUtility.Localized(Module1.nq<string>(1085216244u) + mode);

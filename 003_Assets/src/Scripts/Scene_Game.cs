@@ -22,7 +22,7 @@ public partial class Scene_Game : Scene_Base
         // Outside the test server, only the test channel in the waiting room may open it
         if (false == GameManager.Get().IsTestServer())
         {
-            if (GameManager.Get().channel != 2) return;
+            if (GameManager.Get().channel.type != 2) return;
 
             if (GameManager.Get().room.state != 0) return;
         }
@@ -44,12 +44,12 @@ public partial class Scene_Game : Scene_Base
 
     public void PetSummon()
     {
-        Packet req_packet = TPacket;
+        Packet req_packet = new Packet();
         req_packet.type = Packet.Type.PET_REQ;
 
         PetRequest pet_req = new PetRequest();
-        pet_req.try_num = 1;
-        pet_req.pet_type = 1501;
+        pet_req.type = 1;
+        pet_req.param1 = 1501;
 
         Utility.AppendValue(req_packet, pet_req);
         ClientManager.SendPacket(req_packet, true);
@@ -57,11 +57,11 @@ public partial class Scene_Game : Scene_Base
 
     public void PetUnsummon()
     {
-        Packet req_packet = TPacket;
+        Packet req_packet = new Packet();
         req_packet.type = Packet.Type.PET_REQ;
 
         PetRequest pet_req = new PetRequest();
-        pet_req.try_num = 3;
+        pet_req.type = 3;
 
         Utility.AppendValue(req_packet, pet_req);
         ClientManager.SendPacket(req_packet, true);
@@ -272,11 +272,10 @@ public partial class Scene_Game : Scene_Base
         if (null == player) return;
         if (null == player.unitInfo) return;
 
-        TPlayer tplayer = room.GetTPlayerByID(player.unitInfo.unitID);
+        TPlayer tplayer = room.GetTPlayerByID(player.unitInfo.playerID);
 
         bool is_show = false == player.Contains(UnitState.UNIT_STATE_DEAD) && 
-                       (tplayer.life == 2 || 
-                       (Constants.Defense2Map.IsExtra(terrain.dataID) == true));
+                       (Constants.Defense2Map.IsExtra(terrain.dataID) == true);
 
         Utility.SetActive(panelMedic, is_show);
     }

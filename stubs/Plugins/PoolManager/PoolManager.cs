@@ -104,6 +104,9 @@ namespace PathologicalGames
 
 		public Transform this[int index] { get { return spawned[index]; } }
 
+		// An instance of the named prefab, as Spawn gives it.
+		public Transform this[string prefabName] { get { return Spawn(prefabName); } }
+
 		public PrefabPool CreatePrefabPool(Transform prefab)
 		{
 			PrefabPool pp;

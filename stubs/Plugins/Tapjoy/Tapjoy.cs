@@ -18,6 +18,10 @@ namespace TapjoyUnity
 		public static void SetUserID(string userID)
 		{
 		}
+
+		public static void TrackPurchase(string productId, double price)
+		{
+		}
 	}
 
 	public class TJPlacement

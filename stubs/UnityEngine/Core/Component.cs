@@ -52,6 +52,12 @@ namespace UnityEngine
 			return gameObjectValue.GetComponentsInChildren<T>(includeInactive);
 		}
 
+		public void GetComponentsInChildren<T>(System.Collections.Generic.List<T> results)
+		{
+			results.Clear();
+			results.AddRange(gameObjectValue.GetComponentsInChildren<T>(false));
+		}
+
 		public T GetComponentInParent<T>()
 		{
 			return gameObjectValue.GetComponentInParent<T>();

@@ -20,6 +20,10 @@ namespace UnityEngine
 		public float yMin { get { return y; } set { height += y - value; y = value; } }
 		public float xMax { get { return x + width; } set { width = value - x; } }
 		public float yMax { get { return y + height; } set { height = value - y; } }
+		public float left { get { return xMin; } }
+		public float right { get { return xMax; } }
+		public float top { get { return yMin; } }
+		public float bottom { get { return yMax; } }
 		public Vector2 center { get { return new Vector2(x + width / 2f, y + height / 2f); } }
 		public Vector2 size { get { return new Vector2(width, height); } }
 

@@ -26,8 +26,10 @@ namespace UnityEngine.SceneManagement
 
 	public static class SceneManager
 	{
-		// Set by the Host: scene name -> the names of the classes at its root, or null for a scene that is not in the build.
-		public static Func<string, IEnumerable<string>> sceneTable;
+		// Set by the Host: scene name and load mode -> the names of the classes at its root, or null for a scene that is not in the build.
+		public static Func<string, LoadSceneMode, IEnumerable<string>> sceneTable;
+
+		public static event UnityEngine.Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
 		internal const int dontDestroyOnLoadHandle = -1;
 		internal static int activeHandle;
@@ -89,7 +91,7 @@ namespace UnityEngine.SceneManagement
 
 		static void Load(string sceneName, LoadSceneMode mode)
 		{
-			IEnumerable<string> rootClasses = sceneTable == null ? null : sceneTable(sceneName);
+			IEnumerable<string> rootClasses = sceneTable == null ? null : sceneTable(sceneName, mode);
 			if (rootClasses == null)
 			{
 				Debug.LogError("Scene '" + sceneName + "' couldn't be loaded because it has not been added to the build settings.");
@@ -126,6 +128,8 @@ namespace UnityEngine.SceneManagement
 				go.SetActive(true);
 			if (mode == LoadSceneMode.Additive)
 				activeHandle = previous;
+			if (sceneLoaded != null)
+				sceneLoaded(new Scene(handle, sceneName), mode);
 		}
 	}
 }

@@ -354,6 +354,10 @@ namespace sylefen
             get { return _hottimeTo; }
             set { _hottimeTo = value; }
         }
+        public int LoginCheck()
+        {
+            return player != null ? status : -1;
+        }
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

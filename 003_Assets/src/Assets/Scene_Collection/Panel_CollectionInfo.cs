@@ -122,7 +122,7 @@ public class Panel_CollectionInfo : PopupPanel {
 		_skinSprite.actionName = "IdleLowFPS";
 		_skinSprite.Play (-1);
 
-		if (skin.type == ResourceItem.Type.Skin)
+		if (skin.type == ResourceItem.Type.HUMAN_SKIN)
 			_skinSprite.transform.localScale = new Vector3 (2.0f, 2.0f, 2.0f);
 		else
 			_skinSprite.transform.localScale = new Vector3 (1.0f, 1.0f, 1.0f);
@@ -149,7 +149,7 @@ public class Panel_CollectionInfo : PopupPanel {
 	}
 
 	private string SkinDescBuilder(ResourceItem skin, bool gettableShop, bool gettableLab) {
-		string visibleText = LocalizerUtility.Localized("gettableFrom") + " " + ((skin.type == ResourceItem.Type.Pet) ? LocalizerUtility.Localized("petShop") : LocalizerUtility.Localized("skinShop")) + Environment.NewLine;
+		string visibleText = LocalizerUtility.Localized("gettableFrom") + " " + ((skin.type == ResourceItem.Type.PET) ? LocalizerUtility.Localized("petShop") : LocalizerUtility.Localized("skinShop")) + Environment.NewLine;
 
 		string availableText = "";
 		string desc = visibleText;

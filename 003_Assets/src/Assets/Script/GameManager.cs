@@ -16,6 +16,10 @@ public class GameManager : EventDispatcher
 {
 	private static readonly GameManager _singleton = new GameManager();
 
+	public const string SCENE_PLAY = "TestingGround";
+	// 결과 화면(Panel_GameResult)은 게임 씬 안에 있음
+	public const string SCENE_RESULT = SCENE_PLAY;
+
 	public static GameManager Get()
 	{
 		return _singleton;
@@ -715,6 +719,11 @@ public class GameManager : EventDispatcher
 	
 	public void unlockRequest() {
 		requestLockCount = Math.Max(0, requestLockCount - 1);
+	}
+
+	public void TapjoyTrackPurchase(ResourceItem item)
+	{
+		TapjoyUnity.Tapjoy.TrackPurchase(Constants.ONESTORE ? item.onestoreItemID : item.googleItemID, (float)item.realPrice);
 	}
 
 	public void addPopup(PopupPanel panel)

@@ -32,11 +32,11 @@ public class Panel_BuyInfSkin : PopupPanel
         _skin.resourceSprite = unit.sprite;
 
         _wannaBuy.text = string.Format(LocalizerUtility.Localized("진화된 모습을 업그레이드 하시겠어요?\n{0}"), Mathf.RoundToInt(item.labPrice * (1.0f - lab.discount)));
-        _skin.actionName = PlayerActionInfo.ACTION_Idle;
+        _skin.actionName = MovableUnit.IDLE_ACTION_NAME;
 
         _skin.Play(-1);
 
-        if (item.type == eItemType.Unit)
+        if (item.type == ResourceItem.Type.HUMAN_SKIN)
             _skin.SetFixedScale(true, new Vector2(2.0f, 2.0f));
         else
             _skin.SetFixedScale(true, new Vector2(1.0f, 1.0f));

@@ -20,10 +20,10 @@ public class Panel_GettableSkinList : PopupPanel
         for (int i = lst.Count - 1; i >= 0; --i)
         {
             ResourceItem item = lst[i];
-            if (item.type == eItemType.Item)
+            if (item.type == ResourceItem.Type.ONI_SKIN)
                 continue;
 
-            if (item.type == eItemType.Unit)
+            if (item.type == ResourceItem.Type.HUMAN_SKIN)
                 continue;
 
             lst.RemoveAt(i);
@@ -70,14 +70,14 @@ public class Panel_GettableSkinList : PopupPanel
 
             gameSprite.resourceSprite = unit.sprite;
 
-            gameSprite.actionName = PlayerActionInfo.ACTION_Idle;
+            gameSprite.actionName = MovableUnit.IDLE_ACTION_NAME;
 
             gameSprite.Play(-1);
-            if (item.type == eItemType.Item)
+            if (item.type == ResourceItem.Type.ONI_SKIN)
             {
                 gameSprite.transform.localScale = new Vector3(1f, 1f, 1f);
             }
-            else if (item.type == eItemType.Unit)
+            else if (item.type == ResourceItem.Type.HUMAN_SKIN)
             {
                 gameSprite.transform.localScale = new Vector3(2f, 2f, 2f);
             }

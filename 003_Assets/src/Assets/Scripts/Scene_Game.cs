@@ -13,9 +13,9 @@ public partial class Scene_Game : Scene_Base
         {
             MyPlayer myPlayer = GameManager.Get().myPlayer;
             int result = 0;
-            if (myPlayer != null && myPlayer.tplayer != null && myPlayer.tplayer.macros != null)
+            if (myPlayer != null && myPlayer.tplayer != null && myPlayer.tplayer.@private != null)
             {
-                result = myPlayer.tplayer.macros.Count + 1;
+                result = myPlayer.tplayer.@private.chatMacroSlotLevel + 1;
             }
             return result;
         }
@@ -94,7 +94,7 @@ public partial class Scene_Game : Scene_Base
             num++;
         }
 
-        this.StartCoroutine(this.hideZombieAttackSoon());
+        this.StartCoroutine(this.HideZombieAttackSprite());
     }
 
     public void ToggleRedPanel()
@@ -149,7 +149,7 @@ public partial class Scene_Game : Scene_Base
     public void DoUpgrade()
     {
         Packet packet = new Packet();
-        packet.init(Packet.Type.PLAYER_WEAPON_UPGRADE);
+        packet.type = Packet.Type.PLAYER_WEAPON_UPGRADE;
         WeaponUpgrade weaponUpgrade = new WeaponUpgrade();
         Utility.AppendValue(packet, weaponUpgrade);
         ClientManager.SendPacket(packet, true);
@@ -167,8 +167,8 @@ public partial class Scene_Game : Scene_Base
     {
         MyPlayer myPlayer = GameManager.Get().myPlayer;
         TUnit tmyPlayerUnit = GameManager.Get().myPlayerUnit.unitInfo;
-        TPlayerRPG playerRpgData = this.room.myTPlayer.playerRpgData;
-        int num = Constants.getExp(playerRpgData);
+        TPlayerRPG playerRpgData = this.room.myTPlayer.rpg;
+        int num = playerRpgData.exp;
         int num2;
         if (playerRpgData.level < 0)
         {
@@ -176,18 +176,18 @@ public partial class Scene_Game : Scene_Base
         }
         else
         {
-            num2 = (int)Constants.levelToExp(GameManager.Get().LocalClientLanguageInfo.levelExpTables, playerRpgData.level);
+            num2 = playerRpgData.baseExp;
         }
 
-        int num3 = (int)Constants.levelToExp(GameManager.Get().LocalClientLanguageInfo.levelExpTables, playerRpgData.level + 1) - num2;
+        int num3 = playerRpgData.maxExp - num2;
         int num4 = num - num2;
-        this.rpgHpBar.value = (float)TUnit.hp(tmyPlayerUnit) / (float)TUnit.hpMax(tmyPlayerUnit);
+        this.rpgHpBar.value = (float)tmyPlayerUnit.hp / (float)tmyPlayerUnit.maxHP;
         this.rpgExpLabel.text = ((num3 >= 0) ? string.Format("lvsetting_escape_to1/0", num4, num3) : "none");
         this.rpgExpBar.value = num4 / (float)num3;
-        this.rpgHpLabel.text = string.Format("Initial_HP_{0}", TUnit.hp(tmyPlayerUnit));
-        this.rpgGoldLabel.text = string.Empty + TPlayer.gold(myPlayer.tplayer);
-        this.rpgWeaponLevelLabel.text = ((Constants.getWeaponUpgradeLevel(playerRpgData) != 0) ? "Weapon_Upgrade_level" + Constants.getWeaponUpgradeLevel(playerRpgData) : string.Empty);
-        this.rpgInfoLabel.text = string.Format("[{0}] [FF0000FF]Lv.{1}[-]", playerRpgData.level, myPlayer.tplayer.class_.ToString());
+        this.rpgHpLabel.text = string.Format("Initial_HP_{0}", tmyPlayerUnit.hp);
+        this.rpgGoldLabel.text = string.Empty + myPlayer.tplayer.@private.gameMoney;
+        this.rpgWeaponLevelLabel.text = ((playerRpgData.weaponLevel != 0) ? "Weapon_Upgrade_level" + playerRpgData.weaponLevel : string.Empty);
+        this.rpgInfoLabel.text = string.Format("[{0}]", playerRpgData.level);
     }
 
     public void SetSkillBtn(bool set)
@@ -248,14 +248,14 @@ public partial class Scene_Game : Scene_Base
         Utility.SetActive(this.panel_medicSuccess, set);
         if (!Constants.Defense2Map.Ep3.IsStage1(this.terrain.dataID))
         {
-            this.followCamera.SetTarget(this.player.transform);
+            this.followCamera.SetTarget(this.player.gameObject);
         }
     }
 
     public void OnClickGameSetting()
     {
         TRoom room = GameManager.Get().room.troom;
-        if (room.host != GameManager.Get().myPlayer.id || room.readyCnt != 0)
+        if (room.masterPlayerID != GameManager.Get().myPlayer.id)
         {
             return;
         }
@@ -284,7 +284,7 @@ public partial class Scene_Game : Scene_Base
 
         Utility.SetActive(this._gameSettingButton, true);
         this._mapImage.atlas = DataManager.get().gameSettingAtlas;
-        ResourceMap mapByID = ResourceManager.get().getMapByID((int)this.room.troom.location);
+        ResourceMap mapByID = ResourceManager.get().getMapByID(this.room.troom.selectedMap);
         if (mapByID != null)
         {
             this._mapImage.spriteName = string.Format("map_theme_thumb_{0}", mapByID.theme);
@@ -297,13 +297,13 @@ public partial class Scene_Game : Scene_Base
                 this._mapNameText.text = LocalizerUtility.Localized(string.Format("map_theme_name_{0}", mapByID.theme));
             }
         }
-        else if ((int)this.room.troom.location == -1)
+        else if (this.room.troom.selectedMap == -1)
         {
             this._mapImage.spriteName = "map_non";
             this._mapNameText.text = LocalizerUtility.Localized("Lobby_scene_mycharacter_non");
         }
 
-        int num = (int)room.difficulty(this.room.troom);
+        int num = this.room.troom.maxRound;
         if (this.room.mode == 22)
         {
             Utility.SetActive(_roundText, false);
@@ -346,7 +346,7 @@ public partial class Scene_Game : Scene_Base
                 MovableUnit unitByPlayerID = this.GetUnitByPlayerID(tplayer.id);
                 if (unitByPlayerID != null)
                 {
-                    this.followCamera.SetTarget(unitByPlayerID.transform);
+                    this.followCamera.SetTarget(unitByPlayerID.gameObject);
                     break;
                 }
 
@@ -411,7 +411,7 @@ public partial class Scene_Game : Scene_Base
 
     public void OnClickCreateTent()
     {
-        if (!GameManager.Get().IsTestServer() && (int)GameManager.Get().channel != 2)
+        if (!GameManager.Get().IsTestServer() && GameManager.Get().channel.type != 2)
         {
             return;
         }

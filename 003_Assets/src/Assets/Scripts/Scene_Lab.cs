@@ -521,7 +521,7 @@ public class Scene_Lab : Scene_Base
                 else
                     _leftSkin.actionName = SpriteAction.FIXED;
 
-                if (item.type == ItemType.SPECIAL_SKIN)
+                if (item.type == ResourceItem.Type.HUMAN_SKIN)
                     _leftSkin.SetFixedScale(true, new Vector2(2, 2));
                 else
                     _leftSkin.SetFixedScale(true, new Vector2(1, 1));
@@ -746,7 +746,7 @@ public class Scene_Lab : Scene_Base
         {
             Panel_Alert alert = GameManager.Get().showAlert(LocalizerUtility.Localized("LAB_RESERACH_AGAIN_CONFIRM"), Panel_Alert.ButtonType.YES_NO, (Panel_Alert panel, int result) =>
             {
-                if (result == Panel_Alert.RESULT_1)
+                if (result == (int)Panel_Alert.RetValue.YES)
                 {
                     _isReResearching = true;
 
@@ -784,7 +784,7 @@ public class Scene_Lab : Scene_Base
                 {
                     Panel_Alert alert = GameManager.Get().showAlert(LocalizerUtility.Localized("LAB_LEVEL_UP_CONFIRM"), Panel_Alert.ButtonType.YES_NO, (panel, result) =>
                     {
-                        if (result == Panel_Alert.RESULT_1)
+                        if (result == (int)Panel_Alert.RetValue.YES)
                         {
                             RequestLab(LabRequest.Type.LEVEL_UP);
                         }
@@ -812,7 +812,7 @@ public class Scene_Lab : Scene_Base
 
                     Panel_Alert alert = GameManager.Get().showAlert(LocalizerUtility.Localized("LAB_LEVEL_UP_NOW_CONFIRM"), Panel_Alert.ButtonType.YES_NO, (panel, result) =>
                     {
-                        if (result == Panel_Alert.RESULT_1)
+                        if (result == (int)Panel_Alert.RetValue.YES)
                         {
                             RequestLab(LabRequest.Type.LEVEL_UP_IMMEDIATE);
                         }
@@ -825,7 +825,7 @@ public class Scene_Lab : Scene_Base
                 {
                     Panel_Alert alert = GameManager.Get().showAlert(LocalizerUtility.Localized("LAB_RASEARCH_SKIP_CONFIRM"), Panel_Alert.ButtonType.YES_NO, (panel, result) =>
                     {
-                        if (result == Panel_Alert.RESULT_1)
+                        if (result == (int)Panel_Alert.RetValue.YES)
                         {
                             RequestLab(LabRequest.Type.REDUCE_RESEARCH_TIME);
                         }

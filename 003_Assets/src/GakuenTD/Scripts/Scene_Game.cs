@@ -174,7 +174,6 @@ public partial class Scene_Game : Scene_Base
 	private IEnumerator Defense2BossEp1Outro()
 	{
 		RestrictingFieldOfView(0.15f);
-		yield return base.StartCoroutine(player.weapon.OnPlayerLose());
 		yield return new WaitForSeconds(1f);
 		RestrictingFieldOfView(0f);
 	}
@@ -204,7 +203,6 @@ public partial class Scene_Game : Scene_Base
 	{
 		RestrictingFieldOfView(0.25f);
 		followCamera.SetFlow(false);
-		player.SetTargetSessyokusya(unit: true);
 		yield return new WaitForSeconds(3f);
 		threeHeadZombieObject.SetActive(true);
 		threeHeadZombieObject.transform.localScale = new Vector3(1.7f, 1.7f, 1f);

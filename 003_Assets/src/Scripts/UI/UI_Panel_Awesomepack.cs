@@ -120,7 +120,7 @@ public class Panel_Awesomepack : PopupPanel
 
             _item.MakePixelPerfect();
 
-            _item.transform.localScale = (int)_curItem.type == (int)ItemType.Mount ? Vector3.one * 2 : Vector3.one;
+            _item.transform.localScale = (int)_curItem.type == ResourceItem.Type.HUMAN_SKIN ? Vector3.one * 2 : Vector3.one;
 
             if (u.id == 6015 || u.id == 6016)
                 _itemInfo.text = string.Format("get_pegasus", _curItem.name);

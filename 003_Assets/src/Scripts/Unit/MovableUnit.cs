@@ -92,13 +92,11 @@ public partial class MovableUnit : UnitBase
         {
             if (skillID == 200 || skillID == 201)
             {
-                _unitInfo.powers |= 16;
                 handleTUnit(_unitInfo);
             }
 
             if (skillID == 800)
             {
-                _unitInfo.powers |= 128;
                 handleTUnit(_unitInfo);
             }
 

@@ -300,7 +300,7 @@ public static class Utility
 		}
 	}
 
-	public static void SetActive(Component component, bool active)
+	public static void SetActive(this Component component, bool active)
 	{
 		if (component != null)
 		{
@@ -723,6 +723,26 @@ public static class Utility
 			return string.Format("{0}H", (int)span.TotalHours);
 		}
 		return string.Format("{0}M", Math.Max((int)span.TotalMinutes, 0));
+	}
+
+	// ping: a player's ping travels in milliseconds; its quality is the suffix of the Ping_ sprites, 0 (good) to 2 (bad)
+
+	public static float FromTransferPing(int ping)
+	{
+		return ping / 1000f;
+	}
+
+	public static int getPingQuality(float seconds)
+	{
+		if (seconds < 0.1f)
+		{
+			return 0;
+		}
+		if (seconds < 0.3f)
+		{
+			return 1;
+		}
+		return 2;
 	}
 
 	// "1.2.3" -> 10203

@@ -25,11 +25,13 @@ public partial class Scene_Game : Scene_Base {
 		var oldskills = skills;
 		skills = new ResourceSkill[2];
 		if(room.mode == RoomMode.MODE_DEFENSE2){
-			skills = GetDF2Skills(room.myTPlayer, room.mode == RoomMode.MODE_DEFENSE2_PVP);
+			skills = GetDF2Skills(room.myTPlayer.game.role, room.mode == RoomMode.MODE_DEFENSE2_PVP);
 			if(room.state == 3) skills[0] = null;
 		}else if(Constants.Mode.IsCanZombieDash(room.mode)){
 			if(room.isStarted) skills[0] = null;
+#if SKILLWARS
 			skills[1] = ResourceManager.Get().getSkillByID(player.unitInfo);
+#endif
 		}else if(room.mode == RoomMode.MODE_FLAG_TD_HOLIDAY){
 			if(room.isStarted) skills[0] = null;
 			skills[1] = ResourceManager.Get().getSkillByID(900);
@@ -64,10 +66,13 @@ public partial class Scene_Game : Scene_Base {
 		   	 || room.mode == RoomMode.MODE_GG
 				#endif
 		){
+#if SKILLWARS
 			if(GameManager.Get().myPlayer.hasValidItem(items.ItemID.PRIME_TIME_ARMY_REG, false)) skills[1] = ResourceManager.Get().getSkillByID(850);
 			else skills[1] = null;
+#endif
 		}else if(room.mode == RoomMode.MODE_SURVIVAL){
 			if(room.isStarted) skills[0] = ResourceManager.Get().getSkillByID(201);
+#if SKILLWARS
 		}else if(room.mode == RoomMode.MODE_SKILLWARS){
 			int[] levels = new int[]{room.gameLevel, 0};
 			var unitTag = irr(player.unitInfo);
@@ -141,6 +146,7 @@ public partial class Scene_Game : Scene_Base {
 				skills[0] = ResourceManager.Get().getSkillByID(levels[0]);
 				skills[1] = ResourceManager.Get().getSkillByID(levels[1]);
 			}			
+#endif
 		}else{
 			if(Constants.Mode.IsBoxSkillMode(room.mode)){
 				skills[0] = ResourceManager.Get().getSkillByID(100);
@@ -162,11 +168,16 @@ public partial class Scene_Game : Scene_Base {
 				skills[1] = oneshotSkill;
 			}else{
 				var dummy = (room.mode == RoomMode.MODE_TUTORIAL3)? ResourceManager.Get().getSkillByID(500) : null;
+#if SKILLWARS
 				skills = (this is Scene_Action)? new ResourceSkill[] {ResourceManager.Get().getSkillByID(100), dummy } :
+#else
+				skills =
+#endif
 					new ResourceSkill[] {ResourceManager.Get().getSkillByID(100), oneshotSkill };
 			}
 		}
 		
+#if SKILLWARS
 	    if(room.mode == RoomMode.MODE_MAGICHUNT
 		   	|| room.mode == RoomMode.MODE_ZOMBIE_HOLE_INFECTION
 		   	|| room.mode == RoomMode.MODE_ZOMBIE_HOLE_SURVIVAL
@@ -210,6 +221,7 @@ public partial class Scene_Game : Scene_Base {
 				}
 			}
 		}
+#endif
 		
 		if(room.isStarted) for(int i = 0; i < 2; i ++) skillButtons[i].isEnabled = false;
 		else for(int i = 0; i < 2; i ++) skillButtons[i].isEnabled = true;
@@ -240,6 +252,7 @@ public partial class Scene_Game : Scene_Base {
 			Utility.SetActive(skillLevels[i], act);
 		}
 		
+#if SKILLWARS
 		if(room.mode == RoomMode.MODE_DEFENSE2){//change colors by character
 			for(int i = 0; i < 2; i ++){
 				var player_curClass = player.getCurClass;
@@ -284,6 +297,7 @@ public partial class Scene_Game : Scene_Base {
 				}
 			}
 		}
+#endif
 	}
 	
 	#region 원샷 스킬

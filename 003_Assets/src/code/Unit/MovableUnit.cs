@@ -401,7 +401,7 @@ public partial class MovableUnit : UnitBase
 		{
 			Room room = GameManager.Get().room;
 			TPlayer tPlayerByID = room.GetTPlayerByID(unitInfo.id);
-			if (tPlayerByID != null && tPlayerByID.ladder.Count > 0)
+			if (tPlayerByID != null && tPlayerByID.@public != null && tPlayerByID.@public.ladderMarkID >= 0)
 			{
 				return true;
 			}
@@ -604,10 +604,6 @@ public partial class MovableUnit : UnitBase
 					{
 						_unitInfo.name = unitInfo.name;
 					}
-					if (_unitInfo.passkey == null)
-					{
-						_unitInfo.passkey = unitInfo.passkey;
-					}
 				}
 			}
 		}
@@ -617,7 +613,7 @@ public partial class MovableUnit : UnitBase
 	{
 		get
 		{
-			if (unitInfo != null && !Contains(UnitState.UNIT_STATE_CLOAKING) && !Contains(UnitState.UNIT_STATE_BOX) && !Contains(UnitState.UNIT_STATE_ICE) && !(duringSpecialAction && _specialActionName != "Action") && unitInfo.wings != null && unitInfo.wings.id != 0 && unitInfo.wings.id != -1 && unitInfo.dead != 1)
+			if (unitInfo != null && !Contains(UnitState.UNIT_STATE_CLOAKING) && !Contains(UnitState.UNIT_STATE_BOX) && !Contains(UnitState.UNIT_STATE_ICE) && !(duringSpecialAction && _specialActionName != "Action") && unitInfo.@base != null && unitInfo.@base.wing != 0 && unitInfo.@base.wing != -1 && !Contains(UnitState.UNIT_STATE_DEAD))
 			{
 				return true;
 			}
@@ -629,7 +625,7 @@ public partial class MovableUnit : UnitBase
 	{
 		get
 		{
-			if (unitInfo != null && !Contains(UnitState.UNIT_STATE_BOX) && !Contains(UnitState.UNIT_STATE_ICE) && !Contains(UnitState.UNIT_STATE_CLOAKING) && unitInfo.aura != null && unitInfo.aura.id != 0 && unitInfo.aura.id != -1 && unitInfo.dead != 1)
+			if (unitInfo != null && !Contains(UnitState.UNIT_STATE_BOX) && !Contains(UnitState.UNIT_STATE_ICE) && !Contains(UnitState.UNIT_STATE_CLOAKING) && unitInfo.@base != null && unitInfo.@base.aura != 0 && unitInfo.@base.aura != -1 && !Contains(UnitState.UNIT_STATE_DEAD))
 			{
 				return true;
 			}

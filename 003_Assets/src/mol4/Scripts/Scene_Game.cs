@@ -30,7 +30,7 @@ public partial class Scene_Game : Scene_Base {
         unit = CreateUnit((UnitType)tUnit.type, tUnit);
         AddUnit(unit);
 
-        if (room.mode == GameMode.DEFENSE_2 || Constants.Defense2Map.Ep3.IsStage1(terrain.dataID))
+        if (room.mode == Constants.Mode.DEFENSE2 || Constants.Defense2Map.Ep3.IsStage1(terrain.dataID))
         {
             var resourceUnit = ResourceManager.get().getUnitByID(unit.resourceUnit);
             if (resourceUnit != null && resourceUnit.isBoss)
@@ -44,6 +44,7 @@ public partial class Scene_Game : Scene_Base {
         }
     }
 
+#if SKILLWARS
     public IEnumerator KickVoteCounter()
     {
         float kickFinishTime = room.voteTime;
@@ -67,6 +68,7 @@ public partial class Scene_Game : Scene_Base {
 
         UI.objInputBlock.SetActive(false);
     }
+#endif
     private void KickVoteAnswer(int answer)
     {
         var packet = new Packet();
@@ -74,8 +76,8 @@ public partial class Scene_Game : Scene_Base {
 
         _kickVoteAnswered = true;
 
-        customEvent.customEventID = 15;
-        customEvent.intArr.Add(answer == 1 ? 0 : 1);
+        customEvent.type = 15;
+        customEvent.@params.Add(answer == 1 ? 0 : 1);
         packet.type = Packet.Type.FIRE_CUSTOM_EVENT;
 
         Utility.AppendValue(packet, customEvent);
@@ -135,7 +137,7 @@ public partial class Scene_Game : Scene_Base {
 
     private void UpdateCoupleList()
     {
-        var playerIDs = room.troom.couples;
+        var playerIDs = room.troom.couplePairs;
 
         for (var i = 0; i < coupleList.Count; ++i)
         {

@@ -16,6 +16,11 @@ public class Panel_Alert : MonoBehaviour
         NONE,
         INPUT,
     }
+    public enum RetValue
+    {
+        NO,
+        YES,
+    }
     public delegate void Callback(Panel_Alert alert, int result);
     protected Callback callback;
 

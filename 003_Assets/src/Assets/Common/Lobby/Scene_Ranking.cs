@@ -164,7 +164,7 @@ public class Scene_Ranking : Scene_Base
 		}
 		else
 		{
-			string url = string.Format("{0}{1}/{2}", Global.RANKING_SERVER_URL, idx, Global.GlobalManager.Get().NationShortName());
+			string url = string.Format("{0}{1}/{2}", Global.Default.Global.RANKING_SERVER_URL, idx, Global.GlobalManager.Get().NationShortName());
 			Utility.Log(url);
 			var www = new WWW(url);
 			yield return www;
@@ -185,7 +185,7 @@ public class Scene_Ranking : Scene_Base
 		table.RemoveAll();
 		if(null != jsonItems)
 		{
-			int localUserId = GameManager.Get().myPlayer.id;
+			long localUserId = GameManager.Get().myPlayer.id;
 			long localClanId = (GameManager.Get().myPlayer.hasClan ? GameManager.Get().myPlayer.mTClan.id : -1);
 			table.Init(jsonItems.Count, new UIDraggablePanel2.ChangeIndexDelegate((item, index) =>
 			{

@@ -207,9 +207,9 @@ public partial class Scene_Game : Scene_Base
             // convert from screen coordinate to grid coordinate
             var packet = new sylefen.Packet(sylefen.Packet.Type.REQ_EPTILE_TRIGGER);
             var result = new sylefen.PutItemTile();
-            result.xPos = (int)position.x / 32;
-            result.yPos = (int)position.y / 32;
-            result.itemId = tileID;
+            result.x = (int)position.x / 32;
+            result.y = (int)position.y / 32;
+            result.tileID = tileID;
 
             Utility.AppendValue(packet, result);
 
@@ -287,7 +287,7 @@ public partial class Scene_Game : Scene_Base
         packet.desc = customDesc.value;
         packet.maxPlayers = maxPlayers;
         packet.humanSight = humanSight;
-        packet.enableArrow = customAllowArrow.Value;
+        packet.allowArrow = customAllowArrow.Value;
         packet.gameMode = gameMode;
         packet.gameTime = gameTime;
         
@@ -298,7 +298,7 @@ public partial class Scene_Game : Scene_Base
     {
         var packet = new sylefen.Packet(sylefen.Packet.Type.REQ_CUSTOM_INCREASE);
         var newVal = new sylefen.IncreaseCustomMapSize();
-        newVal.up = false;
+        newVal.increase = false;
         
         Utility.AppendValue(packet, newVal);
         ClientManager.SendPacket(packet, true);
@@ -308,7 +308,7 @@ public partial class Scene_Game : Scene_Base
     {
         var packet = new sylefen.Packet(sylefen.Packet.Type.REQ_CUSTOM_INCREASE);
         var newVal = new sylefen.IncreaseCustomMapSize();
-        newVal.up = true;
+        newVal.increase = true;
 
         Utility.AppendValue(packet, newVal);
         ClientManager.SendPacket(packet, true);
@@ -324,7 +324,7 @@ public partial class Scene_Game : Scene_Base
                                             var alert = sender as Panel_Input_Alert;
                                             var packet = new sylefen.Packet(sylefen.Packet.Type.REQ_STARTGAME);
                                             var newName = new sylefen.StartGame();
-                                            newName.name = alert.text;
+                                            newName.fieldName = alert.text;
                                             
                                             Utility.AppendValue(packet, newName);
                                             ClientManager.SendPacket(packet, true);

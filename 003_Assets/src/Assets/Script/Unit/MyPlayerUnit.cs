@@ -98,7 +98,7 @@ public class MyPlayerUnit : PlayerUnit {
 
         base.Update();
 
-        if ((float)attackedIn < 0)
+        if ((float)attackedIn >= 0)
         {
             return;
         }
@@ -760,5 +760,16 @@ public class MyPlayerUnit : PlayerUnit {
     public void ClearValidPosition()
     {
         _lastValidPosition = new Vector2(-1, -1);
+    }
+
+    public bool CanSee(MovableUnit unit)
+    {
+        if (unit == this || unit.unitInfo == null || unitInfo == null)
+            return true;
+
+        if (unit.Contains(UnitState.UNIT_STATE_CLOAKING))
+            return unit.unitInfo.enemyTag == unitInfo.enemyTag;
+
+        return true;
     }
 }

@@ -39,7 +39,7 @@ public class PopupManager : Singleton<PopupManager>
 	{
 		Scene_Base gameMode = GameManager.Get().currentScene;
 		if (gameMode == null || gameMode.gameObject == null)
-			gameMode = FindObjectOfType<Scene_Base>();
+			gameMode = Object.FindObjectOfType<Scene_Base>();
 
 		if (gameMode == null || gameMode.gameObject == null)
 		{
@@ -88,7 +88,7 @@ public class PopupManager : Singleton<PopupManager>
 
 		if (disableNGUI)
 		{
-			UICamera uiCam = FindObjectOfType<UICamera>();
+			UICamera uiCam = Object.FindObjectOfType<UICamera>();
 			if (uiCam != null)
 			{
 				uiCam.useMouse = false;
@@ -152,7 +152,7 @@ public class PopupManager : Singleton<PopupManager>
 
 		if (popupToRemove.disableNGUI)
 		{
-			UICamera uiCam = FindObjectOfType<UICamera>();
+			UICamera uiCam = Object.FindObjectOfType<UICamera>();
 			if (uiCam != null)
 			{
 				uiCam.useMouse = true;
@@ -165,7 +165,7 @@ public class PopupManager : Singleton<PopupManager>
 		_popups.Remove(popupToRemove);
 
 		if (popupToRemove.isPrefabPopup)
-			Destroy(popupToRemove.gameObject);
+			Object.Destroy(popupToRemove.gameObject);
 
 		Utility.SetActive(popupToRemove, false);
 

@@ -127,9 +127,9 @@ public class Scene_Notice : Scene_Base {
 			NoticeCell cell = go.GetComponent<NoticeCell>();
 			_noticeCells.Add(cell);
 			TNotice notice = notices[i];
-			if(notice.noticeType == (int)TNoticeType.TEXT) {
+			if(notice.noticeType == (int)TNotice.Type.TEXT) {
 				cell.InitText(i, notice.text, notice.linkUrl);
-			} else if(notice.noticeType == (int)TNoticeType.IMAGE) {
+			} else if(notice.noticeType == (int)TNotice.Type.IMAGE) {
 				cell.InitImage(i, notice.linkUrl);
 				StartCoroutine(prepareNoticeTexture(notice, i, cell));
 			}
@@ -274,6 +274,21 @@ public class Scene_Notice : Scene_Base {
 				ClientManager.Close();
 			}
 		}, Panel_Alert.ButtonType.NONE, null, null, false);
+	}
+
+	private void checkNoticeEventReward() {
+		TNoticeEvent noticeEvent = GameManager.Get().loginResult.noticeEvent;
+
+		if(AndroidManager.isAppInstalled(noticeEvent.packageID) && !GameManager.Get().IsEventJoined(noticeEvent.id)) {
+			Packet packet = new Packet();
+			packet.type = Packet.Type.JOIN_EVENT;
+
+			JoinEvent joinEvent = new JoinEvent();
+			joinEvent.name = noticeEvent.id;
+			joinEvent.deviceID = AndroidManager.GenerateDeviceUniqueIdentifier(false);
+			Utility.AppendValue(packet, joinEvent);
+			ClientManager.SendPacket(packet, true);
+		}
 	}
 
 	public void OnGetReward() {

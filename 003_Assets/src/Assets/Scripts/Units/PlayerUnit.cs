@@ -266,7 +266,7 @@ public class PlayerUnit : MovableUnit
 		_isCorpse = set;
 
 		if ( ( Scene_Game.Get().room.mode != 22 && Scene_Game.Get().room.mode != 25 ) ||
-			unitInfo.enemyTag != (int)sylefen.Unit.EnemyTag.ET_AOONI )
+			unitInfo.enemyTag != Constants.EnemyTag.AOONI )
 		{
 			if( _corpse != null )
 			{
@@ -339,7 +339,7 @@ public class PlayerUnit : MovableUnit
 			
 			bool touchSuccess = false;
 			
-			while( respawnUI.running == true )
+			while( respawnUI.isPlaying == true )
 			{
 				yield return new WaitForFixedUpdate();
 			

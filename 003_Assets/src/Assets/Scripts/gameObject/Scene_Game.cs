@@ -60,8 +60,8 @@ public partial class Scene_Game : Scene_Base
 		}
 		if (skill.teamColorEffect)
 		{
-			TPlayer tPlayerByID = room.GetTPlayerByID(unit.unitInfo.playerId);
-			text += (tPlayerByID.team == 0) ? "Blue" : "Red";
+			TPlayer tPlayerByID = room.GetTPlayerByID(unit.unitInfo.playerID);
+			text += (tPlayerByID.game.team == 0) ? "Blue" : "Red";
 		}
 		Transform transform = pool.Spawn(text);
 		Animator animator = transform.GetComponent<Animator>();
@@ -245,18 +245,6 @@ public partial class Scene_Game : Scene_Base
 	private IEnumerator SetEP2BossBerserk()
 	{
 		string bossMode = "NormalMode";
-		if (room._state == Room.RoomState.BOSS_1_EP2)
-		{
-			bossMode = "ElevatorMode1";
-		}
-		if (room._state == Room.RoomState.BOSS_3_EP2)
-		{
-			bossMode = "ElevatorMode2";
-		}
-		if (room._state == Room.RoomState.BOSS_4_EP2)
-		{
-			bossMode = "ElevatorMode3";
-		}
 		PathologicalGames.SpawnPool pool = PathologicalGames.PoolManager.Pools["BossAttackRoute"];
 		Transform bossSkill = pool.Spawn("NormalMode");
 		bossSkill.position = new Vector3(0f, 0f, 0f);

@@ -645,6 +645,11 @@ public class Scene_Login : Scene_Base
 		_panelZHSignUp.Init();
 	}
 
+	public void OnClickCancelSignup()
+	{
+		ShowSNSLogin();
+	}
+
 	public void OnClickCafe()
 	{
 		if (!LocalizerUtility.Localized("Label_Button_OfficialCafe").Equals("Label_Button_OfficialCafe")) {

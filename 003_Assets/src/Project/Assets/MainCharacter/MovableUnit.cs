@@ -13,50 +13,7 @@ using Shared;
 
 public partial class MovableUnit : UnitBase {
     public IEnumerator Dash(ResourceSkill skill) {
-        var manager = Scene_Game.Get();
-
-        _isDashing = true;
-        _boxCollider.enabled = false;
-
-        var time = 0.0f;
-
-        EaseFunction func = Ease.GetFunction(skill.easing);
-
-        if (!skill.dashFixed)
-            _trs.forward = ((Vector2)manager.CrossHair.position - (Vector2)_trs.position).normalized;
-
-        var distance = 0.0f;
-        var oldVelocity = 0.0f;
-
-        while (time < skill.duration) {
-            time += Time.deltaTime;
-
-            if (time > skill.duration) {
-                distance = func(skill.duration, skill.dashDistance, skill.duration);
-
-                var velocity = (distance - oldVelocity) / manager.speedMultiplier;
-                _trs.localPosition += _trs.forward * velocity;
-                break;
-            }
-
-            distance = func(time, skill.dashDistance, skill.duration);
-
-            var v = (distance - oldVelocity) / manager.speedMultiplier;
-            _trs.localPosition += _trs.forward * (v * _dashVelocityRatio);            
-
-            oldVelocity = distance;
-            yield return null;
-        }
-
-        _spinCoroutine = null;
-        _dashCoroutine = null;
-
-        Remove(UnitState.UNIT_STATE_SPIN);
-        _boxCollider.enabled = true;
-        _isDashing = false;
-        _dashVelocityRatio = 1.0f;
-
-        yield break;
+        return __dash(skill);
     }
 
     public void SetInvincible(bool set) {
@@ -85,8 +42,8 @@ public partial class MovableUnit : UnitBase {
         // Textures
         if (_resourceUnit.sprite != null)
             _sprite.resourceSprite = _resourceUnit.sprite;
-        if (_resourceUnit.spriteTransparent != null)
-            _transparentSprite.resourceSprite = _resourceUnit.spriteTransparent;
+        if (_resourceUnit.sprite != null)
+            _transparentSprite.resourceSprite = _resourceUnit.sprite;
     }
 
     public void OnTryRespawn()
@@ -227,7 +184,7 @@ public partial class MovableUnit : UnitBase {
     //채팅풍선
     private void SpawnChatBalloon() {
         SpawnPool pool = Scene_Game.Get().poolChatBalloons;
-        int rand = serverTimeRand((int)unitInfo.unitType);
+        int rand = serverTimeRand((int)unitInfo.type);
         if (rand < 0)
         {
             rand = 0;
@@ -343,6 +300,6 @@ public partial class MovableUnit : UnitBase {
         if(_spinCoroutine != null) {
             StopCoroutine(_spinCoroutine);
         }
-        _spinCoroutine = StartCoroutine(SpinInner(duration));
+        _spinCoroutine = StartCoroutine(__spin(duration));
     }
 }

@@ -16,7 +16,6 @@ public partial class Scene_Game : Scene_Base
     {
 	UIAtlas imageTextAtlas = null;
 
-                if (GameManager.Get().channel != Constants.CHANNEL_QUALAVAN)
 	{
 		try {
 				imageTextAtlas = DataManager.get().imageTextAtlas;

@@ -41,7 +41,7 @@ public class Popup_Input : Popup_TwoBtn {
 		}
 
 		if(Utility.IsTooLongNickname(nickname)) {
-			if(Global.GlobalManager.Get().nation == Global.GlobalManager.Nation.KOR) {
+			if(Global.GlobalManager.Get().nation == Global.Nations.KOREA) {
 				string key = NICKNAME_TOO_LONG;
 				Popup_OneBtn.Show(LocalizerUtility.Localized(key));
 				return false;

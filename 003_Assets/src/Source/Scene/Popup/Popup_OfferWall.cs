@@ -31,7 +31,7 @@ public class Popup_OfferWall : PopupBase {
     InitAdpopcorn();
     InitTnk();
     InitTapjoy();
-    if (GlobalManager.Get().nation != Global.Nation.KOREA) {
+    if (GlobalManager.Get().nation != Global.Nations.KOREA) {
       _isWaitingForTapjoyOfferwall = true;
       OnTapjoyOfferwall();
     }
@@ -68,7 +68,7 @@ public class Popup_OfferWall : PopupBase {
     else
       Tapjoy.Connect();
 
-    if (GlobalManager.Get().nation == Nation.KOREA)
+    if (GlobalManager.Get().nation == Nations.KOREA)
       _placement = TJPlacement.CreatePlacement(TAPJOY_KOREA_PLACEMENT);
     else
       _placement = TJPlacement.CreatePlacement(globalPlacement);

@@ -240,11 +240,11 @@ public class ResourceManager
             resource = ResourceClanMark.LoadFrom(nodeList[i]);
             if (resource.visible == false) continue;
 
-            if (resource.type == ResourceClanMark.Type.Icon)
+            if (resource.type == ResourceClanMark.Type.MARK)
             {
                 clanMarks.Add(resource);
             }
-			else if(resource.type == ResourceClanMark.Type.Background)
+			else if(resource.type == ResourceClanMark.Type.BACKGROUND)
             {
                 clanMarkBackgrounds.Add(resource);
             }

@@ -401,6 +401,7 @@ public class Constants
         public const int INFECTION_3 = 20;
         public const int ONE_VS_ONE_2 = 21;
         public const int DEFENSE2 = 22;
+        public const int DF2_SKILL = DEFENSE2;
         public const int SNOW_FIGHT = 23;
         public const int CIVIL_WAR = 25;
         public const int RACE = 26;
@@ -496,6 +497,27 @@ public class Constants
         public static bool IsUseAttackDelay( int mode )
         {
             return mode != NOMNOMNOM && mode != CA_BOMBERMAN;
+        }
+
+        public static bool IsZombieHole( int mode )
+        {
+            return mode == RoomMode.MODE_ZOMBIE_HOLE_INFECTION ||
+                mode == RoomMode.MODE_ZOMBIE_HOLE_SURVIVAL ||
+                mode == RoomMode.MODE_ZOMBIE_HOLE_VERSUS ||
+                mode == RoomMode.MODE_ZOMBIE_HOLE_DEATHMATCH ||
+                mode == RoomMode.MODE_ZOMBIE_HOLE_PANDEMIC ||
+                mode == RoomMode.MODE_ZOMBIE_HOLE_CIVILWAR ||
+                mode == RoomMode.MODE_ZOMBIE_HOLE_INFECTION_EX;
+        }
+
+        public static bool IsArenaFPS( int mode )
+        {
+            return mode == RoomMode.MODE_ARENA_FPS;
+        }
+
+        public static bool IsTowerDefenceMode( int mode )
+        {
+            return mode == RoomMode.MODE_TD_MAIN || mode == RoomMode.MODE_TD_QUEST;
         }
     }
 

@@ -11,7 +11,7 @@ public partial class MovableUnit : UnitBase
 			return;
 		}
 		PetUnit pet = this as PetUnit;
-		if (pet != null && !isMoving && pet.petState != default(CharacterState))
+		if (pet != null && !isMoving && pet.petState != default(PetUnit.PetState))
 		{
 			return;
 		}
@@ -162,7 +162,7 @@ public partial class MovableUnit : UnitBase
 		{
 			term = SPIN_TERM;
 		}
-		else if (unitInfo.ownerId == -1L)
+		else if (unitInfo.playerID == -1L)
 		{
 			term = 1f;
 		}

@@ -73,6 +73,6 @@ public class Handler_Upgrade : MonoBehaviour {
 		BuyItem buyItem = new BuyItem ();
 		buyItem.dataID = itemID;
 		Utility.AppendValue (packet, buyItem);
-		GameClient.get().sendPacket (packet, false);
+		ClientManager.SendPacket (packet, false);
 	}
 }

@@ -623,6 +623,11 @@ namespace sylefen
 
     public TChannel() {}
 
+    public enum eType
+    {
+      EVENT = 1,
+    }
+
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue(default(int))]
     public int type
     {

@@ -20,7 +20,7 @@ public partial class Scene_Game : Scene_Base
             }
 
             UISprite pingSprite = roomPlayerLabels[p++].ping;
-            pingSprite.spriteName = "Ping_" + Utility.getPingQuality(Utility.FromTransferPing(player.mping));
+            pingSprite.spriteName = "Ping_" + Utility.getPingQuality(Utility.FromTransferPing(player.game.ping));
         }
     }
 
@@ -59,12 +59,12 @@ public partial class Scene_Game : Scene_Base
             kickMessage = LocalizerUtility.Localized("Request Kick{0}");
         }
 
-        string message = string.Format(kickMessage, Utility.ToSafeString(target.nick));
+        string message = string.Format(kickMessage, Utility.ToSafeString(target.@public.name));
 
         _kickAlert = true;
 
         GameManager.Get().showAlert(message, Panel_Alert.ButtonType.YES_NO,
-            delegate (bool success)
+            delegate (Panel_Alert sender, int result)
             {
                 if (_kickAlert == false)
                 {
@@ -72,7 +72,7 @@ public partial class Scene_Game : Scene_Base
                 }
                 _kickAlert = false;
 
-                if (success == false)
+                if (result != 1)
                 {
                     return;
                 }
@@ -82,7 +82,7 @@ public partial class Scene_Game : Scene_Base
 
                 FireCustomEvent customEvent = new FireCustomEvent();
                 customEvent.type = 16;
-                customEvent.@params.Add(target.id);
+                customEvent.@params.Add((int)target.id);
 
                 Utility.AppendValue(packet, customEvent);
                 ClientManager.SendPacket(packet);
@@ -106,7 +106,8 @@ public partial class Scene_Game : Scene_Base
                 return;
             }
 
-            followCamera.SetTarget(GetUnitByPlayerID(players[idx].id));
+            MovableUnit target = GetUnitByPlayerID(players[idx].id);
+            followCamera.SetTarget(target != null ? target.gameObject : null);
 
             _observeTargetIndex = idx;
             refreshPlayerList(false);
@@ -115,7 +116,7 @@ public partial class Scene_Game : Scene_Base
 
         _playerMute[idx] = !_playerMute[idx];
         chattingManager.AddChat(
-            string.Format(LocalizerUtility.Localized("Wheedle Message"), Utility.ToSafeString(players[idx].nick), _playerMute[idx] ? LocalizerUtility.Localized("Mute Player") : LocalizerUtility.Localized("Unmute Player")),
+            string.Format(LocalizerUtility.Localized("Wheedle Message"), Utility.ToSafeString(players[idx].@public.name), _playerMute[idx] ? LocalizerUtility.Localized("Mute Player") : LocalizerUtility.Localized("Unmute Player")),
             new Color(0, 255, 0), ChattingManager.Type.System);
 
 
@@ -137,12 +138,11 @@ public partial class Scene_Game : Scene_Base
 
     public void OnClickLeaveRoom()
     {
-        ClientManager.SendPacket(Packet.Type.C2S_LEAVE_ROOM, new Sylefen_Empty());
+        ClientManager.SendPacket(Packet.Type.C2S_LEAVE_ROOM, new LeaveRoom());
 		
         // 맵 캐시는 방 나갈 때 무조건 지운다.
         terrain.resetMapCash();
 
-        if (room.troom.isTutorial == false)
         {
             AwesomeSceneManager.Get().LoadLobby(false);
         }
@@ -150,7 +150,7 @@ public partial class Scene_Game : Scene_Base
 
     public void OnClickStartGame()
     {
-        ClientManager.SendPacket(Packet.Type.C2S_START_GAME, new Sylefen_Empty());
+        ClientManager.SendPacket(Packet.Type.C2S_START_GAME, new StartGame());
     }
  
     public void OnClickResultContinue()
@@ -202,7 +202,7 @@ public partial class Scene_Game : Scene_Base
         ta.ResetToBeginning();
         ta.PlayForward();
 
-        centerLabelTime = Global.GlobalManager.Get().language == Global.GlobalManager.Language.ENGLISH ? 2.0f : 3.5f;
+        centerLabelTime = Global.GlobalManager.Get().language == Global.Language.ENGLISH ? 2.0f : 3.5f;
     }
 
     public void OnPressFirstSkill()
@@ -332,14 +332,6 @@ public partial class Scene_Game : Scene_Base
         if (_observerMode == true)
         {
             return;
-        }
-
-        if (room.mode == (int)Room.Mode.ZOMBIE_SURVIVAL)
-        {
-            if (skill.effectType == ResourceSkill.EffectType.PRESSING)
-            {
-                return;
-            }
         }
 
         if(_observeAtDead == true)

@@ -6,6 +6,8 @@ namespace Global
 		{
 			public const string EMBLEM_IMG_PATH = "img_mark_s{0}";
 			public const string TEXTURE_HOT_TIME_COMBINE = "TEXTURE_HOT_TIME_COMBINE";
+			public const string RANKING_SERVER_URL = "http://www.game.example/ranking/";
+			public const string EFFECT_SPECIAL = "RARE_";
 		}
 
 		public static class Emblem

@@ -6,7 +6,7 @@ using UnityEngine;
 
 public partial class MovableUnit : UnitBase {
 	private enum ActionDirection { Up, Down, Left, Right }
-	public override IEnumerator UpdateInfectionEffect(GameSprite sprite, bool addEffect) {
+	public IEnumerator EffectInfection(GameSprite sprite, bool addEffect) {
 		var spFXrgb = sprite.fxRGB;
 
 			spFXrgb._ColorR = 1;
@@ -44,7 +44,7 @@ public partial class MovableUnit : UnitBase {
 
 		_duringInfectionEffect = false;
 	}
-	public override IEnumerator UpdateHitEffect(GameSprite sprite, bool addEffect, bool isCritical = false) {
+	public IEnumerator EffectHit(GameSprite sprite, bool addEffect, bool isCritical = false) {
 		_duringHitEffect = false;
 
 		var spFXrgb = sprite.GetComponent <_2dxFX_ColorRGB>();
@@ -71,7 +71,7 @@ public partial class MovableUnit : UnitBase {
 			AddEffect (isCritical ? "effect_critical" : "effect_hit");
 
 	}
-	public override IEnumerator UpdateDieEffect(GameSprite sprite, bool destroy, bool addEffect) {
+	public IEnumerator EffectDie(GameSprite sprite, bool addEffect, bool destroy = false) {
 		var spFXrgb = sprite.fxRGB;
 		spFXrgb._ColorR = 1;
 		spFXrgb._ColorG = 1;

@@ -194,7 +194,7 @@ public partial class Scene_Game : Scene_Base
 		{
 		case UnitType.PLAYER:
 		{
-			if (Constants.Defense2Map.Ep3.IsStage1(terrain.dataID) && (tUnit.ing == 2600 || tUnit.ing == 2599 || tUnit.ing == 2598))
+			if (Constants.Defense2Map.Ep3.IsStage1(terrain.dataID) && (tUnit.@base.dataID == 2600 || tUnit.@base.dataID == 2599 || tUnit.@base.dataID == 2598))
 			{
 				Transform transform = PoolManager.Pools["UnitDraw"]["PlayerOtherUnit"];
 				PlayerUnit component = transform.GetComponent<PlayerUnit>();
@@ -214,7 +214,7 @@ public partial class Scene_Game : Scene_Base
 		case UnitType.NPC:
 		case UnitType.MONSTER:
 		{
-			int ing = tUnit.ing;
+			int ing = tUnit.@base.dataID;
 			if (ResourceUnit.IsTinyFish(ing))
 			{
 				GameObject gameObject = UnityEngine.Object.Instantiate(tinyFishPrefab);
@@ -269,7 +269,7 @@ public partial class Scene_Game : Scene_Base
 		for (int i = 0; i < count; i++)
 		{
 			MovableUnit movableUnit = units[i];
-			if (!(movableUnit == null) && movableUnit.unitInfo.pid() == id)
+			if (!(movableUnit == null) && movableUnit.unitInfo.playerID == id)
 			{
 				return movableUnit;
 			}
@@ -283,7 +283,7 @@ public partial class Scene_Game : Scene_Base
 		for (int i = 0; i < count; i++)
 		{
 			MovableUnit movableUnit = units[i];
-			if (!(movableUnit == null) && movableUnit.unitInfo.tag() == tag)
+			if (!(movableUnit == null) && movableUnit.unitInfo.tag == tag)
 			{
 				return movableUnit;
 			}
@@ -304,7 +304,7 @@ public partial class Scene_Game : Scene_Base
 
 	public void OnDetectHack()
 	{
-		if (GameManager.Get().loginResult)
+		if (GameManager.Get().loginResult.turnHackDetector)
 		{
 			ClientManager.Close();
 		}

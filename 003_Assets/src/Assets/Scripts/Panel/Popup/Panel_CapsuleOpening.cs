@@ -26,7 +26,7 @@ public class Panel_CapsuleOpening : PopupPanel
             nameTagSprite.MakePixelPerfect();
             nameTagSprite.transform.localScale = new Vector3(2, 2);
             itemName.text = item.name;
-            itemTime.text = dayCount == 3650 ? LocalizerUtility.Localized("kr7115__1") : string.Format("kr7115__2".ToSid(), dayCount, LocalizerUtility.Localized("kr1363"));
+            itemTime.text = dayCount == 3650 ? LocalizerUtility.Localized("kr7115__1") : string.Format("kr7115__2".Localized(), dayCount, LocalizerUtility.Localized("kr1363"));
 
             opened.SetActive(false);
             capsule.SetActive(true);

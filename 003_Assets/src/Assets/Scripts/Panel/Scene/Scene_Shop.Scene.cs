@@ -21,7 +21,6 @@ public class Scene_Shop : Scene_Base
 	public Panel_FreeGas freeGasPanel;
 	public Panel_MineralCharge mineralChargePanel;
 	public Panel_BoxOpened boxOpenedPanel;
-	public Panel_Action actionPanel;
 
 	private int _currentItemID;
 	private ResourceItem _itemToBuy;
@@ -297,7 +296,13 @@ public class Scene_Shop : Scene_Base
 
 	public void OnClickActionList()
 	{
-		Utility.SetActive(actionPanel, true);
+		ResourceItem item = ResourceManager.Get().getItemByID(_currentItemID);
+		if (item == null)
+			return;
+
+		Popup_ShopAction popup = Singleton<PopupManager>.Get().OpenFromPrefab<Popup_ShopAction>(PopupManager.Type.Popup_ShopAction, true);
+		if (popup != null)
+			popup.Initialize(item);
 	}
 
 	public void OnClickCashChargeClose()

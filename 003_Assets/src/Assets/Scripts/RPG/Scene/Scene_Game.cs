@@ -15,7 +15,7 @@ public partial class Scene_Game : Scene_Base
 	{
 		get
 		{
-			if (room.isStarted && (room.mode == 19 || room.mode == 25) && (player.unitInfo.flags & 8) != 0 && !ObserverMode)
+			if (room.isStarted && (room.mode == 19 || room.mode == 25) && (player.unitInfo.flag & 8) != 0 && !ObserverMode)
 			{
 				return true;
 			}
@@ -97,9 +97,9 @@ public partial class Scene_Game : Scene_Base
 		}
 		if (room.mode == 18)
 		{
-			plazaMapInfoLabel.text = LocalizerUtility.Localized("Key_1616", room.name, room.troom.maxPlayers, room.troom.maxObservers);
+			plazaMapInfoLabel.text = string.Format(LocalizerUtility.Localized("Key_1616"), room.name, room.troom.maxPlayers);
 		}
-		modeLabel.text = LocalizerUtility.Localized("Key_7004", Localizer.GetModeName(room.mode), room.troom.maxPlayers, room.troom.maxObservers);
+		modeLabel.text = string.Format(LocalizerUtility.Localized("Key_7004"), Localizer.GetModeName(room.mode), room.troom.maxPlayers);
 		makePublicButton.transform.localPosition = new Vector3(-105f - modeLabel.width - 69f, -32f);
 		if (inGameMode)
 		{

@@ -221,7 +221,7 @@ public class Scene_Clan : Scene_Base
 		GameManager.Get().showAlert(string.Format(LocalizerUtility.Localized("클랜 마크를 변경하시겠습니까? 클랜 미네랄 {0} 차감됩니다."), price), 
 			Panel_Alert.ButtonType.YES_NO, 
 			delegate( Panel_Alert alert, int result ) {
-				if ( result == (int) Panel_Alert.ButtonType.YES ) {				
+				if ( result == (int) Panel_Alert.RetValue.YES ) {				
 					showLoadingAlert(LocalizerUtility.Localized("로딩중 입니다."));
 
 					Packet packet = new Packet();
@@ -415,7 +415,7 @@ public class Scene_Clan : Scene_Base
 	{
 		GameManager.Get().showAlert(LocalizerUtility.Localized("클랜을 탈퇴하시겠습니까?"), Panel_Alert.ButtonType.YES_NO,
 		                          delegate( Panel_Alert alert, int result ) {
-			if ( result == (int) Panel_Alert.ButtonType.YES ) {				
+			if ( result == (int) Panel_Alert.RetValue.YES ) {				
 				showLoadingAlert(LocalizerUtility.Localized("로딩중 입니다."));
 				Packet packet = new Packet();
 				packet.type = Packet.Type.UNREGISTER_CLAN;
@@ -449,7 +449,7 @@ public class Scene_Clan : Scene_Base
 
 	public void OnClickJoinClanroom() 
 	{
-		if ( GlobalManager.Get().nation != Nation.KR )
+		if ( GlobalManager.Get().nation != Nations.KOREA )
 		{
 			GameManager.Get().showAlert(LocalizerUtility.Localized("공사중입니다."), Panel_Alert.ButtonType.OKAY, null);
 			return;
@@ -458,12 +458,21 @@ public class Scene_Clan : Scene_Base
 		JoinClanRoom ();
 	}
 
+	private void JoinClanRoom()
+	{
+		showLoadingAlert();
+
+		JoinRoom joinRoom = new JoinRoom();
+		joinRoom.roomID = Constants.CLAN_ROOM_ID;
+		ClientManager.SendPacket(Packet.Type.JoinRoom, joinRoom);
+	}
+
 	public void OnCreateClan()
 	{
 		GameManager.Get ().showAlert (string.Format(LocalizerUtility.Localized("다음의 이름으로 클랜을 창설하시겠습니까? {0}"), name), 
 				Panel_Alert.ButtonType.YES_NO, 
 				delegate( Panel_Alert alert, int result ) {
-					if ( result == (int) Panel_Alert.ButtonType.YES ) {				
+					if ( result == (int) Panel_Alert.RetValue.YES ) {				
 						ShowCreateClanInputName();
 					}
 				});
@@ -478,7 +487,7 @@ public class Scene_Clan : Scene_Base
 				if( enteredName.Length >= 1) {
 					GameManager.Get().showAlert (string.Format(LocalizerUtility.Localized("다음의 이름으로 클랜을 창설하시겠습니까? {0}"), enteredName), Panel_Alert.ButtonType.YES_NO, 
 					                             delegate( Panel_Alert alert3, int result3 ) {
-						if ( result3 == (int) Panel_Alert.ButtonType.YES ) {				
+						if ( result3 == (int) Panel_Alert.RetValue.YES ) {				
 							showLoadingAlert(LocalizerUtility.Localized("로딩중 입니다."));
 							
 							Packet packet = new Packet();
@@ -505,7 +514,7 @@ public class Scene_Clan : Scene_Base
 
 		GameManager.Get().showAlert(LocalizerUtility.Localized("정말로 클랜을 해체하시겠습니까?"), Panel_Alert.ButtonType.YES_NO, 
 		                          delegate( Panel_Alert alert, int result ) {
-			if ( result == (int) Panel_Alert.ButtonType.YES ) {				
+			if ( result == (int) Panel_Alert.RetValue.YES ) {				
 				showLoadingAlert(LocalizerUtility.Localized("로딩중 입니다."));
 				Packet packet = new Packet();
 				packet.type = Packet.Type.DESTROY_CLAN;
@@ -590,7 +599,7 @@ public class Scene_Clan : Scene_Base
 		
 		GameManager.Get ().showAlert (LocalizerUtility.Localized("해당 멤버에게 클랜 마스터의 대리자를 선임 하시겠습니까?\n선임 후 탈당 또는 변경 하는 경우 30일 동안 재가입 및 재신청,\n클랜장 변경이 불가능합니다."), Panel_Alert.ButtonType.YES_NO, 
 		                        delegate( Panel_Alert alert, int result ) {
-			if ( result == (int) Panel_Alert.ButtonType.YES ) {							
+			if ( result == (int) Panel_Alert.RetValue.YES ) {							
 					
 				Packet packet = new Packet();
 				packet.type = Packet.Type.SET_CLAN_MEMBER_AS;
@@ -630,7 +639,7 @@ public class Scene_Clan : Scene_Base
 		if( newClanName.Length >= 1) {
 			GameManager.Get ().showAlert (string.Format(LocalizerUtility.Localized("다음의 이름으로 클랜을 창설하시겠습니까? {0}"), newClanName), Panel_Alert.ButtonType.YES_NO, 
 			                              delegate( Panel_Alert alert, int result ) {
-				if ( result == (int) Panel_Alert.ButtonType.YES ) {		
+				if ( result == (int) Panel_Alert.RetValue.YES ) {		
 					
 					showLoadingAlert(LocalizerUtility.Localized("잠시만 기다려주세요."));
 					Packet packet = new Packet();
@@ -650,7 +659,7 @@ public class Scene_Clan : Scene_Base
 		GameManager.Get().showAlert(LocalizerUtility.Localized("클랜 인원 추가(10명)를 하시겠습니까?\n추가 인원 구매에는 500 GP 가 필요하며 최대 80명 까지 구매 가능합니다."), 
 		                          Panel_Alert.ButtonType.YES_NO, 
 		                          delegate( Panel_Alert alert, int result ) {
-			if ( result == (int) Panel_Alert.ButtonType.YES ) {			
+			if ( result == (int) Panel_Alert.RetValue.YES ) {			
 				
 				showLoadingAlert(LocalizerUtility.Localized("로딩중 입니다."));
 
@@ -676,7 +685,7 @@ public class Scene_Clan : Scene_Base
 			GameManager.Get().showAlert(string.Format(LocalizerUtility.Localized("{0} 를(을) 클랜에서 추방하시겠습니까?"), target.@public.name), 
 			                          Panel_Alert.ButtonType.YES_NO, 
 			                          delegate( Panel_Alert alert, int result ) {
-				if ( result == (int) Panel_Alert.ButtonType.YES ) {		
+				if ( result == (int) Panel_Alert.RetValue.YES ) {		
 					PostBanPlayer(target.id);
 				}
 			});			
@@ -686,7 +695,7 @@ public class Scene_Clan : Scene_Base
 			GameManager.Get().showAlert(string.Format(LocalizerUtility.Localized("{0} 의 권한을 설정해 제재 하시겠습니까? 자신의 클랜 내 호칭보다는 권한이 낮아지도록 제재할 수 없습니다."), target.@public.name), 
 			                          		  Panel_Alert.ButtonType.YES_NO, 
 			                          		  delegate( Panel_Alert alert, int result ) {
-				if ( result == (int) Panel_Alert.ButtonType.YES ) {		
+				if ( result == (int) Panel_Alert.RetValue.YES ) {		
 					PostBanSemiAdmin (target.@public.name);
 				}
 			});
@@ -745,7 +754,7 @@ public class Scene_Clan : Scene_Base
 			ClientManager.SendPacket(packet);
 		} else {
 			GameManager.Get().showAlert(LocalizerUtility.Localized("맵 정보가 맞지 않습니다. 재시작 하시겠습니까?"), Panel_Alert.ButtonType.YES_NO, delegate (Panel_Alert alert, int result) {
-				if (result == (int)Panel_Alert.ButtonType.YES) {
+				if (result == (int)Panel_Alert.RetValue.YES) {
 					AssetBundleManager.get ().ResetLoad (true);
 					SceneManager.LoadScene("TitlePatch");
 				}

@@ -32,7 +32,7 @@ public class Panel_MineralCharge : PopupPanel
 				continue;
 			}
 
-			price.text = string.Format(Localizer.LocalizedFormat("BUY_REQUIRE_COST"), item.cashPrice);
+			price.text = string.Format(LocalizerUtility.Localized("BUY_REQUIRE_COST"), item.cashPrice);
 
 			if (item.spriteName != null)
 			{

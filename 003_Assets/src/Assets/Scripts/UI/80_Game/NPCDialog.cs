@@ -213,7 +213,7 @@ public class NPCDialog : PopupPanel
         if (_clientDialogIdx > _clientDialogCount)
         {
             Resources.UnloadUnusedAssets();
-            GameManager.Get().dispatchEvent( new GameEvent(GameEventType.TUTORIAL_FINISHED, (Unit)null) );
+            GameManager.Get().dispatchEvent( new GameEvent(GameEventType.TUTORIAL_FINISHED, (UnitBase)null) );
             Destroy(gameObject);
 			return;
 		}

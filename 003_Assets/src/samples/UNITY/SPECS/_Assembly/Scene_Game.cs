@@ -66,7 +66,7 @@ public partial class Scene_Game : Scene_Base
     public Transform ShowEffect(
       ResourceSkill skill,
       MovableUnit unit,
-      ShotSkillUnit shotSkill,
+      ShotSkillUnit shotSkill = null,
       Vector3? pos = null)
     {
         if (unit == null)

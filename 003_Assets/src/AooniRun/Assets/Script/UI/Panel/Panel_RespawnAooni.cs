@@ -148,7 +148,7 @@ public class Panel_RespawnAooni : MonoBehaviour
         var packet = new Packet();
         packet.type = Packet.Type.USE_ITEM;
         var itemEvent = new FireCustomEvent();
-        itemEvent.type = (int)ItemEnum.Revival;
+        itemEvent.type = Constants.CustomEventType.TRY_RESPAWN;
         itemEvent.@params.Add(_id);
         Utility.AppendValue(packet, itemEvent);
 

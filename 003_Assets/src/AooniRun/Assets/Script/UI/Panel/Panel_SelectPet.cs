@@ -44,8 +44,8 @@ public class Panel_SelectPet : PopupPanel
         pets = list;
 
         pets.Sort((TPet a, TPet b)=> {
-            bool aa = a.state == PetState.ACTIVE;
-            bool bb = b.state == PetState.ACTIVE;
+            bool aa = a.state == Constants.PetState.IS_SUMMONED;
+            bool bb = b.state == Constants.PetState.IS_SUMMONED;
 
             return bb.CompareTo(aa);
         });

@@ -3,6 +3,7 @@ using System.Collections;
 using sylefen;
 using UnityEngine.UI;
 using DG.Tweening;
+using Skill = ResourceSkill;
 
 public class PetUnit : MovableUnit
 {

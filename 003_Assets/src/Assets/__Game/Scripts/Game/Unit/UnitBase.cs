@@ -111,6 +111,10 @@ public class UnitBase : MonoBehaviour, EventListener {
 		}
 	}
 	
+	protected float currentTime {
+		get { return Time.time; }
+	}
+	
 	public virtual float height {
 		get { return 0; }
 	}

@@ -1,3 +1,4 @@
+[System.Flags]
 public enum UnitState
 {
 	UNIT_STATE_DEAD = 0x0001,

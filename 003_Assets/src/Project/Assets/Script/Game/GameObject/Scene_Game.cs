@@ -26,7 +26,7 @@ public partial class Scene_Game : Scene_Base {
         _kickVoteAnswered = false;
     }
 
-    IEnumerator _DespawnCardGameEffectCoroutine(Animator animator) {
+    IEnumerator DispawnHeart(Animator animator) {
         animator.SetTrigger("End");
         yield return new WaitForSeconds(0.5F);
         poolAnimator.Despawn(animator.transform, true);
@@ -51,7 +51,7 @@ public partial class Scene_Game : Scene_Base {
             send_data.type = Packet.Type.JOIN_SECRET_SUB_ROOM;
             packetData.id = param[0];
             packetData.secret = alert.text;
-            send_data.AppendValue(packetData);
+            Utility.AppendValue(send_data, packetData);
 
             ClientManager.SendPacket(send_data, true);
         }

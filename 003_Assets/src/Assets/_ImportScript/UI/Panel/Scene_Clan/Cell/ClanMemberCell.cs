@@ -29,13 +29,13 @@ public class ClanMemberCell : MonoBehaviour
 		MyPlayer myPlayer = GameManager.Get().myPlayer;
 		if (Utility.IsSubOwner (tplayer.id, myPlayer.mTClan))
 			GameManager.Get().showAlert(string.Format(LocalizerUtility.Localized("gui_button_nationwar_confirm_kick"), tplayer.@public.name), Panel_Alert.ButtonType.YES_NO, delegate (Panel_Alert alert, int result) {	
-				if (result == (int)Panel_Alert.DialogResult.YES) {
+				if (result == (int)Panel_Alert.RetValue.YES) {
 					scene.PostBanSemiAdmin(tplayer.@public.name);
 				}
 			});
 		else
 			GameManager.Get().showAlert(string.Format(LocalizerUtility.Localized("gui_button_clan_confirm_kick"), tplayer.@public.name), Panel_Alert.ButtonType.YES_NO, delegate (Panel_Alert alert, int result) {	
-				if (result == (int)Panel_Alert.DialogResult.YES) {
+				if (result == (int)Panel_Alert.RetValue.YES) {
 					scene.OnClickBanPlayerFromInfo();
 				}
 			});

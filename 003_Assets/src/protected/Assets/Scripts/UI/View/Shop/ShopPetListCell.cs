@@ -80,7 +80,7 @@ public class ShopPetListCell : MonoBehaviour
 		petRequest.type = 1;
 		petRequest.param1 = _tPet.unitID;
 		Utility.AppendValue(packet, petRequest);
-		GameClient.get().sendPacket(packet, false);
+		ClientManager.SendPacket(packet, false);
 	}
 
 	public void OnClickUnSummon()
@@ -96,7 +96,7 @@ public class ShopPetListCell : MonoBehaviour
 			PetRequest petRequest = new PetRequest();
 			petRequest.type = 3;
 			Utility.AppendValue(packet, petRequest);
-			GameClient.get().sendPacket(packet, false);
+			ClientManager.SendPacket(packet, false);
 		} else {
 			GameManager.Get().showAlert(LocalizerUtility.Localized("patnotsummoned"), Panel_Alert.ButtonType.OKAY, null);
 		}

@@ -76,12 +76,12 @@ public class ShopCell : MonoBehaviour
 		ResourceItem item = ResourceManager.Get().getItemByID(itemID);
 
 		if (item.id == 1103) {
-			scene.shopTabManager.OnClickBtn(3);
-		} else if ((int)item.type == (int)TItemType.upgrade) {
+			scene.shopTabManager.OnClick(3, true);
+		} else if ((int)item.type == ResourceItem.Type.UPGRADE) {
 			OnclickBuyUpgradeAndAccount();
 		} else if (itemID == 1002 || itemID == 1011 || itemID == 1017) {
 			OnclickBuyUpgradeAndAccount();
-		} else if ((int)item.type == (int)TItemType.acc) {
+		} else if ((int)item.type == ResourceItem.Type.PET) {
 			OnClickBuyPet();
 		} else if (item.id == 5201) {
 			OnClickPetRename();

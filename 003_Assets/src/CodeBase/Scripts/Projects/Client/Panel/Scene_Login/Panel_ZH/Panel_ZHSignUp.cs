@@ -75,7 +75,7 @@ public class Panel_ZHSignUp : PopupPanel
             return;
         }
 
-        Scene_Login.Get().TrySignUp();
+        Scene_Login.Get().TrySignUp(false);
     }
 
     public void NameCheck()

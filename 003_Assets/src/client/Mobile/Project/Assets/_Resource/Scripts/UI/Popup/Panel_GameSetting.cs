@@ -17,9 +17,6 @@ public class Panel_GameSetting : PopupPanel
     {
         var tRoom = GameManager.Get().room.troom;
 
-        if (tRoom.mode == (int)Constants.Mode.ADVANCE2 || tRoom.mode == (int)Constants.Mode.TUTORIAL || tRoom.mode == (int)Constants.Mode.CHALLENGE)
-            return;
-
         _mapImage.atlas = DataManager.get().gameSettingAtlas;        
         gameObject.SetActive(true);
 

@@ -1,0 +1,4 @@
+public static class FileSaveUtil
+{
+	public const string lobbyReloadPref = Constants.Key.LAST_LEVEL;
+}

@@ -1,0 +1,4 @@
+public static class AudioTypes
+{
+	public const string SFX = "Fx";
+}

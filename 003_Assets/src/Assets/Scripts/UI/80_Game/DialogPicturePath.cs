@@ -1,0 +1,4 @@
+public class DialogPicturePath
+{
+    public const string Path = "UI/Dialog/{0}";
+}

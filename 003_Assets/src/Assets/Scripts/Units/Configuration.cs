@@ -1,0 +1,7 @@
+public static class Configuration
+{
+	public enum ROOM_MODE
+	{
+		SURVIVAL = Constants.Mode.DEFENSE2,
+	}
+}
