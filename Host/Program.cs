@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -12,6 +13,8 @@ namespace Host
 		{
 			PlayerLoop.resourcesFolder = Path.Combine(AppContext.BaseDirectory, "Resources");
 			PlayerLoop.prefsFile = Path.Combine(Directory.GetCurrentDirectory(), "PlayerPrefs.json");
+			// The game's scripts, as the player loads them before the first scene.
+			Assembly.Load("Assembly-CSharp");
 			SceneManager.sceneTable = SceneTable.Lookup;
 			SceneManager.sceneLoaded += SceneTable.OnSceneLoaded;
 			new InputRunner(Console.In, true).Run("Scene_Init");
