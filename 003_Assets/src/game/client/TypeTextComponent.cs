@@ -42,10 +42,9 @@ public class TypeTextComponent : MonoBehaviour
 
     private IEnumerator TypeTextCo()
     {
-        Text label = GetComponent<Text>();
         for (int i = 0; i < _text.Length; i++)
         {
-            label.text = _text.Substring(0, i + 1);
+            Show(_text.Substring(0, i + 1));
             yield return new WaitForSeconds(_speed);
         }
 
@@ -55,9 +54,14 @@ public class TypeTextComponent : MonoBehaviour
     private void Complete()
     {
         _typing = null;
-        GetComponent<Text>().text = _text;
+        Show(_text);
 
         if (_onComplete != null)
             _onComplete();
+    }
+
+    protected virtual void Show(string text)
+    {
+        GetComponent<Text>().text = text;
     }
 }
