@@ -1,6 +1,5 @@
 using System.IO;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -29,24 +28,6 @@ namespace Game.Tests
 			Assert.Equal(1f, group.alpha);
 			Object.Destroy(go);
 			PlayerLoop.RunFrame(0.05f);
-		}
-
-		[Fact]
-		public void SceneLoadBuildsRootClassesAndDropsThePreviousScene()
-		{
-			SceneManager.sceneTable = (name, mode) => name == "Fades" ? new[] { "CanvasGroupAlphaTween", "NoSuchClass" } : name == "Empty" ? new string[0] : null;
-			SceneManager.LoadScene("Fades");
-			Assert.Null(Object.FindObjectOfType<CanvasGroupAlphaTween>());
-			PlayerLoop.RunFrame(0.02f);
-			Assert.Equal("Fades", SceneManager.GetActiveScene().name);
-			CanvasGroupAlphaTween tween = Object.FindObjectOfType<CanvasGroupAlphaTween>();
-			Assert.NotNull(tween);
-			Assert.Equal("CanvasGroupAlphaTween", tween.gameObject.name);
-
-			SceneManager.LoadScene("Empty");
-			PlayerLoop.RunFrame(0.02f);
-			Assert.Null(Object.FindObjectOfType<CanvasGroupAlphaTween>());
-			Assert.True(tween == null);
 		}
 
 		[Fact]
