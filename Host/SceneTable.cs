@@ -17,6 +17,15 @@ namespace Host
 			// The login screen: Scene_Loading falls back to "00_Intro", Scene_Setting restarts at "Title".
 			{ "00_Intro", new[] { "Scene_Login" } },
 			{ "Title", new[] { "Scene_Login" } },
+			// AwesomeSceneManager: "Lobby" from the login and every OnBack, "TestingGround" as the game (its loading overlay is below).
+			{ "Lobby", new[] { "Scene_Lobby" } },
+			{ "TestingGround", new[] { "Scene_Game" } },
+		};
+
+		// Scenes loaded additively over the current one: AwesomeSceneManager's loading overlay.
+		static readonly Dictionary<string, string[]> additiveScenes = new Dictionary<string, string[]>
+		{
+			{ "TestingGround", new[] { "Scene_Loading" } },
 		};
 
 		// What the scenes' animations call by name when they end: root class -> (seconds after load, method).
@@ -28,6 +37,8 @@ namespace Host
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
 		{
 			string[] roots;
+			if (mode == LoadSceneMode.Additive && additiveScenes.TryGetValue(sceneName, out roots))
+				return roots;
 			return scenes.TryGetValue(sceneName, out roots) ? roots : null;
 		}
 

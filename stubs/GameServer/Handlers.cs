@@ -28,7 +28,7 @@ namespace GameServer
 		// Requests that the client sends without waiting for an answer.
 		static readonly HashSet<Packet.Type> unanswered = new HashSet<Packet.Type> {
 			Packet.Type.SyncPong, Packet.Type.TrackPage, Packet.Type.UpdatePushToken, Packet.Type.ToggleInviteRoomOption,
-			Packet.Type.ToggleAddFriendOption, Packet.Type.ChangePlayerMode, Packet.Type.ChangeAllowObservation
+			Packet.Type.ToggleAddFriendOption, Packet.Type.ChangePlayerMode, Packet.Type.ChangeAllowObservation, Packet.Type.GET_COLLECT
 		};
 
 		static Handlers()
@@ -258,6 +258,11 @@ namespace GameServer
 				result.status = FAILED;
 				result.message = "This nickname is already in use.";
 			}
+			else if (World.IsBadName(create.name))
+			{
+				result.status = FAILED;
+				result.message = "This nickname cannot be used.";
+			}
 			else
 			{
 				Player player = world.AddAccount(create.userID, create.password, create.name, create.email, create.accountType);
@@ -280,6 +285,11 @@ namespace GameServer
 			{
 				result.status = FAILED;
 				result.message = "This nickname is already in use.";
+			}
+			else if (World.IsBadName(check.name))
+			{
+				result.status = FAILED;
+				result.message = "This nickname cannot be used.";
 			}
 			else
 			{

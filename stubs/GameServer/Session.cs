@@ -45,6 +45,7 @@ namespace GameServer
 				Packet packet;
 				while ((packet = PacketCodec.Read(stream)) != null)
 				{
+					Log("<-", packet.type);
 					try
 					{
 						handlers.Handle(this, packet);
@@ -75,6 +76,7 @@ namespace GameServer
 
 		public void Send(Packet packet)
 		{
+			Log("->", packet.type);
 			byte[] frame = PacketCodec.Encode(packet);
 			lock (sendLock)
 			{
@@ -86,6 +88,15 @@ namespace GameServer
 				catch (Exception)
 				{
 				}
+			}
+		}
+
+		// Each packet but the keep-alive, with the player it is from or for.
+		void Log(string direction, Packet.Type type)
+		{
+			if (type != Packet.Type.Ping && type != Packet.Type.SyncPong)
+			{
+				Console.WriteLine("GameServer: " + direction + " " + type + (player != null ? " (" + player.name + ")" : ""));
 			}
 		}
 

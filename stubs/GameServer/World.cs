@@ -1,6 +1,7 @@
 // Stand-in for the game server (the real one is not available here): the accounts, players and rooms it holds in memory.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using sylefen;
 
 namespace GameServer
@@ -112,6 +113,16 @@ namespace GameServer
 		public Player FindByName(string name)
 		{
 			return accounts.Find(p => !string.IsNullOrEmpty(name) && p.name == name);
+		}
+
+		// The client's own list of words that no name may hold (Resources/loadData/badword), comma separated.
+		static readonly string[] badWords = File.Exists(Path.Combine(AppContext.BaseDirectory, "badword.txt"))
+			? File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "badword.txt")).ToLowerInvariant().Split(',') : new string[0];
+
+		public static bool IsBadName(string name)
+		{
+			string lower = (name ?? string.Empty).ToLowerInvariant();
+			return Array.Exists(badWords, word => word.Trim().Length > 0 && lower.Contains(word.Trim()));
 		}
 
 		public Player FindByID(long id)

@@ -16,7 +16,7 @@ public class UILabel : UIWidget
 	public string text
 	{
 		get { return mText; }
-		set { mText = value ?? ""; MarkAsChanged(); }
+		set { mText = value ?? ""; MarkAsChanged(); PlayerLoop.ShowText(this, mText); }
 	}
 
 	public int fontSize { get { return mFontSize; } set { mFontSize = value; } }

@@ -31,6 +31,17 @@ namespace UnityEngine
 		public static int frameCount { get; private set; }
 
 		// What the player does when the application ends: OnApplicationQuit to every behaviour, then the prefs are written.
+		// What a text on screen shows, printed in place of drawing it: the object's path and the text.
+		public static void ShowText(Component text, string value)
+		{
+			if (string.IsNullOrEmpty(value) || text.gameObject == null)
+				return;
+			string path = text.gameObject.name;
+			for (Transform t = text.transform.parent; t != null; t = t.parent)
+				path = t.gameObject.name + "/" + path;
+			Debug.Log("Text " + path + ": " + value);
+		}
+
 		public static void Shutdown()
 		{
 			foreach (Behaviour b in behaviours.ToArray())

@@ -46,7 +46,7 @@ namespace UnityEngine
 			if (type == typeof(TextAsset))
 				return null;
 			if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
-				return BlankPrefab(name, type);
+				return BlankPrefab(name, type, file != null && Path.GetExtension(file) == ".prefab" ? File.ReadAllLines(file) : new string[0]);
 			// Missing art and other assets: a blank object of the type asked for.
 			try
 			{
@@ -99,8 +99,9 @@ namespace UnityEngine
 			return files.Length > 0 ? files[0] : null;
 		}
 
-		// A prefab that is not there: a blank GameObject carrying the MonoBehaviour of the same name where one exists.
-		static Object BlankPrefab(string name, Type type)
+		// A prefab that is not there: a blank GameObject carrying the MonoBehaviour of the same name where one exists,
+		// and the components that a placeholder NAME.prefab file lists, one class name a line (a blank atlas carries its UIAtlas).
+		static Object BlankPrefab(string name, Type type, string[] components)
 		{
 			GameObject go = new GameObject(name);
 			PlayerLoop.roots.Remove(go);
@@ -108,6 +109,9 @@ namespace UnityEngine
 			Type script = TypeFinder.Find(name, typeof(MonoBehaviour));
 			if (script != null)
 				go.AddComponent(script);
+			foreach (string component in components)
+				if (component.Trim().Length > 0)
+					go.AddComponent(TypeFinder.Find(component.Trim(), typeof(Component)));
 			if (!typeof(Component).IsAssignableFrom(type))
 				return go;
 			Component c = go.GetComponent(type);

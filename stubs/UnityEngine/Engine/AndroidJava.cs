@@ -15,6 +15,9 @@ namespace UnityEngine
 
 		public T Call<T>(string methodName, params object[] args)
 		{
+			// the device has granted what the game's manifest asks for
+			if (methodName == "checkSelfPermission")
+				return (T)(object)true;
 			return Blank<T>();
 		}
 

@@ -3,7 +3,12 @@ namespace UnityEngine.UI
 {
 	public class Text : MaskableGraphic
 	{
-		public virtual string text { get; set; } = string.Empty;
+		string _text = string.Empty;
+		public virtual string text
+		{
+			get { return _text; }
+			set { _text = value; PlayerLoop.ShowText(this, value); }
+		}
 		public int fontSize { get; set; } = 14;
 
 		// Wide (CJK) characters count a full em, others half of one; the widest line counts.

@@ -594,6 +594,9 @@ public sealed partial class SyleFenSerializer : TypeModel
                             case 298:
                                 value = Packet.Type.FireMultiCustomEvent;
                                 break;
+                            case 299:
+                                value = Packet.Type.GET_COLLECT;
+                                break;
                             case 300:
                                 value = Packet.Type.CustomLobbyEvent;
                                 break;

@@ -92,7 +92,7 @@ public class MyPlayer : EventListener {
         if( e.type == GameEventType.SOCKET_GOT_PACKET ) {
             Packet p = e.args[0] as Packet;
             Packet.Type result = p.type;
-            if( result == Packet.Type.LOGIN ) {
+            if( result == Packet.Type.LOGIN_RESULT ) {
                 LoginResult m = Utility.GetExtensible<LoginResult>(p);
                 HandleLoginResult(m);
             }

@@ -9,6 +9,8 @@ public abstract class Scene_Base : MonoBehaviour, EventListener
 	public static List<Packet> WAITING_PACKETS = new List<Packet>();
 
 	public Canvas canvas;
+	// the scene's NGUI panel that GameManager's alerts open under
+	public UIPanel root;
 	public GameObject snowParticle;
 
 	[HideInInspector]
@@ -22,6 +24,7 @@ public abstract class Scene_Base : MonoBehaviour, EventListener
 	public virtual void Awake()
 	{
 		GameManager.Get().currentScene = this;
+		GameManager.Get().root = root;
 
 		ClientManager.Get().AddListener(this);
 		GameManager.Get().addListener(this);
@@ -69,9 +72,24 @@ public abstract class Scene_Base : MonoBehaviour, EventListener
 
 	public virtual void handleEvent(GameEvent e)
 	{
-		if (gatheringPackets && e.type == GameEventType.SOCKET_GOT_PACKET)
+		if (e.type != GameEventType.SOCKET_GOT_PACKET)
 		{
-			WAITING_PACKETS.Add(e.args[0] as Packet);
+			return;
+		}
+
+		Packet packet = e.args[0] as Packet;
+		if (gatheringPackets)
+		{
+			WAITING_PACKETS.Add(packet);
+		}
+		else if (packet.type == Packet.Type.LoginResult)
+		{
+			// a successful login is taken here in every scene; each scene handles a refused one itself
+			LoginResult loginResult = Utility.GetExtensible<LoginResult>(packet);
+			if (LMPacketResult.isSuccess(loginResult.status))
+			{
+				LoginManager.Get().RecvLoginResult(loginResult);
+			}
 		}
 	}
 

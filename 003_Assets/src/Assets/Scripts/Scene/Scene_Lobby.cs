@@ -98,7 +98,11 @@ public class Scene_Lobby : Scene_Base
 
 			if (packet.type == Packet.Type.LoginResult)
 			{
-				LoginManager.Get().RecvLoginResult(Utility.GetExtensible<LoginResult>(packet));
+				LoginResult loginResult = Utility.GetExtensible<LoginResult>(packet);
+				if (!LMPacketResult.isSuccess(loginResult.status))
+				{
+					LoginManager.Get().RecvLoginResult(loginResult);
+				}
 			}
 		}
 		else if (e.type == GameEventType.FOLLOW_ROOM)

@@ -388,6 +388,7 @@ public class Scene_Login : Scene_Base
 			_funcType = FuncType.Guest_SignUp;
 			LoginManager.Get().CloseAndConnect(ServerManager.Get().GetServerToConnect(true), false);
 		} else {
+			_funcType = FuncType.Login;
 			LoginManager.Get().CloseAndConnect(ServerManager.Get().GetServerToConnect(false), false);
 		}
 	}
@@ -545,6 +546,7 @@ public class Scene_Login : Scene_Base
 						PlayerPrefs.DeleteKey(Constants.KEY_PASSWORD);
 						PlayerPrefs.DeleteKey(Constants.KEY_PLAYER_GUID);
 						PlayerPrefs.SetInt(Constants.KEY_AUTO_LOGIN, 1);
+						PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, GameManager.Get().accountType);
 
 						GuestLogin();
 					} else if (_funcType == FuncType.SNS_SignUp) {
