@@ -7,7 +7,7 @@ using sylefen;
 
 namespace GameServer
 {
-	public class Handlers
+	public partial class Handlers
 	{
 		const int SUCCESS = 0;
 		const int FAILED = -1;
