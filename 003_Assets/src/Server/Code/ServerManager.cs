@@ -104,7 +104,6 @@ public class ServerManager : MonoBehaviour
     IEnumerator RefreshServerMap()
     {
         _serverListInited = true;
-        _serverMap.Clear();
 
         // WWW
         WWW www = new WWW(ServerPHP);
@@ -118,6 +117,7 @@ public class ServerManager : MonoBehaviour
                 JSONNode root = JSON.Parse(Encoding.UTF8.GetString(www.bytes));
 
                 // By parsing
+                _serverMap.Clear();
                 ParseJsonAndPut(root.AsArray, _serverMap);
             }
             catch (Exception e)
