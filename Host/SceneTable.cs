@@ -34,6 +34,12 @@ namespace Host
 			{ "Scene_Logo", new KeyValuePair<float, string>(2f, "OnAnimationEnd") },
 		};
 
+		// What the prefabs that scene fields hold carry, as the code reads it off their copies: object path -> component classes.
+		static readonly Dictionary<string, string[]> prefabs = new Dictionary<string, string[]>
+		{
+			{ "Scene_Lobby/roomCellPrefab", new[] { "RoomCell" } },
+		};
+
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
 		{
 			string[] roots;
@@ -50,7 +56,20 @@ namespace Host
 				GameObject go = GameObject.Find(root);
 				if (go != null && animationEvents.TryGetValue(root, out call))
 					go.GetComponent<MonoBehaviour>().Invoke(call.Value, call.Key);
+				foreach (KeyValuePair<string, string[]> prefab in prefabs)
+				{
+					GameObject held = prefab.Key.StartsWith(root + "/") ? GameObject.Find(prefab.Key) : null;
+					if (held != null)
+						foreach (string component in prefab.Value)
+							held.AddComponent(FindType(component));
+				}
 			}
+		}
+
+		// The game's classes and the NGUI stand-in's.
+		static System.Type FindType(string name)
+		{
+			return System.Type.GetType(name + ", Assembly-CSharp") ?? System.Type.GetType(name + ", Plugins");
 		}
 	}
 }

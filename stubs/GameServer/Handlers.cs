@@ -139,6 +139,9 @@ namespace GameServer
 				case Packet.Type.LeaveRoom:
 					LeaveRoom(session.player);
 					return;
+				case Packet.Type.StartGame:
+					HandleStartGame(session);
+					return;
 				case Packet.Type.Say:
 					HandleSay(session, (Say)request);
 					return;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 using sylefen;
 
 public class Scene_Lobby : Scene_Base
@@ -8,7 +9,13 @@ public class Scene_Lobby : Scene_Base
 	public Panel_ChangeChannel changeChannelPannel;
 	public UILabel channelLabel;
 
+	public UIGrid roomGrid;
+	public GameObject roomCellPrefab;
+
 	public CreateRoomPanel createRoomPanel;
+	public UIInput roomNameInput;
+	public UIInput roomSecretInput;
+	private int _createRoomMode = Constants.Mode.INFECTION;
 	public ChallengePanel challengePanel;
 	public GameInfoPanel gameInfoPanel;
 	public GameObject[] tabPanels;
@@ -96,13 +103,30 @@ public class Scene_Lobby : Scene_Base
 		{
 			Packet packet = e.args[0] as Packet;
 
-			if (packet.type == Packet.Type.LoginResult)
+			switch (Utility.GetPacketType(packet))
 			{
+			case Packet.Type.LoginResult:
 				LoginResult loginResult = Utility.GetExtensible<LoginResult>(packet);
 				if (!LMPacketResult.isSuccess(loginResult.status))
 				{
 					LoginManager.Get().RecvLoginResult(loginResult);
 				}
+				break;
+
+			case Packet.Type.GetRoomsResult:
+				RefreshRooms(Utility.GetExtensible<GetRoomsResult>(packet).rooms);
+				break;
+
+			case Packet.Type.WelcomeRoom:
+				hideLoadingAlert();
+				GameManager.Get().handleJoinRoom(Utility.GetExtensible<WelcomeRoom>(packet).room);
+				AwesomeSceneManager.Get().Load("PlayGame");
+				break;
+
+			case Packet.Type.JoinRoomResult:
+				hideLoadingAlert();
+				SendGetRoomsPacket();
+				break;
 			}
 		}
 		else if (e.type == GameEventType.FOLLOW_ROOM)
@@ -141,6 +165,71 @@ public class Scene_Lobby : Scene_Base
 	public void SendGetRoomsPacket()
 	{
 		ClientManager.SendPacket(Packet.Type.GetRooms, new GetRooms());
+	}
+
+	private void RefreshRooms(List<TRoomStub> rooms)
+	{
+		List<GameObject> objs = new List<GameObject>();
+		for (int i = 0; i < roomGrid.transform.childCount; i++)
+		{
+			objs.Add(roomGrid.transform.GetChild(i).gameObject);
+		}
+
+		for (int i = 0; i < rooms.Count; i++)
+		{
+			GameObject go;
+			if (i < objs.Count)
+			{
+				go = objs[i];
+			}
+			else
+			{
+				go = NGUITools.AddChild(roomGrid.gameObject, roomCellPrefab);
+			}
+			NGUITools.SetActive(go, true);
+
+			RoomCell cell = go.GetComponent<RoomCell>();
+			cell.scene = this;
+			cell.roomID = rooms[i].id;
+			cell.nameLabel.text = string.Format("{0} ({1}/{2})", Utility.ToSafeString(rooms[i].name), rooms[i].players, rooms[i].maxPlayers);
+			Utility.SetActive(cell.locked, rooms[i].hasSecret);
+		}
+
+		for (int i = rooms.Count; i < objs.Count; i++)
+		{
+			NGUITools.SetActive(objs[i], false);
+		}
+
+		roomGrid.repositionNow = true;
+	}
+
+	public void OnClickCreateRoom()
+	{
+		roomNameInput.value = string.Empty;
+		roomSecretInput.value = string.Empty;
+		Utility.SetActive(createRoomPanel, true);
+	}
+
+	public void OnClickCreateRoomOK()
+	{
+		int[] limits = Constants.Mode.GetPlayerLimits(_createRoomMode);
+
+		CreateSubRoom createRoom = new CreateSubRoom();
+		createRoom.name = roomNameInput.value.Trim();
+		createRoom.mode = _createRoomMode;
+		createRoom.playerLimit = limits[limits.Length - 1];
+		createRoom.secret = roomSecretInput.value.Trim();
+
+		Utility.SetActive(createRoomPanel, false);
+		showLoadingAlert();
+
+		Utility.Log("CreateRoom " + createRoom.name + " mode " + createRoom.mode);
+		ClientManager.SendPacket(Packet.Type.CREATE_ROOM, createRoom);
+	}
+
+	public void OnClickRefreshRooms()
+	{
+		SendGetRoomsPacket();
 	}
 
 	public void SendSceneChangePacket()

@@ -1,0 +1,116 @@
+using System.Collections.Concurrent;
+using System.Net.Sockets;
+using System.Threading;
+using ProtoBuf;
+using sylefen;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace Game.Tests
+{
+	[Collection("PlayerLoop")]
+	public class LobbyTests
+	{
+		// A second player: the test's own connection to the stand-in server, logged in under its own id.
+		class OtherPlayer : System.IDisposable
+		{
+			readonly TcpClient client;
+			readonly BlockingCollection<Packet> received = new BlockingCollection<Packet>();
+
+			public OtherPlayer(GameServer.Server server, string userID)
+			{
+				client = new TcpClient("127.0.0.1", server.Port);
+				new Thread(() =>
+				{
+					try
+					{
+						Packet p;
+						while ((p = GameServer.PacketCodec.Read(client.GetStream())) != null)
+							received.Add(p);
+					}
+					catch (System.Exception) { }
+				}) { IsBackground = true }.Start();
+				Send(Packet.Type.Login, new Login { userID = userID, accountType = (int)Constants.AccountType.GUEST });
+				Receive<LoginResult>(Packet.Type.LoginResult);
+			}
+
+			public void Send(Packet.Type type, IExtensible message)
+			{
+				byte[] frame = GameServer.PacketCodec.Encode(GameServer.PacketCodec.Make(type, message, 0));
+				client.GetStream().Write(frame, 0, frame.Length);
+			}
+
+			// The next packet of the type (the others are passed over), as the game's main thread would wait for it.
+			public T Receive<T>(Packet.Type type) where T : class
+			{
+				Packet p;
+				while (received.TryTake(out p, 10000))
+					if (p.type == type)
+						return GameServer.PacketCodec.GetMessage<T>(p);
+				return null;
+			}
+
+			public void Dispose()
+			{
+				client.Close();
+			}
+		}
+
+		[Fact]
+		public void TheOwnerCreatesARoomASecondPlayerJoinsAndTheOwnerStartsTheGame()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				lobby.OnClickCreateRoom();
+				lobby.roomNameInput.value = "Fun room";
+				lobby.OnClickCreateRoomOK();
+				Assert.True(Play.RunUntil(() => SceneManager.GetActiveScene().name == "TestingGround" && GameManager.Get().room != null));
+				Assert.Equal("Fun room", GameManager.Get().room.name);
+
+				using (OtherPlayer other = new OtherPlayer(server, "other"))
+				{
+					other.Send(Packet.Type.JoinRoom, new JoinRoom { roomID = GameManager.Get().room.id });
+					Assert.NotNull(other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom));
+					Assert.Equal(Room.State.WAITING, other.Receive<RoomStateChanged>(Packet.Type.RoomStateChanged).room.state);
+					Assert.True(Play.RunUntil(() => GameManager.Get().room.troom.players.Count == 2));
+
+					Scene_Game.Get().OnClickStartGame();
+					Assert.Equal(Room.State.START, other.Receive<RoomStateChanged>(Packet.Type.RoomStateChanged).room.state);
+					Assert.True(Play.RunUntil(() => GameManager.Get().room.state == Room.State.START));
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheRoomListShowsAnotherPlayersRoomAndItsCellJoinsIt()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				using (OtherPlayer other = new OtherPlayer(server, "owner"))
+				{
+					other.Send(Packet.Type.CreateSubRoom, new CreateSubRoom { name = "Their room", playerLimit = 4 });
+					long roomID = other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom).room.id;
+
+					Scene_Lobby lobby = Play.LoginAsGuest(server);
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/roomGrid/roomCellPrefab/nameLabel") == "Their room (1/4)"));
+
+					UnityEngine.GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab").SendMessage("onClickCell");
+					Assert.True(Play.RunUntil(() => SceneManager.GetActiveScene().name == "TestingGround" && GameManager.Get().room != null));
+					Assert.Equal(roomID, GameManager.Get().room.id);
+					Assert.Equal(2, GameManager.Get().room.troom.players.Count);
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+	}
+}
