@@ -7,6 +7,15 @@ namespace GameServer
 	{
 		const int ROOM_STATE_START = 3;
 
+		static string JoinRefusal(Room room, string secret)
+		{
+			if (room == null)
+			{
+				return "The room no longer exists.";
+			}
+			return room.players.Count >= room.maxPlayers ? "The room is full." : "The password is wrong.";
+		}
+
 		// The room's owner starts its game: every player of the room hears the room's new state.
 		void HandleStartGame(Session session)
 		{

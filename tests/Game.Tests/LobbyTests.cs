@@ -112,5 +112,30 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+		[Fact]
+		public void AFullRoomGetsTheServersMessageAndTheLobbyStays()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				using (OtherPlayer other = new OtherPlayer(server, "owner"))
+				{
+					other.Send(Packet.Type.CreateSubRoom, new CreateSubRoom { name = "Alone", playerLimit = 1 });
+					other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom);
+
+					Scene_Lobby lobby = Play.LoginAsGuest(server);
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/roomGrid/roomCellPrefab/nameLabel") == "Alone (1/1)"));
+					UnityEngine.GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab").SendMessage("onClickCell");
+
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel") == "The room is full."));
+					Play.RunFor(0.5f);
+					Assert.Same(lobby, GameManager.Get().currentScene);
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }

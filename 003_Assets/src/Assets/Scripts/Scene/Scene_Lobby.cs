@@ -127,6 +127,10 @@ public class Scene_Lobby : Scene_Base
 				hideLoadingAlert();
 				SendGetRoomsPacket();
 				break;
+
+			case Packet.Type.Alert:
+				GameManager.Get().showAlert(Utility.GetExtensible<Alert>(packet).text, Panel_Alert.ButtonType.OKAY, null);
+				break;
 			}
 		}
 		else if (e.type == GameEventType.FOLLOW_ROOM)
