@@ -113,8 +113,25 @@ namespace Host
 			}
 		}
 
+		// PATH#N is the N-th (from 1) of the children that share PATH's last name, as the cells of a list do.
 		static GameObject Find(string path)
 		{
+			int hash = path.LastIndexOf('#');
+			int slash = path.LastIndexOf('/');
+			int nth;
+			if (hash > slash && slash > 0 && int.TryParse(path.Substring(hash + 1), out nth))
+			{
+				GameObject parent = GameObject.Find(path.Substring(0, slash));
+				string name = path.Substring(slash + 1, hash - slash - 1);
+				for (int i = 0; parent != null && i < parent.transform.childCount; i++)
+				{
+					GameObject child = parent.transform.GetChild(i).gameObject;
+					if (child.name == name && child.activeInHierarchy && --nth == 0)
+						return child;
+				}
+				Console.Out.WriteLine("no active object at " + path);
+				return null;
+			}
 			GameObject go = GameObject.Find(path);
 			if (go == null)
 				Console.Out.WriteLine("no active object at " + path);

@@ -38,6 +38,7 @@ namespace Host
 		static readonly Dictionary<string, string[]> prefabs = new Dictionary<string, string[]>
 		{
 			{ "Scene_Lobby/roomCellPrefab", new[] { "RoomCell" } },
+			{ "Scene_Lobby/changeChannelPannel/channelPrefab", new[] { "ChannelCell", "UIDragScrollView" } },
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)

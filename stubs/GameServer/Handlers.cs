@@ -232,7 +232,7 @@ namespace GameServer
 					result.status = SUCCESS;
 					result.message = string.Empty;
 					result.player = player.ToTPlayer();
-					result.channel = new TChannel { type = 0, name = "LOCAL", serverID = 1 };
+					result.channel = new TChannel { type = 0, name = World.ChannelNames[session.channel - 1], serverID = session.channel };
 					result.changeChannel = login.changeChannel;
 					result.inviteRoomOption = true;
 					result.addFriendOption = true;

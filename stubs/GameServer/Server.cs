@@ -17,11 +17,14 @@ namespace GameServer
 		readonly ServerListHttp http;
 		readonly List<Session> sessions = new List<Session>();
 		TcpListener listener;
+		// The second channel's game port (the first is Port).
+		TcpListener channelListener;
 		Thread acceptThread;
 		volatile bool running;
 
 		public int Port { get; private set; }
 		public int HttpPort { get { return http.Port; } }
+		public int Channel2Port { get; private set; }
 
 		public Server()
 		{
@@ -40,18 +43,25 @@ namespace GameServer
 			listener.Start();
 			Port = ((IPEndPoint)listener.LocalEndpoint).Port;
 
+			channelListener = new TcpListener(IPAddress.Loopback, port == 0 ? 0 : port + 1);
+			channelListener.Start();
+			Channel2Port = ((IPEndPoint)channelListener.LocalEndpoint).Port;
+
 			http.GamePort = Port;
+			http.Channel2Port = Channel2Port;
 			http.Start(httpPort);
 
 			running = true;
-			acceptThread = new Thread(AcceptLoop) { IsBackground = true, Name = "GameServer.Accept" };
+			acceptThread = new Thread(() => AcceptLoop(listener, 1)) { IsBackground = true, Name = "GameServer.Accept" };
 			acceptThread.Start();
+			new Thread(() => AcceptLoop(channelListener, 2)) { IsBackground = true, Name = "GameServer.Accept2" }.Start();
 		}
 
 		public void Stop()
 		{
 			running = false;
 			try { listener.Stop(); } catch (Exception) { }
+			try { channelListener.Stop(); } catch (Exception) { }
 			http.Stop();
 
 			Session[] open;
@@ -66,7 +76,7 @@ namespace GameServer
 			}
 		}
 
-		void AcceptLoop()
+		void AcceptLoop(TcpListener listener, int channel)
 		{
 			while (running)
 			{
@@ -81,6 +91,7 @@ namespace GameServer
 				}
 
 				Session session = new Session(client, handlers);
+				session.channel = channel;
 				lock (sessions)
 				{
 					sessions.RemoveAll(s => s.closed);

@@ -35,6 +35,7 @@ namespace GameServer
 
 		public int Port { get; private set; }
 		public int GamePort { get; set; }
+		public int Channel2Port { get; set; }
 		public string Nation { get; set; }
 
 		public ServerListHttp(World world)
@@ -128,13 +129,18 @@ namespace GameServer
 
 		public string ServerListJson()
 		{
+			return JsonSerializer.Serialize(new object[] { Channel(1, GamePort), Channel(2, Channel2Port) });
+		}
+
+		Dictionary<string, object> Channel(int id, int port)
+		{
 			Dictionary<string, object> server = new Dictionary<string, object>();
 			server[KEY_NATION] = Nation;
-			server[KEY_SERVER_ID] = 1;
-			server[KEY_NAME] = "LOCAL";
+			server[KEY_SERVER_ID] = id;
+			server[KEY_NAME] = World.ChannelNames[id - 1];
 			server[KEY_ADDRESS] = "127.0.0.1";
 			server[KEY_DOMAIN] = "";
-			server[KEY_PORT] = GamePort;
+			server[KEY_PORT] = port;
 			server[KEY_USER_COUNT] = world.PlayerCount;
 			server[KEY_TYPE] = 0;
 			server[KEY_INSPECTION] = "null";
@@ -142,7 +148,7 @@ namespace GameServer
 			server[KEY_MAX_USER_COUNT] = 1000;
 			server[KEY_MIN_LEVEL] = 0;
 			server[KEY_MAX_LEVEL] = -1;
-			return JsonSerializer.Serialize(new object[] { server });
+			return server;
 		}
 	}
 }

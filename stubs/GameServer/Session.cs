@@ -17,6 +17,8 @@ namespace GameServer
 		readonly DateTime startedAt = DateTime.UtcNow;
 
 		public Player player;
+		// The channel (server id in the server list) whose port the client connected to.
+		public int channel = 1;
 		public bool closed;
 
 		public Session(TcpClient client, Handlers handlers)

@@ -81,6 +81,9 @@ namespace GameServer
 	// Everything here is guarded by the World's lock (the sessions run on their own threads).
 	public class World
 	{
+		// The channels the server list offers, each on its own port: server id = index + 1.
+		public static readonly string[] ChannelNames = { "LOCAL", "LOCAL 2" };
+
 		public readonly object sync = new object();
 		readonly List<Player> accounts = new List<Player>();
 		readonly Dictionary<long, Room> rooms = new Dictionary<long, Room>();

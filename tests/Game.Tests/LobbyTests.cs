@@ -137,5 +137,29 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+		[Fact]
+		public void TheChannelListOffersTheServersChannelsAndChangingChannelLogsInThere()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				Play.RunUntil(() => ChangeChannelManager.channelMoveCoolTime < 0f);
+				lobby.OnClickChangeChannel();
+				UnityEngine.Transform table = UnityEngine.GameObject.Find("Scene_Lobby/changeChannelPannel/channelTable").transform;
+				Assert.Equal(2, table.childCount);
+				Assert.Equal("LOCAL 2", table.GetChild(1).GetComponent<ChannelCell>().channelLabel.text);
+
+				table.GetChild(1).GetComponent<ChannelCell>().OnClickCell();
+				UnityEngine.GameObject.Find("Scene_Lobby/changeChannelPannel").SendMessage("OnClickLogin");
+
+				Assert.True(Play.RunUntil(() => GameManager.Get().channel.serverID == 2 && Play.TextAt("Scene_Lobby/channelLabel") == "LOCAL 2"));
+				Assert.Same(lobby, GameManager.Get().currentScene);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }

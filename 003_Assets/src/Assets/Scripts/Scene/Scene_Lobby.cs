@@ -87,6 +87,11 @@ public class Scene_Lobby : Scene_Base
 		}
 	}
 
+	public void Update()
+	{
+		ChangeChannelManager.channelMoveCoolTime -= Time.deltaTime;
+	}
+
 	public override void OnDestroy()
 	{
 		if (_singleton == this)
@@ -133,6 +138,10 @@ public class Scene_Lobby : Scene_Base
 				break;
 			}
 		}
+		else if (e.type == GameEventType.SOCKET_CONNECTED)
+		{
+			LoginManager.Get().SendLoginRequest(Scene_Login.Get().id, Scene_Login.Get().pwd, false, true);
+		}
 		else if (e.type == GameEventType.FOLLOW_ROOM)
 		{
 			GameManager.Get().savedFollowRoom = e.args[0] as FollowRoom;
@@ -159,6 +168,11 @@ public class Scene_Lobby : Scene_Base
 	public bool isLoading()
 	{
 		return AwesomeSceneManager.Get().isLoading;
+	}
+
+	public void OnClickChangeChannel()
+	{
+		changeChannelPannel.show(this);
 	}
 
 	public void SetChannelLabel()
