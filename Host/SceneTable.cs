@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -20,6 +22,9 @@ namespace Host
 			// AwesomeSceneManager: "Lobby" from the login and every OnBack, "TestingGround" as the game (its loading overlay is below).
 			{ "Lobby", new[] { "Scene_Lobby" } },
 			{ "TestingGround", new[] { "Scene_Game" } },
+			// AwesomeSceneManager.Load(name) from the lobby's buttons: the friends and the clan screens.
+			{ "Friend", new[] { "Scene_Friend" } },
+			{ "Clan", new[] { "Scene_Clan" } },
 		};
 
 		// Scenes loaded additively over the current one: AwesomeSceneManager's loading overlay.
@@ -32,6 +37,13 @@ namespace Host
 		static readonly Dictionary<string, KeyValuePair<float, string>> animationEvents = new Dictionary<string, KeyValuePair<float, string>>
 		{
 			{ "Scene_Logo", new KeyValuePair<float, string>(2f, "OnAnimationEnd") },
+		};
+
+		// What the scenes hold beyond blank objects: a list's cell template, a prefab outside the scene's hierarchy, carries its cell's classes.
+		static readonly Dictionary<string, string[]> templates = new Dictionary<string, string[]>
+		{
+			{ "Scene_Friend/friendListScrollView/itemTemplate", new[] { "FriendMemberCell", "UIDragScrollView" } },
+			{ "Scene_Friend/friendRequestScrollView/itemTemplate", new[] { "FriendRequestCell", "UIDragScrollView" } },
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
@@ -50,7 +62,28 @@ namespace Host
 				GameObject go = GameObject.Find(root);
 				if (go != null && animationEvents.TryGetValue(root, out call))
 					go.GetComponent<MonoBehaviour>().Invoke(call.Value, call.Key);
+				foreach (KeyValuePair<string, string[]> template in templates)
+				{
+					GameObject t = template.Key.StartsWith(root + "/") ? GameObject.Find(template.Key) : null;
+					if (t == null)
+						continue;
+					foreach (string className in template.Value)
+						t.AddComponent(FindClass(className));
+					t.SetActive(false);
+					t.transform.SetParent(null, false);
+				}
 			}
+		}
+
+		static Type FindClass(string name)
+		{
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				Type type = assembly.GetType(name);
+				if (type != null)
+					return type;
+			}
+			return null;
 		}
 	}
 }

@@ -142,6 +142,18 @@ namespace GameServer
 				case Packet.Type.Say:
 					HandleSay(session, (Say)request);
 					return;
+				case Packet.Type.GetFriends:
+					HandleGetFriends(session);
+					return;
+				case Packet.Type.AddFriend:
+					HandleAddFriend(session, (AddFriend)request);
+					return;
+				case Packet.Type.RemoveFriend:
+					HandleRemoveFriend(session, (RemoveFriend)request);
+					return;
+				case Packet.Type.SetFriendComment:
+					HandleSetFriendComment(session, (SetFriendComment)request);
+					return;
 				case Packet.Type.SpecialActionRequest:
 					if (session.player != null)
 					{

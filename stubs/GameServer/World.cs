@@ -17,6 +17,9 @@ namespace GameServer
 		public int scene;
 		public Session session;
 		public Room room;
+		public List<Player> friends = new List<Player>();
+		public List<Player> incoming = new List<Player>();
+		public string comment = string.Empty;
 
 		public TPlayer ToTPlayer()
 		{
@@ -123,6 +126,11 @@ namespace GameServer
 		{
 			string lower = (name ?? string.Empty).ToLowerInvariant();
 			return Array.Exists(badWords, word => word.Trim().Length > 0 && lower.Contains(word.Trim()));
+		}
+
+		public List<Player> Accounts
+		{
+			get { return accounts; }
 		}
 
 		public Player FindByID(long id)

@@ -1,0 +1,93 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	// The friends, post box, clan and player info screens, opened from the lobby as its buttons do (AwesomeSceneManager.Load).
+	[Collection("PlayerLoop")]
+	public class SocialTests
+	{
+		static bool Shows(string text)
+		{
+			return UnityEngine.Object.FindObjectsOfType<UILabel>().Any(label => label.text == text && label.gameObject.activeInHierarchy);
+		}
+
+		static T Open<T>(string sceneName) where T : Scene_Base
+		{
+			AwesomeSceneManager.Get().Load(sceneName);
+			Assert.True(Play.RunUntil(() => GameManager.Get().currentScene is T));
+			return (T)GameManager.Get().currentScene;
+		}
+
+		// A guest of the given PlayerPrefs logs in again.
+		static void LoginAgain(GameServer.Server server, string guestID)
+		{
+			Play.ToLoginScreen(server);
+			PlayerPrefs.SetString(Constants.KEY_ID, guestID);
+			PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, (int)Constants.AccountType.GUEST);
+			Scene_Lobby old = Scene_Lobby.Get();
+			Scene_Login.Get().OnLoginGuest();
+			Assert.True(Play.RunUntil(() => Scene_Lobby.Get() != null && Scene_Lobby.Get() != old && GameManager.Get().currentScene == Scene_Lobby.Get()));
+		}
+
+		[Fact]
+		public void AFriendRequestByNameIsAcceptedListedAndRemoved()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server);
+				string firstName = GameManager.Get().myPlayer.tplayer.@public.name;
+				string firstID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+				Play.LoginAsGuest(server);
+				string secondName = GameManager.Get().myPlayer.tplayer.@public.name;
+
+				Scene_Friend friends = Open<Scene_Friend>("Friend");
+				friends.PostAddFriend(1, "Nobody");
+				Assert.True(Play.RunUntil(() => Shows("There is no such player.")));
+				friends.PostAddFriend(1, firstName);
+				Assert.True(Play.RunUntil(() => Shows("A friend request was sent to " + firstName + ".")));
+
+				LoginAgain(server, firstID);
+				friends = Open<Scene_Friend>("Friend");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tfriends != null));
+				friends.OnFriendRequestListMenu();
+				Assert.Equal("Lv.1 " + secondName, Play.TextAt("Scene_Friend/friendRequestScrollView/itemTemplate/nameLabel"));
+				GameObject.Find("Scene_Friend/friendRequestScrollView/itemTemplate").SendMessage("OnAccept");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tfriends.Any(p => p.@public.name == secondName)));
+				friends.OnFriendListMenu();
+				Assert.Equal("Lv.1 " + secondName, Play.TextAt("Scene_Friend/friendListScrollView/itemTemplate/nameLabel"));
+
+				GameObject.Find("Scene_Friend/friendListScrollView/itemTemplate").SendMessage("OnDelete");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tfriends.Count == 0));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheFriendCommentIsSavedAndComesBackWithTheList()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server);
+				Scene_Friend friends = Open<Scene_Friend>("Friend");
+				friends.friendOneMadiInput.value = "Hello friends";
+				friends.OnClickSaveComment();
+				Assert.True(Play.RunUntil(() => Shows(LocalizerUtility.Localized(sylefenSerializer.Module1.no<string>(1503141428u)))));
+
+				Scene_Friend old = friends;
+				AwesomeSceneManager.Get().Load("Friend");
+				Assert.True(Play.RunUntil(() => GameManager.Get().currentScene != old && ((Scene_Friend)GameManager.Get().currentScene).friendOneMadiInput.value == "Hello friends"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+	}
+}
