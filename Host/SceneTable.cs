@@ -39,11 +39,18 @@ namespace Host
 			{ "Scene_Logo", new KeyValuePair<float, string>(2f, "OnAnimationEnd") },
 		};
 
+		// Panels that the scenes hold closed (inactive) until a button opens them: path -> the panel's classes.
+		static readonly Dictionary<string, string[]> panels = new Dictionary<string, string[]>
+		{
+			{ "Scene_Lobby/Panel_PostBox", new[] { "Panel_PostBox" } },
+		};
+
 		// What the scenes hold beyond blank objects: a list's cell template, a prefab outside the scene's hierarchy, carries its cell's classes.
 		static readonly Dictionary<string, string[]> templates = new Dictionary<string, string[]>
 		{
 			{ "Scene_Friend/friendListScrollView/itemTemplate", new[] { "FriendMemberCell", "UIDragScrollView" } },
 			{ "Scene_Friend/friendRequestScrollView/itemTemplate", new[] { "FriendRequestCell", "UIDragScrollView" } },
+			{ "Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", new[] { "PostBoxCell", "UIDragScrollView" } },
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
@@ -60,17 +67,30 @@ namespace Host
 			{
 				KeyValuePair<float, string> call;
 				GameObject go = GameObject.Find(root);
-				if (go != null && animationEvents.TryGetValue(root, out call))
+				if (go == null)
+					continue;
+				if (animationEvents.TryGetValue(root, out call))
 					go.GetComponent<MonoBehaviour>().Invoke(call.Value, call.Key);
+				foreach (KeyValuePair<string, string[]> panel in panels)
+				{
+					if (!panel.Key.StartsWith(root + "/"))
+						continue;
+					int slash = panel.Key.LastIndexOf('/');
+					GameObject p = new GameObject(panel.Key.Substring(slash + 1));
+					p.SetActive(false);
+					p.transform.SetParent(slash > root.Length ? go.transform.Find(panel.Key.Substring(root.Length + 1, slash - root.Length - 1)) : go.transform, false);
+					foreach (string className in panel.Value)
+						p.AddComponent(FindClass(className));
+				}
 				foreach (KeyValuePair<string, string[]> template in templates)
 				{
-					GameObject t = template.Key.StartsWith(root + "/") ? GameObject.Find(template.Key) : null;
+					Transform t = template.Key.StartsWith(root + "/") ? go.transform.Find(template.Key.Substring(root.Length + 1)) : null;
 					if (t == null)
 						continue;
 					foreach (string className in template.Value)
-						t.AddComponent(FindClass(className));
-					t.SetActive(false);
-					t.transform.SetParent(null, false);
+						t.gameObject.AddComponent(FindClass(className));
+					t.gameObject.SetActive(false);
+					t.SetParent(null, false);
 				}
 			}
 		}

@@ -154,6 +154,12 @@ namespace GameServer
 				case Packet.Type.SetFriendComment:
 					HandleSetFriendComment(session, (SetFriendComment)request);
 					return;
+				case Packet.Type.RequestPostbox:
+					HandleRequestPostbox(session);
+					return;
+				case Packet.Type.RequestGetPost:
+					HandleRequestGetPost(session, (RequestGetPost)request);
+					return;
 				case Packet.Type.SpecialActionRequest:
 					if (session.player != null)
 					{

@@ -20,6 +20,10 @@ namespace GameServer
 		public List<Player> friends = new List<Player>();
 		public List<Player> incoming = new List<Player>();
 		public string comment = string.Empty;
+		public int gameMoney;
+		public int cashMoney;
+		public List<TItem> items = new List<TItem>();
+		public List<TPost> posts = new List<TPost>();
 
 		public TPlayer ToTPlayer()
 		{
@@ -31,6 +35,9 @@ namespace GameServer
 			player.@public.level = 1;
 			player.@public.nowAccess = session != null;
 			player.@private = new TPlayerPrivate();
+			player.@private.gameMoney = gameMoney;
+			player.@private.cashMoney = cashMoney;
+			player.@private.items.AddRange(items);
 			player.game = new TPlayerGame();
 			return player;
 		}
@@ -89,6 +96,7 @@ namespace GameServer
 		readonly Dictionary<long, Room> rooms = new Dictionary<long, Room>();
 		long nextPlayerID = 1000;
 		long nextRoomID = 1;
+		int nextPostID = 1;
 
 		public int PlayerCount
 		{
@@ -148,7 +156,17 @@ namespace GameServer
 			player.email = email;
 			player.accountType = accountType;
 			accounts.Add(player);
+			AddPost(player, new TPost { type = (int)TPost.Type.NORMAL, message = "Welcome! 1000 minerals.", gold = 1000 });
 			return player;
+		}
+
+		// A post for the player, kept 30 days.
+		public TPost AddPost(Player player, TPost post)
+		{
+			post.postID = nextPostID++;
+			post.untilAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 30 * 24 * 3600;
+			player.posts.Add(post);
+			return post;
 		}
 
 		public ICollection<Room> Rooms

@@ -89,5 +89,31 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+
+		[Fact]
+		public void APostIsListedTakenOnceIntoThePlayersMoneyAndASecondTakeIsRefused()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				string guestID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+				lobby.OnClickPostBox();
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate/content") == "Welcome! 1000 minerals."));
+
+				GameObject cell = GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate");
+				cell.SendMessage("OnGet");
+				cell.SendMessage("OnGet");
+				Assert.True(Play.RunUntil(() => Shows("You got what the post held: Welcome! 1000 minerals.") && Shows("This post has been taken already.")));
+				Assert.Equal("0", Play.TextAt("Scene_Lobby/Panel_PostBox/postBoxBadgeLabel"));
+
+				LoginAgain(server, guestID);
+				Assert.Equal(1000, GameManager.Get().myPlayer.tplayer.@private.gameMoney);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }

@@ -91,6 +91,32 @@ public abstract class Scene_Base : MonoBehaviour, EventListener
 				LoginManager.Get().RecvLoginResult(loginResult);
 			}
 		}
+		else if (packet.type == Packet.Type.RequestPostboxResult || packet.type == Packet.Type.RequestGetPostResult)
+		{
+			// the post box's answers go to the open post box panel
+			Panel_PostBox postBox = FindObjectOfType<Panel_PostBox>();
+			if (postBox != null)
+			{
+				HandlePostBox(postBox, packet);
+			}
+		}
+	}
+
+	void HandlePostBox(Panel_PostBox postBox, Packet packet)
+	{
+		if (packet.type == Packet.Type.RequestPostboxResult)
+		{
+			postBox.OnGetPostResult(Utility.GetExtensible<RequestPostboxResult>(packet).posts);
+			return;
+		}
+
+		RequestGetPostResult result = Utility.GetExtensible<RequestGetPostResult>(packet);
+		if (!LMPacketResult.isSuccess(result.status))
+			GameManager.Get().showAlert(result.message, Panel_Alert.ButtonType.OKAY, null);
+		else if (result.postID == -1)
+			postBox.OnGetAllSuccess(result.message);
+		else
+			postBox.OnGetSuccess(result.postID, result.message, result.gachaSkinID, result.gachaSkinDayCount);
 	}
 
 	public virtual void OnBack()

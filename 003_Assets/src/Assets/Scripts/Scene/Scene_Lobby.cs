@@ -231,4 +231,12 @@ public class Scene_Lobby : Scene_Base
 
 		PlayBGM(GameData.Get().themeBGM);
 	}
+
+	// the post box button: the lobby's post box panel opens and asks for the posts
+	public void OnClickPostBox()
+	{
+		Panel_PostBox postBox = GetComponentsInChildren<Panel_PostBox>(true)[0];
+		Utility.SetActive(postBox, true);
+		postBox.Initialize();
+	}
 }
