@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -20,6 +22,9 @@ namespace Host
 			// AwesomeSceneManager: "Lobby" from the login and every OnBack, "TestingGround" as the game (its loading overlay is below).
 			{ "Lobby", new[] { "Scene_Lobby" } },
 			{ "TestingGround", new[] { "Scene_Game" } },
+			// AwesomeSceneManager.Load(name) from the lobby's buttons: the friends and the clan screens.
+			{ "Friend", new[] { "Scene_Friend" } },
+			{ "Clan", new[] { "Scene_Clan" } },
 		};
 
 		// Scenes loaded additively over the current one: AwesomeSceneManager's loading overlay.
@@ -41,6 +46,20 @@ namespace Host
 			{ "Scene_Lobby/changeChannelPannel/channelPrefab", new[] { "ChannelCell", "UIDragScrollView" } },
 		};
 
+		// Panels that the scenes hold closed (inactive) until a button opens them: path -> the panel's classes.
+		static readonly Dictionary<string, string[]> panels = new Dictionary<string, string[]>
+		{
+			{ "Scene_Lobby/Panel_PostBox", new[] { "Panel_PostBox" } },
+		};
+
+		// What the scenes hold beyond blank objects: a list's cell template, a prefab outside the scene's hierarchy, carries its cell's classes.
+		static readonly Dictionary<string, string[]> templates = new Dictionary<string, string[]>
+		{
+			{ "Scene_Friend/friendListScrollView/itemTemplate", new[] { "FriendMemberCell", "UIDragScrollView" } },
+			{ "Scene_Friend/friendRequestScrollView/itemTemplate", new[] { "FriendRequestCell", "UIDragScrollView" } },
+			{ "Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", new[] { "PostBoxCell", "UIDragScrollView" } },
+		};
+
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
 		{
 			string[] roots;
@@ -55,22 +74,50 @@ namespace Host
 			{
 				KeyValuePair<float, string> call;
 				GameObject go = GameObject.Find(root);
-				if (go != null && animationEvents.TryGetValue(root, out call))
+				if (go == null)
+					continue;
+				if (animationEvents.TryGetValue(root, out call))
 					go.GetComponent<MonoBehaviour>().Invoke(call.Value, call.Key);
 				foreach (KeyValuePair<string, string[]> prefab in prefabs)
 				{
 					GameObject held = prefab.Key.StartsWith(root + "/") ? GameObject.Find(prefab.Key) : null;
 					if (held != null)
 						foreach (string component in prefab.Value)
-							held.AddComponent(FindType(component));
+							held.AddComponent(FindClass(component));
+				}
+				foreach (KeyValuePair<string, string[]> panel in panels)
+				{
+					if (!panel.Key.StartsWith(root + "/"))
+						continue;
+					int slash = panel.Key.LastIndexOf('/');
+					GameObject p = new GameObject(panel.Key.Substring(slash + 1));
+					p.SetActive(false);
+					p.transform.SetParent(slash > root.Length ? go.transform.Find(panel.Key.Substring(root.Length + 1, slash - root.Length - 1)) : go.transform, false);
+					foreach (string className in panel.Value)
+						p.AddComponent(FindClass(className));
+				}
+				foreach (KeyValuePair<string, string[]> template in templates)
+				{
+					Transform t = template.Key.StartsWith(root + "/") ? go.transform.Find(template.Key.Substring(root.Length + 1)) : null;
+					if (t == null)
+						continue;
+					foreach (string className in template.Value)
+						t.gameObject.AddComponent(FindClass(className));
+					t.gameObject.SetActive(false);
+					t.SetParent(null, false);
 				}
 			}
 		}
 
-		// The game's classes and the NGUI stand-in's.
-		static System.Type FindType(string name)
+		static Type FindClass(string name)
 		{
-			return System.Type.GetType(name + ", Assembly-CSharp") ?? System.Type.GetType(name + ", Plugins");
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				Type type = assembly.GetType(name);
+				if (type != null)
+					return type;
+			}
+			return null;
 		}
 	}
 }

@@ -145,6 +145,24 @@ namespace GameServer
 				case Packet.Type.Say:
 					HandleSay(session, (Say)request);
 					return;
+				case Packet.Type.GetFriends:
+					HandleGetFriends(session);
+					return;
+				case Packet.Type.AddFriend:
+					HandleAddFriend(session, (AddFriend)request);
+					return;
+				case Packet.Type.RemoveFriend:
+					HandleRemoveFriend(session, (RemoveFriend)request);
+					return;
+				case Packet.Type.SetFriendComment:
+					HandleSetFriendComment(session, (SetFriendComment)request);
+					return;
+				case Packet.Type.RequestPostbox:
+					HandleRequestPostbox(session);
+					return;
+				case Packet.Type.RequestGetPost:
+					HandleRequestGetPost(session, (RequestGetPost)request);
+					return;
 				case Packet.Type.SpecialActionRequest:
 					if (session.player != null)
 					{
