@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -34,11 +35,37 @@ namespace Host
 			{ "Scene_Logo", new KeyValuePair<float, string>(2f, "OnAnimationEnd") },
 		};
 
-		// What the prefabs that scene fields hold carry, as the code reads it off their copies: object path -> component classes.
-		static readonly Dictionary<string, string[]> prefabs = new Dictionary<string, string[]>
+		// What a scene's objects carry where the code reads it and a blank object would not do (the prefabs that fields hold,
+		// the elements of arrays): object path -> component classes; an object the scene lacks is made under its parent.
+		static readonly Dictionary<string, string[]> objects = new Dictionary<string, string[]>
 		{
 			{ "Scene_Lobby/roomCellPrefab", new[] { "RoomCell" } },
 			{ "Scene_Lobby/changeChannelPannel/channelPrefab", new[] { "ChannelCell", "UIDragScrollView" } },
+			// the lobby's chat: its lines, the clan and megaphone (world) modes it listens to
+			{ "Scene_Lobby/chattingManager/_table/_prefab", new[] { "UILabel" } },
+			{ "Scene_Lobby/chattingManager/clanSelect", new[] { "ChattingModeSelectButton" } },
+			{ "Scene_Lobby/chattingManager/megaphoneSelect", new[] { "ChattingModeSelectButton" } },
+			{ "Scene_Lobby/chattingManager/clanEnable", new[] { "ChattingModeEnableButton" } },
+			{ "Scene_Lobby/chattingManager/megaphoneEnable", new[] { "ChattingModeEnableButton" } },
+		};
+
+		// The values those objects hold where the code reads them: "object path.field" -> value; "@PATH,PATH" is the
+		// component of the field's (element) type at each path. They are in place before the objects wake.
+		static readonly Dictionary<string, object> values = new Dictionary<string, object>
+		{
+			{ "Scene_Lobby/chattingManager._isLobby", true },
+			{ "Scene_Lobby/chattingManager._ingameChatDefault", null },
+			{ "Scene_Lobby/chattingManager._ingameChatSmall", null },
+			{ "Scene_Lobby/chattingManager._modeSelectBtns", "@Scene_Lobby/chattingManager/clanSelect,Scene_Lobby/chattingManager/megaphoneSelect" },
+			{ "Scene_Lobby/chattingManager._modeEnableBtns", "@Scene_Lobby/chattingManager/clanEnable,Scene_Lobby/chattingManager/megaphoneEnable" },
+			{ "Scene_Lobby/chattingManager/clanSelect._type", 2 },
+			{ "Scene_Lobby/chattingManager/clanSelect._chattingManager", "@Scene_Lobby/chattingManager" },
+			{ "Scene_Lobby/chattingManager/megaphoneSelect._type", 3 },
+			{ "Scene_Lobby/chattingManager/megaphoneSelect._chattingManager", "@Scene_Lobby/chattingManager" },
+			{ "Scene_Lobby/chattingManager/clanEnable._type", 2 },
+			{ "Scene_Lobby/chattingManager/clanEnable._chattingManager", "@Scene_Lobby/chattingManager" },
+			{ "Scene_Lobby/chattingManager/megaphoneEnable._type", 3 },
+			{ "Scene_Lobby/chattingManager/megaphoneEnable._chattingManager", "@Scene_Lobby/chattingManager" },
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
@@ -57,13 +84,69 @@ namespace Host
 				GameObject go = GameObject.Find(root);
 				if (go != null && animationEvents.TryGetValue(root, out call))
 					go.GetComponent<MonoBehaviour>().Invoke(call.Value, call.Key);
-				foreach (KeyValuePair<string, string[]> prefab in prefabs)
+			}
+		}
+
+		public static void OnSceneMade(Scene scene, List<GameObject> roots)
+		{
+			foreach (KeyValuePair<string, string[]> entry in objects)
+			{
+				GameObject go = At(roots, entry.Key, true);
+				if (go != null)
+					foreach (string component in entry.Value)
+						go.AddComponent(FindType(component));
+			}
+			foreach (KeyValuePair<string, object> entry in values)
+			{
+				int dot = entry.Key.LastIndexOf('.');
+				GameObject go = At(roots, entry.Key.Substring(0, dot), false);
+				if (go != null)
+					SetValue(roots, go, entry.Key.Substring(dot + 1), entry.Value);
+			}
+		}
+
+		static GameObject At(List<GameObject> roots, string path, bool make)
+		{
+			int slash = path.LastIndexOf('/');
+			if (slash < 0)
+				return roots.Find(r => r.name == path);
+			GameObject parent = At(roots, path.Substring(0, slash), false);
+			if (parent == null)
+				return null;
+			Transform found = parent.transform.Find(path.Substring(slash + 1));
+			if (found != null || !make)
+				return found != null ? found.gameObject : null;
+			GameObject go = new GameObject(path.Substring(slash + 1));
+			go.transform.SetParent(parent.transform, false);
+			return go;
+		}
+
+		// The field on the object's component that declares it; a blank object that the field held goes (the scene has none).
+		static void SetValue(List<GameObject> roots, GameObject go, string fieldName, object value)
+		{
+			const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+			foreach (Component c in go.GetComponents<Component>())
+			{
+				FieldInfo field = null;
+				for (System.Type t = c.GetType(); t != null && field == null; t = t.BaseType)
+					field = t.GetField(fieldName, flags | BindingFlags.DeclaredOnly);
+				if (field == null)
+					continue;
+				string refs = value as string;
+				if (refs != null && refs.StartsWith("@"))
 				{
-					GameObject held = prefab.Key.StartsWith(root + "/") ? GameObject.Find(prefab.Key) : null;
-					if (held != null)
-						foreach (string component in prefab.Value)
-							held.AddComponent(FindType(component));
+					string[] paths = refs.Substring(1).Split(',');
+					System.Type type = field.FieldType.IsArray ? field.FieldType.GetElementType() : field.FieldType;
+					System.Array found = System.Array.CreateInstance(type, paths.Length);
+					for (int i = 0; i < paths.Length; i++)
+						found.SetValue(At(roots, paths[i], false).GetComponent(type), i);
+					value = field.FieldType.IsArray ? found : found.GetValue(0);
 				}
+				Component blank = field.GetValue(c) as Component;
+				if (blank != null && blank.gameObject.name == fieldName && blank.transform.parent == go.transform)
+					Object.DestroyImmediate(blank.gameObject);
+				field.SetValue(c, value);
+				return;
 			}
 		}
 

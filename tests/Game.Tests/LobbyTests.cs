@@ -161,5 +161,30 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+		[Fact]
+		public void ALobbyChatLineReachesTheOtherPlayerAndTheirsShowsInTheLobbyButAnEmptyLineIsNotSent()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				using (OtherPlayer other = new OtherPlayer(server, "other"))
+				{
+					Play.RunFor(0.5f);
+					lobby.chattingManager.input.value = "   ";
+					lobby.chattingManager.OnSubmitChatting();
+					lobby.chattingManager.input.value = "Hello there";
+					lobby.chattingManager.OnSubmitChatting();
+					Assert.Equal("Hello there", other.Receive<Say>(Packet.Type.Say).text);
+
+					other.Send(Packet.Type.Say, new Say { text = "Hi back", type = (int)ChattingManager.Type.Clan });
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/chattingManager/_lastChat") == "[F474D1][c] other : Hi back[/c][-]"));
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }

@@ -31,6 +31,9 @@ namespace UnityEngine.SceneManagement
 
 		public static event UnityEngine.Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
+		// Set by the Host: called with a scene's root objects once they are made, before they wake (when a scene's stored values are in place).
+		public static Action<Scene, List<GameObject>> sceneMade;
+
 		internal const int dontDestroyOnLoadHandle = -1;
 		internal static int activeHandle;
 		internal static readonly Dictionary<int, string> loaded = new Dictionary<int, string>();
@@ -124,6 +127,8 @@ namespace UnityEngine.SceneManagement
 				go.AddComponent(type);
 				made.Add(go);
 			}
+			if (sceneMade != null)
+				sceneMade(new Scene(handle, sceneName), made);
 			foreach (GameObject go in made)
 				go.SetActive(true);
 			if (mode == LoadSceneMode.Additive)

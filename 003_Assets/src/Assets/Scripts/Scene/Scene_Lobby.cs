@@ -19,6 +19,7 @@ public class Scene_Lobby : Scene_Base
 	public ChallengePanel challengePanel;
 	public GameInfoPanel gameInfoPanel;
 	public GameObject[] tabPanels;
+	public ChattingManager chattingManager;
 
 	public UISprite myCurrentLadderEmblem;
 	public GameObject bestFriendBtn;
@@ -131,6 +132,13 @@ public class Scene_Lobby : Scene_Base
 			case Packet.Type.JoinRoomResult:
 				hideLoadingAlert();
 				SendGetRoomsPacket();
+				break;
+
+			case Packet.Type.Say:
+				Say say = Utility.GetExtensible<Say>(packet);
+				ChattingManager.Type chatType = (ChattingManager.Type)say.type;
+				chattingManager.AddChat(new ChatObject(string.Format("{0} : {1}", say.unitName, say.text), ChattingManager.GetChatColor(chatType), chatType));
+				chattingManager.AddReportChat(new ReportChat(say.unitName, say.text, say.playerID, chatType, packet.time));
 				break;
 
 			case Packet.Type.Alert:
