@@ -19,7 +19,7 @@ namespace Host
 			{ "00_Intro", new[] { "Scene_Login" } },
 			{ "Title", new[] { "Scene_Login" } },
 			// AwesomeSceneManager: "Lobby" from the login and every OnBack, "TestingGround" as the game (its loading overlay is below).
-			{ "Lobby", new[] { "Scene_Lobby" } },
+			{ "Lobby", new[] { "Scene_Lobby", "Topbar" } },
 			{ "TestingGround", new[] { "Scene_Game" } },
 		};
 
@@ -89,6 +89,12 @@ namespace Host
 
 		public static void OnSceneMade(Scene scene, List<GameObject> roots)
 		{
+			// A scene's popups are closed until the code opens them.
+			System.Type popup = FindType("PopupPanel");
+			foreach (GameObject root in roots)
+				foreach (MonoBehaviour c in root.GetComponentsInChildren<MonoBehaviour>(true))
+					if (popup.IsInstanceOfType(c) && c.gameObject != root)
+						c.gameObject.SetActive(false);
 			foreach (KeyValuePair<string, string[]> entry in objects)
 			{
 				GameObject go = At(roots, entry.Key, true);

@@ -186,5 +186,40 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+		[Fact]
+		public void TheLobbysWayToTheClanKeepsItsLevelGate()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				Play.RunFor(0.5f);
+				lobby.OnClickClan();
+				Assert.Equal(string.Format(LocalizerUtility.Localized("LOCK_CONTENT_INFO"), 5), Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel"));
+				Play.RunFor(0.5f);
+				Assert.Same(lobby, GameManager.Get().currentScene);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheTopBarShowsTheMoneyAndItsBackAsksToQuitTheGame()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server);
+				Assert.True(Play.RunUntil(() => Play.TextAt("Topbar/_gas") == "0"));
+				Topbar.Get().OnClickBackBtn();
+				Assert.Equal(LocalizerUtility.Localized("Popup_GameEnd"), Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }

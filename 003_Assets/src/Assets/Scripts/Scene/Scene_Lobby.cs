@@ -162,15 +162,16 @@ public class Scene_Lobby : Scene_Base
 		if (OnBackBase())
 			return;
 
-		GameManager.Get().showCustomAlert("게임을 종료하시겠습니까?", string.Empty, delegate(Panel_Alert alert, int result)
+		GameManager.Get().showAlert(LocalizerUtility.Localized("Popup_GameEnd"), Panel_Alert.ButtonType.YES_NO, delegate(Panel_Alert alert, int result)
 		{
 			if (result == 1)
 			{
 				GameManager.Get().clear();
 
 				ClientManager.Close();
+				Application.Quit();
 			}
-		}, Panel_Alert.ButtonType.NONE, null, null, false);
+		});
 	}
 
 	public bool isLoading()
@@ -299,6 +300,26 @@ public class Scene_Lobby : Scene_Base
 
 		Utility.Log("JoinRoom " + roomID);
 		ClientManager.SendPacket(Packet.Type.JoinRoom, joinRoom);
+	}
+
+	public void OnClickShop()
+	{
+		AwesomeSceneManager.Get().Load("Shop");
+	}
+
+	public void OnClickClan()
+	{
+		AwesomeSceneManager.Get().Load("Clan");
+	}
+
+	public void OnClickCollection()
+	{
+		AwesomeSceneManager.Get().Load("Collection");
+	}
+
+	public void OnClickLab()
+	{
+		AwesomeSceneManager.Get().Load("Scene_Laboratory");
 	}
 
 	public void OnClickTab(int index)
