@@ -16,6 +16,11 @@ namespace GameServer
 			return room.players.Count >= room.maxPlayers ? "The room is full." : "The password is wrong.";
 		}
 
+		void HandleChatReport(Session session)
+		{
+			session.Send(Packet.Type.ChatReportResult, new ChatReportResult { status = SUCCESS, message = "Your report has been received." });
+		}
+
 		// The room's owner starts its game: every player of the room hears the room's new state.
 		void HandleStartGame(Session session)
 		{

@@ -142,6 +142,9 @@ namespace GameServer
 				case Packet.Type.StartGame:
 					HandleStartGame(session);
 					return;
+				case Packet.Type.ChatReport:
+					HandleChatReport(session);
+					return;
 				case Packet.Type.Say:
 					HandleSay(session, (Say)request);
 					return;

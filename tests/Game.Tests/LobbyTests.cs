@@ -221,5 +221,63 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+		[Fact]
+		public void TheMegaphoneAsksOnceWithItsPriceAndReachesTheOtherPlayer()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				using (OtherPlayer other = new OtherPlayer(server, "other"))
+				{
+					Play.RunFor(0.5f);
+					UnityEngine.GameObject.Find("Scene_Lobby/chattingManager/megaphoneSelect").SendMessage("OnTouchBtn");
+					lobby.chattingManager.input.value = "Hear me all";
+					lobby.chattingManager.OnSubmitChatting();
+					Assert.Contains("[c0D2236]" + GameData.Get().megaPhonePrice + "[-]", Play.TextAt("Scene_Lobby/chattingManager/_megaphoneWarnAlert/_label"));
+
+					UnityEngine.GameObject alert = UnityEngine.GameObject.Find("Scene_Lobby/chattingManager/_megaphoneWarnAlert");
+					alert.SendMessage("OnClickToggle");
+					alert.SendMessage("OnClickUse");
+					Say say = other.Receive<Say>(Packet.Type.Say);
+					Assert.Equal("Hear me all", say.text);
+					Assert.Equal((int)ChattingManager.Type.Megaphone, say.type);
+
+					// not asked again the same day
+					lobby.chattingManager.input.value = "Again";
+					lobby.chattingManager.OnSubmitChatting();
+					Assert.Equal("Again", other.Receive<Say>(Packet.Type.Say).text);
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void AChatLineIsReportedFromTheLobby()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				using (OtherPlayer other = new OtherPlayer(server, "other"))
+				{
+					Play.RunFor(0.5f);
+					other.Send(Packet.Type.Say, new Say { text = "Rude words", type = (int)ChattingManager.Type.Clan });
+					Assert.True(Play.RunUntil(() => GameManager.Get().reportChatObjects.Count == 1));
+
+					lobby.OnClickReport();
+					lobby.reportPanel.OnClickOk();
+					UnityEngine.GameObject.Find("Scene_Lobby/root/panel_alert").SendMessage("onOK");
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel") == "Your report has been received."));
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }

@@ -317,7 +317,7 @@ public class ChattingManager : MonoBehaviour, EventListener
 	private void MegaphoneChat()
 	{
 		long value;
-		long.TryParse(PlayerPrefs.GetString("MEGAPHONE_LASTUSEDTICK", string.Empty), out value);
+		long.TryParse(PlayerPrefs.GetString("megaPhoneAlert", string.Empty), out value);
 		DateTime lastUsed = new DateTime(value);
 		if (lastUsed.AddDays(1.0) < DateTime.UtcNow)
 		{

@@ -20,6 +20,7 @@ public class Scene_Lobby : Scene_Base
 	public GameInfoPanel gameInfoPanel;
 	public GameObject[] tabPanels;
 	public ChattingManager chattingManager;
+	public Panel_Report reportPanel;
 
 	public UISprite myCurrentLadderEmblem;
 	public GameObject bestFriendBtn;
@@ -139,6 +140,10 @@ public class Scene_Lobby : Scene_Base
 				ChattingManager.Type chatType = (ChattingManager.Type)say.type;
 				chattingManager.AddChat(new ChatObject(string.Format("{0} : {1}", say.unitName, say.text), ChattingManager.GetChatColor(chatType), chatType));
 				chattingManager.AddReportChat(new ReportChat(say.unitName, say.text, say.playerID, chatType, packet.time));
+				break;
+
+			case Packet.Type.ChatReportResult:
+				GameManager.Get().showAlert(Utility.GetExtensible<ChatReportResult>(packet).message, Panel_Alert.ButtonType.OKAY, null);
 				break;
 
 			case Packet.Type.Alert:
@@ -300,6 +305,11 @@ public class Scene_Lobby : Scene_Base
 
 		Utility.Log("JoinRoom " + roomID);
 		ClientManager.SendPacket(Packet.Type.JoinRoom, joinRoom);
+	}
+
+	public void OnClickReport()
+	{
+		reportPanel.show();
 	}
 
 	public void OnClickShop()
