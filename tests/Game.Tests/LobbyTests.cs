@@ -17,9 +17,9 @@ namespace Game.Tests
 			readonly TcpClient client;
 			readonly BlockingCollection<Packet> received = new BlockingCollection<Packet>();
 
-			public OtherPlayer(GameServer.Server server, string userID)
+			public OtherPlayer(GameServer.Server server, string userID, int port = 0)
 			{
-				client = new TcpClient("127.0.0.1", server.Port);
+				client = new TcpClient("127.0.0.1", port != 0 ? port : server.Port);
 				new Thread(() =>
 				{
 					try
@@ -272,6 +272,55 @@ namespace Game.Tests
 					lobby.reportPanel.OnClickOk();
 					UnityEngine.GameObject.Find("Scene_Lobby/root/panel_alert").SendMessage("onOK");
 					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel") == "Your report has been received."));
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+		[Fact]
+		public void FollowingARoomOnTheOtherChannelChangesChannelAndJoinsIt()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				using (OtherPlayer other = new OtherPlayer(server, "owner", server.Channel2Port))
+				{
+					other.Send(Packet.Type.CreateSubRoom, new CreateSubRoom { name = "Over there", playerLimit = 4 });
+					long roomID = other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom).room.id;
+
+					Play.LoginAsGuest(server);
+					Play.RunUntil(() => ChangeChannelManager.channelMoveCoolTime < 0f);
+					GameManager.Get().dispatchEvent(new GameEvent(GameEventType.FOLLOW_ROOM, new FollowRoom(2, roomID, true), null));
+
+					Assert.True(Play.RunUntil(() => SceneManager.GetActiveScene().name == "TestingGround" && GameManager.Get().room != null));
+					Assert.Equal(2, GameManager.Get().channel.serverID);
+					Assert.Equal(roomID, GameManager.Get().room.id);
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+		[Fact]
+		public void LeavingTheRoomGoesBackToTheLobbyWhichListsTheRoomsAgain()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server).OnClickCreateRoom();
+				Scene_Lobby.Get().OnClickCreateRoomOK();
+				Assert.True(Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().room != null));
+				using (OtherPlayer other = new OtherPlayer(server, "other"))
+				{
+					other.Send(Packet.Type.JoinRoom, new JoinRoom { roomID = GameManager.Get().room.id });
+					other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom);
+
+					Scene_Game.Get().OnClickLeaveRoom();
+					Assert.Equal(GameManager.Get().myPlayer.id, other.Receive<PlayerLeftRoom>(Packet.Type.PlayerLeftRoom).playerID);
+					Assert.True(Play.RunUntil(() => Scene_Lobby.Get() != null && Play.TextAt("Scene_Lobby/roomGrid/roomCellPrefab/nameLabel") == " (1/8)"));
 				}
 			}
 			finally

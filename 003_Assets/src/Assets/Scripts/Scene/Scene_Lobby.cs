@@ -81,6 +81,8 @@ public class Scene_Lobby : Scene_Base
 		if (GameManager.Get().channel != null)
 		{
 			SetChannelLabel();
+			SendSceneChangePacket();
+			SendGetRoomsPacket();
 		}
 
 		if (ChangeChannelManager.Get().hasDelayedFollowRoom)
