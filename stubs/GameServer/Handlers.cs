@@ -398,8 +398,8 @@ namespace GameServer
 			say.playerID = player.id;
 			say.unitName = player.name;
 
-			// Everyone in the sender's room hears it, the sender included; outside rooms, everyone in the lobby.
-			List<Player> listeners = player.room != null ? player.room.players : world.Online().FindAll(p => p.room == null);
+			// Everyone in the sender's room hears it, the sender included; outside rooms, everyone in the lobby of the sender's channel.
+			List<Player> listeners = player.room != null ? player.room.players : world.Online().FindAll(p => p.room == null && p.session.channel == session.channel);
 			foreach (Player listener in listeners)
 			{
 				if (listener.session != null)
