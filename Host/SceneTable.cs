@@ -20,7 +20,7 @@ namespace Host
 			{ "00_Intro", new[] { "Scene_Login" } },
 			{ "Title", new[] { "Scene_Login" } },
 			// AwesomeSceneManager: "Lobby" from the login and every OnBack, "TestingGround" as the game (its loading overlay is below).
-			{ "Lobby", new[] { "Scene_Lobby" } },
+			{ "Lobby", new[] { "Scene_Lobby", "Topbar" } },
 			{ "TestingGround", new[] { "Scene_Game" } },
 			// AwesomeSceneManager.Load(name) from the lobby's buttons: the friends and the clan screens.
 			{ "Friend", new[] { "Scene_Friend" } },
@@ -39,11 +39,44 @@ namespace Host
 			{ "Scene_Logo", new KeyValuePair<float, string>(2f, "OnAnimationEnd") },
 		};
 
-		// What the prefabs that scene fields hold carry, as the code reads it off their copies: object path -> component classes.
-		static readonly Dictionary<string, string[]> prefabs = new Dictionary<string, string[]>
+		// What a scene's objects carry where the code reads it and a blank object would not do (the prefabs that fields hold,
+		// the elements of arrays): object path -> component classes; an object the scene lacks is made under its parent.
+		static readonly Dictionary<string, string[]> objects = new Dictionary<string, string[]>
 		{
 			{ "Scene_Lobby/roomCellPrefab", new[] { "RoomCell" } },
 			{ "Scene_Lobby/changeChannelPannel/channelPrefab", new[] { "ChannelCell", "UIDragScrollView" } },
+			// the lobby's chat: its lines, the clan and megaphone (world) modes it listens to
+			{ "Scene_Lobby/chattingManager/_table/_prefab", new[] { "UILabel" } },
+			{ "Scene_Lobby/chattingManager/clanSelect", new[] { "ChattingModeSelectButton" } },
+			{ "Scene_Lobby/chattingManager/megaphoneSelect", new[] { "ChattingModeSelectButton" } },
+			{ "Scene_Lobby/chattingManager/clanEnable", new[] { "ChattingModeEnableButton" } },
+			{ "Scene_Lobby/chattingManager/megaphoneEnable", new[] { "ChattingModeEnableButton" } },
+		};
+
+		// The values those objects hold where the code reads them: "object path.field" -> value; "@PATH,PATH" is the
+		// component of the field's (element) type at each path. They are in place before the objects wake.
+		static readonly Dictionary<string, object> values = new Dictionary<string, object>
+		{
+			{ "Scene_Lobby/chattingManager._isLobby", true },
+			{ "Scene_Lobby/chattingManager._ingameChatDefault", null },
+			{ "Scene_Lobby/chattingManager._ingameChatSmall", null },
+			{ "Scene_Lobby/chattingManager._modeSelectBtns", "@Scene_Lobby/chattingManager/clanSelect,Scene_Lobby/chattingManager/megaphoneSelect" },
+			{ "Scene_Lobby/chattingManager._modeEnableBtns", "@Scene_Lobby/chattingManager/clanEnable,Scene_Lobby/chattingManager/megaphoneEnable" },
+			{ "Scene_Lobby/chattingManager/clanSelect._type", 2 },
+			{ "Scene_Lobby/chattingManager/clanSelect._chattingManager", "@Scene_Lobby/chattingManager" },
+			{ "Scene_Lobby/chattingManager/megaphoneSelect._type", 3 },
+			{ "Scene_Lobby/chattingManager/megaphoneSelect._chattingManager", "@Scene_Lobby/chattingManager" },
+			{ "Scene_Lobby/chattingManager/clanEnable._type", 2 },
+			{ "Scene_Lobby/chattingManager/clanEnable._chattingManager", "@Scene_Lobby/chattingManager" },
+			{ "Scene_Lobby/chattingManager/megaphoneEnable._type", 3 },
+			{ "Scene_Lobby/chattingManager/megaphoneEnable._chattingManager", "@Scene_Lobby/chattingManager" },
+		};
+
+		// Objects of no class of the game's own that a scene holds and keeps across scenes: the common pack, which the clan
+		// scene looks for (without it, it goes to the title).
+		static readonly Dictionary<string, string[]> keptObjects = new Dictionary<string, string[]>
+		{
+			{ "Scene_Start", new[] { "LMCommonPack" } },
 		};
 
 		// Panels that the scenes hold closed (inactive) until a button opens them: path -> the panel's classes.
@@ -58,6 +91,7 @@ namespace Host
 			{ "Scene_Friend/friendListScrollView/itemTemplate", new[] { "FriendMemberCell", "UIDragScrollView" } },
 			{ "Scene_Friend/friendRequestScrollView/itemTemplate", new[] { "FriendRequestCell", "UIDragScrollView" } },
 			{ "Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", new[] { "PostBoxCell", "UIDragScrollView" } },
+			{ "Scene_Clan/clanMemberScrollView/itemTemplate", new[] { "ClanMemberCell", "UIDragScrollView" } },
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
@@ -70,6 +104,10 @@ namespace Host
 
 		public static void OnSceneLoaded(Scene scene, LoadSceneMode mode)
 		{
+			string[] kept;
+			if (keptObjects.TryGetValue(scene.name, out kept))
+				foreach (string name in kept)
+					UnityEngine.Object.DontDestroyOnLoad(new GameObject(name));
 			foreach (string root in Lookup(scene.name, mode))
 			{
 				KeyValuePair<float, string> call;
@@ -78,23 +116,16 @@ namespace Host
 					continue;
 				if (animationEvents.TryGetValue(root, out call))
 					go.GetComponent<MonoBehaviour>().Invoke(call.Value, call.Key);
-				foreach (KeyValuePair<string, string[]> prefab in prefabs)
-				{
-					GameObject held = prefab.Key.StartsWith(root + "/") ? GameObject.Find(prefab.Key) : null;
-					if (held != null)
-						foreach (string component in prefab.Value)
-							held.AddComponent(FindClass(component));
-				}
 				foreach (KeyValuePair<string, string[]> panel in panels)
 				{
 					if (!panel.Key.StartsWith(root + "/"))
 						continue;
-					int slash = panel.Key.LastIndexOf('/');
-					GameObject p = new GameObject(panel.Key.Substring(slash + 1));
+					string parent = panel.Key.Substring(0, panel.Key.LastIndexOf('/'));
+					GameObject p = new GameObject(panel.Key.Substring(parent.Length + 1));
 					p.SetActive(false);
-					p.transform.SetParent(slash > root.Length ? go.transform.Find(panel.Key.Substring(root.Length + 1, slash - root.Length - 1)) : go.transform, false);
+					p.transform.SetParent(parent == root ? go.transform : go.transform.Find(parent.Substring(root.Length + 1)), false);
 					foreach (string className in panel.Value)
-						p.AddComponent(FindClass(className));
+						p.AddComponent(FindType(className));
 				}
 				foreach (KeyValuePair<string, string[]> template in templates)
 				{
@@ -102,22 +133,87 @@ namespace Host
 					if (t == null)
 						continue;
 					foreach (string className in template.Value)
-						t.gameObject.AddComponent(FindClass(className));
+						t.gameObject.AddComponent(FindType(className));
 					t.gameObject.SetActive(false);
 					t.SetParent(null, false);
 				}
 			}
 		}
 
-		static Type FindClass(string name)
+
+		public static void OnSceneMade(Scene scene, List<GameObject> roots)
 		{
-			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			// A scene's popups are closed until the code opens them.
+			System.Type popup = FindType("PopupPanel");
+			foreach (GameObject root in roots)
+				foreach (MonoBehaviour c in root.GetComponentsInChildren<MonoBehaviour>(true))
+					if (popup.IsInstanceOfType(c) && c.gameObject != root)
+						c.gameObject.SetActive(false);
+			foreach (KeyValuePair<string, string[]> entry in objects)
 			{
-				Type type = assembly.GetType(name);
-				if (type != null)
-					return type;
+				GameObject go = At(roots, entry.Key, true);
+				if (go != null)
+					foreach (string component in entry.Value)
+						go.AddComponent(FindType(component));
 			}
-			return null;
+			foreach (KeyValuePair<string, object> entry in values)
+			{
+				int dot = entry.Key.LastIndexOf('.');
+				GameObject go = At(roots, entry.Key.Substring(0, dot), false);
+				if (go != null)
+					SetValue(roots, go, entry.Key.Substring(dot + 1), entry.Value);
+			}
+		}
+
+		static GameObject At(List<GameObject> roots, string path, bool make)
+		{
+			int slash = path.LastIndexOf('/');
+			if (slash < 0)
+				return roots.Find(r => r.name == path);
+			GameObject parent = At(roots, path.Substring(0, slash), false);
+			if (parent == null)
+				return null;
+			Transform found = parent.transform.Find(path.Substring(slash + 1));
+			if (found != null || !make)
+				return found != null ? found.gameObject : null;
+			GameObject go = new GameObject(path.Substring(slash + 1));
+			go.transform.SetParent(parent.transform, false);
+			return go;
+		}
+
+		// The field on the object's component that declares it; a blank object that the field held goes (the scene has none).
+		static void SetValue(List<GameObject> roots, GameObject go, string fieldName, object value)
+		{
+			const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+			foreach (Component c in go.GetComponents<Component>())
+			{
+				FieldInfo field = null;
+				for (System.Type t = c.GetType(); t != null && field == null; t = t.BaseType)
+					field = t.GetField(fieldName, flags | BindingFlags.DeclaredOnly);
+				if (field == null)
+					continue;
+				string refs = value as string;
+				if (refs != null && refs.StartsWith("@"))
+				{
+					string[] paths = refs.Substring(1).Split(',');
+					System.Type type = field.FieldType.IsArray ? field.FieldType.GetElementType() : field.FieldType;
+					System.Array found = System.Array.CreateInstance(type, paths.Length);
+					for (int i = 0; i < paths.Length; i++)
+						found.SetValue(At(roots, paths[i], false).GetComponent(type), i);
+					value = field.FieldType.IsArray ? found : found.GetValue(0);
+				}
+				Component blank = field.GetValue(c) as Component;
+				if (blank != null && blank.gameObject.name == fieldName && blank.transform.parent == go.transform)
+					UnityEngine.Object.DestroyImmediate(blank.gameObject);
+				field.SetValue(c, value);
+				return;
+			}
+		}
+
+		// The game's classes and the NGUI stand-in's.
+		static System.Type FindType(string name)
+		{
+			return System.Type.GetType(name + ", Assembly-CSharp") ?? System.Type.GetType(name + ", Plugins");
 		}
 	}
 }

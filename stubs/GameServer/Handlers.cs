@@ -142,6 +142,9 @@ namespace GameServer
 				case Packet.Type.StartGame:
 					HandleStartGame(session);
 					return;
+				case Packet.Type.ChatReport:
+					HandleChatReport(session);
+					return;
 				case Packet.Type.Say:
 					HandleSay(session, (Say)request);
 					return;
@@ -413,8 +416,8 @@ namespace GameServer
 			say.playerID = player.id;
 			say.unitName = player.name;
 
-			// Everyone in the sender's room hears it, the sender included; outside rooms, everyone in the lobby.
-			List<Player> listeners = player.room != null ? player.room.players : world.Online().FindAll(p => p.room == null);
+			// Everyone in the sender's room hears it, the sender included; outside rooms, everyone in the lobby of the sender's channel.
+			List<Player> listeners = player.room != null ? player.room.players : world.Online().FindAll(p => p.room == null && p.session.channel == session.channel);
 			foreach (Player listener in listeners)
 			{
 				if (listener.session != null)

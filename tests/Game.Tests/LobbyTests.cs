@@ -17,9 +17,9 @@ namespace Game.Tests
 			readonly TcpClient client;
 			readonly BlockingCollection<Packet> received = new BlockingCollection<Packet>();
 
-			public OtherPlayer(GameServer.Server server, string userID)
+			public OtherPlayer(GameServer.Server server, string userID, int port = 0)
 			{
-				client = new TcpClient("127.0.0.1", server.Port);
+				client = new TcpClient("127.0.0.1", port != 0 ? port : server.Port);
 				new Thread(() =>
 				{
 					try
@@ -155,6 +155,173 @@ namespace Game.Tests
 
 				Assert.True(Play.RunUntil(() => GameManager.Get().channel.serverID == 2 && Play.TextAt("Scene_Lobby/channelLabel") == "LOCAL 2"));
 				Assert.Same(lobby, GameManager.Get().currentScene);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+		[Fact]
+		public void ALobbyChatLineReachesTheOtherPlayerAndTheirsShowsInTheLobbyButAnEmptyLineIsNotSent()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				using (OtherPlayer other = new OtherPlayer(server, "other"))
+				{
+					Play.RunFor(0.5f);
+					lobby.chattingManager.input.value = "   ";
+					lobby.chattingManager.OnSubmitChatting();
+					lobby.chattingManager.input.value = "Hello there";
+					lobby.chattingManager.OnSubmitChatting();
+					Assert.Equal("Hello there", other.Receive<Say>(Packet.Type.Say).text);
+
+					other.Send(Packet.Type.Say, new Say { text = "Hi back", type = (int)ChattingManager.Type.Clan });
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/chattingManager/_lastChat") == "[F474D1][c] other : Hi back[/c][-]"));
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+		[Fact]
+		public void TheLobbysWayToTheClanKeepsItsLevelGate()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				Play.RunFor(0.5f);
+				lobby.OnClickClan();
+				Assert.Equal(string.Format(LocalizerUtility.Localized("LOCK_CONTENT_INFO"), 5), Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel"));
+				Play.RunFor(0.5f);
+				Assert.Same(lobby, GameManager.Get().currentScene);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheTopBarShowsTheMoneyAndItsBackAsksToQuitTheGame()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server);
+				Assert.True(Play.RunUntil(() => Play.TextAt("Topbar/_gas") == "0"));
+				Topbar.Get().OnClickBackBtn();
+				Assert.Equal(LocalizerUtility.Localized("Popup_GameEnd"), Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+		[Fact]
+		public void TheMegaphoneAsksOnceWithItsPriceAndReachesTheOtherPlayer()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				using (OtherPlayer other = new OtherPlayer(server, "other"))
+				{
+					Play.RunFor(0.5f);
+					UnityEngine.GameObject.Find("Scene_Lobby/chattingManager/megaphoneSelect").SendMessage("OnTouchBtn");
+					lobby.chattingManager.input.value = "Hear me all";
+					lobby.chattingManager.OnSubmitChatting();
+					Assert.Contains("[c0D2236]" + GameData.Get().megaPhonePrice + "[-]", Play.TextAt("Scene_Lobby/chattingManager/_megaphoneWarnAlert/_label"));
+
+					UnityEngine.GameObject alert = UnityEngine.GameObject.Find("Scene_Lobby/chattingManager/_megaphoneWarnAlert");
+					alert.SendMessage("OnClickToggle");
+					alert.SendMessage("OnClickUse");
+					Say say = other.Receive<Say>(Packet.Type.Say);
+					Assert.Equal("Hear me all", say.text);
+					Assert.Equal((int)ChattingManager.Type.Megaphone, say.type);
+
+					// not asked again the same day
+					lobby.chattingManager.input.value = "Again";
+					lobby.chattingManager.OnSubmitChatting();
+					Assert.Equal("Again", other.Receive<Say>(Packet.Type.Say).text);
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void AChatLineIsReportedFromTheLobby()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				using (OtherPlayer other = new OtherPlayer(server, "other"))
+				{
+					Play.RunFor(0.5f);
+					other.Send(Packet.Type.Say, new Say { text = "Rude words", type = (int)ChattingManager.Type.Clan });
+					Assert.True(Play.RunUntil(() => GameManager.Get().reportChatObjects.Count == 1));
+
+					lobby.OnClickReport();
+					lobby.reportPanel.OnClickOk();
+					UnityEngine.GameObject.Find("Scene_Lobby/root/panel_alert").SendMessage("onOK");
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel") == "Your report has been received."));
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+		[Fact]
+		public void FollowingARoomOnTheOtherChannelChangesChannelAndJoinsIt()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				using (OtherPlayer other = new OtherPlayer(server, "owner", server.Channel2Port))
+				{
+					other.Send(Packet.Type.CreateSubRoom, new CreateSubRoom { name = "Over there", playerLimit = 4 });
+					long roomID = other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom).room.id;
+
+					Play.LoginAsGuest(server);
+					Play.RunUntil(() => ChangeChannelManager.channelMoveCoolTime < 0f);
+					GameManager.Get().dispatchEvent(new GameEvent(GameEventType.FOLLOW_ROOM, new FollowRoom(2, roomID, true), null));
+
+					Assert.True(Play.RunUntil(() => SceneManager.GetActiveScene().name == "TestingGround" && GameManager.Get().room != null));
+					Assert.Equal(2, GameManager.Get().channel.serverID);
+					Assert.Equal(roomID, GameManager.Get().room.id);
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+		[Fact]
+		public void LeavingTheRoomGoesBackToTheLobbyWhichListsTheRoomsAgain()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server).OnClickCreateRoom();
+				Scene_Lobby.Get().OnClickCreateRoomOK();
+				Assert.True(Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().room != null));
+				using (OtherPlayer other = new OtherPlayer(server, "other"))
+				{
+					other.Send(Packet.Type.JoinRoom, new JoinRoom { roomID = GameManager.Get().room.id });
+					other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom);
+
+					Scene_Game.Get().OnClickLeaveRoom();
+					Assert.Equal(GameManager.Get().myPlayer.id, other.Receive<PlayerLeftRoom>(Packet.Type.PlayerLeftRoom).playerID);
+					Assert.True(Play.RunUntil(() => Scene_Lobby.Get() != null && Play.TextAt("Scene_Lobby/roomGrid/roomCellPrefab/nameLabel") == " (1/8)"));
+				}
 			}
 			finally
 			{

@@ -19,6 +19,8 @@ public class Scene_Lobby : Scene_Base
 	public ChallengePanel challengePanel;
 	public GameInfoPanel gameInfoPanel;
 	public GameObject[] tabPanels;
+	public ChattingManager chattingManager;
+	public Panel_Report reportPanel;
 
 	public UISprite myCurrentLadderEmblem;
 	public GameObject bestFriendBtn;
@@ -79,6 +81,8 @@ public class Scene_Lobby : Scene_Base
 		if (GameManager.Get().channel != null)
 		{
 			SetChannelLabel();
+			SendSceneChangePacket();
+			SendGetRoomsPacket();
 		}
 
 		if (ChangeChannelManager.Get().hasDelayedFollowRoom)
@@ -133,6 +137,17 @@ public class Scene_Lobby : Scene_Base
 				SendGetRoomsPacket();
 				break;
 
+			case Packet.Type.Say:
+				Say say = Utility.GetExtensible<Say>(packet);
+				ChattingManager.Type chatType = (ChattingManager.Type)say.type;
+				chattingManager.AddChat(new ChatObject(string.Format("{0} : {1}", say.unitName, say.text), ChattingManager.GetChatColor(chatType), chatType));
+				chattingManager.AddReportChat(new ReportChat(say.unitName, say.text, say.playerID, chatType, packet.time));
+				break;
+
+			case Packet.Type.ChatReportResult:
+				GameManager.Get().showAlert(Utility.GetExtensible<ChatReportResult>(packet).message, Panel_Alert.ButtonType.OKAY, null);
+				break;
+
 			case Packet.Type.Alert:
 				GameManager.Get().showAlert(Utility.GetExtensible<Alert>(packet).text, Panel_Alert.ButtonType.OKAY, null);
 				break;
@@ -154,15 +169,16 @@ public class Scene_Lobby : Scene_Base
 		if (OnBackBase())
 			return;
 
-		GameManager.Get().showCustomAlert("게임을 종료하시겠습니까?", string.Empty, delegate(Panel_Alert alert, int result)
+		GameManager.Get().showAlert(LocalizerUtility.Localized("Popup_GameEnd"), Panel_Alert.ButtonType.YES_NO, delegate(Panel_Alert alert, int result)
 		{
 			if (result == 1)
 			{
 				GameManager.Get().clear();
 
 				ClientManager.Close();
+				Application.Quit();
 			}
-		}, Panel_Alert.ButtonType.NONE, null, null, false);
+		});
 	}
 
 	public bool isLoading()
@@ -291,6 +307,31 @@ public class Scene_Lobby : Scene_Base
 
 		Utility.Log("JoinRoom " + roomID);
 		ClientManager.SendPacket(Packet.Type.JoinRoom, joinRoom);
+	}
+
+	public void OnClickReport()
+	{
+		reportPanel.show();
+	}
+
+	public void OnClickShop()
+	{
+		AwesomeSceneManager.Get().Load("Shop");
+	}
+
+	public void OnClickClan()
+	{
+		AwesomeSceneManager.Get().Load("Clan");
+	}
+
+	public void OnClickCollection()
+	{
+		AwesomeSceneManager.Get().Load("Collection");
+	}
+
+	public void OnClickLab()
+	{
+		AwesomeSceneManager.Get().Load("Scene_Laboratory");
 	}
 
 	public void OnClickTab(int index)
