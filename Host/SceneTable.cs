@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -18,20 +20,39 @@ namespace Host
 			{ "00_Intro", new[] { "Scene_Login" } },
 			{ "Title", new[] { "Scene_Login" } },
 			// AwesomeSceneManager: "Lobby" from the login and every OnBack, "TestingGround" as the game (its loading overlay is below).
-			{ "Lobby", new[] { "Scene_Lobby" } },
+			{ "Lobby", new[] { "Scene_Lobby", "Topbar" } },
 			{ "TestingGround", new[] { "Scene_Game" } },
+			// Topbar.OnClickSetting, Panel_CollectionInfo, AwesomeSceneManager.LoadCollection; the ranking's name is the one its Awake loads.
+			{ "Setting", new[] { "Scene_Setting" } },
+			{ "Scene_Laboratory", new[] { "Scene_Lab" } },
+			{ "Collection", new[] { "Scene_Collection" } },
+			{ "Scene_Ranking2", new[] { "Scene_Ranking" } },
 		};
 
 		// Scenes loaded additively over the current one: AwesomeSceneManager's loading overlay.
 		static readonly Dictionary<string, string[]> additiveScenes = new Dictionary<string, string[]>
 		{
 			{ "TestingGround", new[] { "Scene_Loading" } },
+			// the notices over the lobby, unloaded by Scene_Notice.UnloadScene
+			{ "Notice", new[] { "Scene_Notice" } },
 		};
 
 		// What the scenes' animations call by name when they end: root class -> (seconds after load, method).
 		static readonly Dictionary<string, KeyValuePair<float, string>> animationEvents = new Dictionary<string, KeyValuePair<float, string>>
 		{
 			{ "Scene_Logo", new KeyValuePair<float, string>(2f, "OnAnimationEnd") },
+		};
+
+		// Serialized arrays that a scene fills: root class -> (field, number of elements); each element is a blank child named FIELD_i.
+		static readonly Dictionary<string, KeyValuePair<string, int>> arrayFields = new Dictionary<string, KeyValuePair<string, int>>
+		{
+			{ "Scene_Setting", new KeyValuePair<string, int>("chatMacros", 3) },
+		};
+
+		// Children that a scene holds inactive until its code opens them: root class -> child names.
+		static readonly Dictionary<string, string[]> inactiveChildren = new Dictionary<string, string[]>
+		{
+			{ "Scene_Setting", new[] { "panel_controllerSetting" } },
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
@@ -42,6 +63,20 @@ namespace Host
 			return scenes.TryGetValue(sceneName, out roots) ? roots : null;
 		}
 
+		static void FillArray(Component owner, string fieldName, int count)
+		{
+			FieldInfo field = owner.GetType().GetField(fieldName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			Type elementType = field.FieldType.GetElementType();
+			Array elements = Array.CreateInstance(elementType, count);
+			for (int i = 0; i < count; i++)
+			{
+				GameObject element = new GameObject(fieldName + "_" + i);
+				element.transform.SetParent(owner.transform, false);
+				elements.SetValue(element.AddComponent(elementType), i);
+			}
+			field.SetValue(owner, elements);
+		}
+
 		public static void OnSceneLoaded(Scene scene, LoadSceneMode mode)
 		{
 			foreach (string root in Lookup(scene.name, mode))
@@ -50,6 +85,13 @@ namespace Host
 				GameObject go = GameObject.Find(root);
 				if (go != null && animationEvents.TryGetValue(root, out call))
 					go.GetComponent<MonoBehaviour>().Invoke(call.Value, call.Key);
+				KeyValuePair<string, int> array;
+				if (go != null && arrayFields.TryGetValue(root, out array))
+					FillArray(go.GetComponent<MonoBehaviour>(), array.Key, array.Value);
+				string[] children;
+				if (go != null && inactiveChildren.TryGetValue(root, out children))
+					foreach (string child in children)
+						go.transform.Find(child).gameObject.SetActive(false);
 			}
 		}
 	}

@@ -111,6 +111,12 @@ namespace GameServer
 				case Packet.Type.InputCoupon:
 					session.Send(Packet.Type.InputCouponResult, new InputCouponResult { status = FAILED, message = "This coupon is not valid." });
 					return;
+				case Packet.Type.ToggleInviteRoomOption:
+					HandleToggleInviteRoomOption(session, (ToggleInviteRoomOption)request);
+					return;
+				case Packet.Type.ToggleAddFriendOption:
+					HandleToggleAddFriendOption(session, (ToggleAddFriendOption)request);
+					return;
 				case Packet.Type.SceneChange:
 					if (session.player != null)
 					{
@@ -231,8 +237,8 @@ namespace GameServer
 					result.player = player.ToTPlayer();
 					result.channel = new TChannel { type = 0, name = "LOCAL", serverID = 1 };
 					result.changeChannel = login.changeChannel;
-					result.inviteRoomOption = true;
-					result.addFriendOption = true;
+					result.inviteRoomOption = player.inviteRoomOption;
+					result.addFriendOption = player.addFriendOption;
 				}
 			}
 			session.Send(Packet.Type.LoginResult, result);

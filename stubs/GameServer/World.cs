@@ -15,6 +15,8 @@ namespace GameServer
 		public string email;
 		public int accountType;
 		public int scene;
+		public bool inviteRoomOption = true;
+		public bool addFriendOption = true;
 		public Session session;
 		public Room room;
 

@@ -72,6 +72,13 @@ public abstract class Scene_Base : MonoBehaviour, EventListener
 
 	public virtual void handleEvent(GameEvent e)
 	{
+		// logged out (GameManager.clear, then ClientManager.Close) outside the login screen: back to it
+		if (e.type == GameEventType.SOCKET_DISCONNECTED && GameManager.Get().loginResult == null && GameManager.Get().currentScene == this && !(this is Scene_Login))
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("Title");
+			return;
+		}
+
 		if (e.type != GameEventType.SOCKET_GOT_PACKET)
 		{
 			return;
