@@ -47,6 +47,7 @@ namespace Host
 		static readonly Dictionary<string, KeyValuePair<string, int>> arrayFields = new Dictionary<string, KeyValuePair<string, int>>
 		{
 			{ "Scene_Setting", new KeyValuePair<string, int>("chatMacros", 3) },
+			{ "Scene_Lab", new KeyValuePair<string, int>("_labDolEs", 4) },
 		};
 
 		// Children that a scene holds inactive until its code opens them: root class -> child names.
@@ -55,12 +56,23 @@ namespace Host
 			{ "Scene_Setting", new[] { "panel_controllerSetting" } },
 		};
 
+		// The components of the item template of a scene's lists: root class -> (path of the list under the root, class names).
+		static readonly Dictionary<string, KeyValuePair<string, string>[]> listCells = new Dictionary<string, KeyValuePair<string, string>[]>
+		{
+			{ "Scene_Lab", new[] { new KeyValuePair<string, string>("_gettableSkinList/draggablePanel", "LabSkinCell UIDragScrollView") } },
+		};
+
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
 		{
 			string[] roots;
 			if (mode == LoadSceneMode.Additive && additiveScenes.TryGetValue(sceneName, out roots))
 				return roots;
 			return scenes.TryGetValue(sceneName, out roots) ? roots : null;
+		}
+
+		static Type FindType(string name)
+		{
+			return typeof(Scene_Base).Assembly.GetType(name) ?? typeof(UIDraggablePanel2).Assembly.GetType(name);
 		}
 
 		static void FillArray(Component owner, string fieldName, int count)
@@ -88,6 +100,11 @@ namespace Host
 				KeyValuePair<string, int> array;
 				if (go != null && arrayFields.TryGetValue(root, out array))
 					FillArray(go.GetComponent<MonoBehaviour>(), array.Key, array.Value);
+				KeyValuePair<string, string>[] lists;
+				if (go != null && listCells.TryGetValue(root, out lists))
+					foreach (KeyValuePair<string, string> list in lists)
+						foreach (string cell in list.Value.Split(' '))
+							go.transform.Find(list.Key).GetComponent<UIDraggablePanel2>().itemTemplate.AddComponent(FindType(cell));
 				string[] children;
 				if (go != null && inactiveChildren.TryGetValue(root, out children))
 					foreach (string child in children)

@@ -117,6 +117,12 @@ namespace GameServer
 				case Packet.Type.ToggleAddFriendOption:
 					HandleToggleAddFriendOption(session, (ToggleAddFriendOption)request);
 					return;
+				case Packet.Type.LabQueryInfo:
+					HandleLabQueryInfo(session);
+					return;
+				case Packet.Type.LabRequest:
+					HandleLabRequest(session, (LabRequest)request);
+					return;
 				case Packet.Type.SceneChange:
 					if (session.player != null)
 					{

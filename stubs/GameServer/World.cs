@@ -17,6 +17,9 @@ namespace GameServer
 		public int scene;
 		public bool inviteRoomOption = true;
 		public bool addFriendOption = true;
+		public int gameMoney;
+		public int cashMoney;
+		public TLab lab;
 		public Session session;
 		public Room room;
 
@@ -30,6 +33,8 @@ namespace GameServer
 			player.@public.level = 1;
 			player.@public.nowAccess = session != null;
 			player.@private = new TPlayerPrivate();
+			player.@private.gameMoney = gameMoney;
+			player.@private.cashMoney = cashMoney;
 			player.game = new TPlayerGame();
 			return player;
 		}

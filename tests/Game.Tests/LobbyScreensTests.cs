@@ -107,5 +107,51 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+
+		static Scene_Lab OpenLab(GameServer.Server server)
+		{
+			Play.LoginAsGuest(server);
+			AwesomeSceneManager.Get().Load("Scene_Laboratory");
+			Play.RunUntil(() => Play.TextAt("Scene_Lab/_curLevel") == "Lv.1" && GameObject.Find("Scene_Lab/root/panel_alert") == null);
+			return GameObject.Find("Scene_Lab").GetComponent<Scene_Lab>();
+		}
+
+		[Fact]
+		public void TheLabShowsTheServersLabAndTheSkinsItsLevelMakesFromLabXml()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				OpenLab(server).OnClickList();
+
+				Assert.Equal("Lv1 레벨 제조 가능한 피규어들", Play.TextAt("Scene_Lab/_gettableSkinList/panelName"));
+				Assert.Contains(GameObject.Find("Scene_Lab/_gettableSkinList/draggablePanel").GetComponentsInChildren<LabSkinCell>(), cell => cell.name.text == "기본 오니");
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void ALabResearchStartsAndALevelUpWithoutTheMineralsIsRefused()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lab lab = OpenLab(server);
+				lab.OnClickLeftBtn();
+				GameObject.Find("Scene_Lab/root/panel_alert").SendMessage("onOK");
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lab/root/panel_alert/messageLabel") == "Not enough money."));
+				Assert.Equal("Lv.1", Play.TextAt("Scene_Lab/_curLevel"));
+
+				lab.OnClickResearch();
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lab/_statusLabel") == "LAB_RASEARCHING"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }
