@@ -60,6 +60,7 @@ namespace Host
 		static readonly Dictionary<string, KeyValuePair<string, string>[]> listCells = new Dictionary<string, KeyValuePair<string, string>[]>
 		{
 			{ "Scene_Lab", new[] { new KeyValuePair<string, string>("_gettableSkinList/draggablePanel", "LabSkinCell UIDragScrollView") } },
+			{ "Scene_Ranking", new[] { new KeyValuePair<string, string>("table", "RankingCell") } },
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)

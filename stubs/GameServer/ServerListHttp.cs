@@ -1,4 +1,4 @@
-// Stand-in for the game server (the real one is not available here): the server list the client's ServerManager fetches over HTTP.
+// Stand-in for the game server (the real one is not available here): the server list the client's ServerManager fetches over HTTP, and the ranking Scene_Ranking reads.
 using System;
 using System.IO;
 using System.Net;
@@ -7,6 +7,7 @@ using System.Text;
 using System.Text.Json;
 using System.Threading;
 using System.Collections.Generic;
+using sylefen;
 
 namespace GameServer
 {
@@ -104,6 +105,11 @@ namespace GameServer
 					{
 						Respond(stream, "200 OK", ServerListJson());
 					}
+					else if (parts[0] == "GET" && path.StartsWith("/ranking/"))
+					{
+						Console.WriteLine("GameServer: http GET " + path);
+						Respond(stream, "200 OK", RankingJson(path));
+					}
 					else
 					{
 						Respond(stream, "404 Not Found", "");
@@ -143,6 +149,36 @@ namespace GameServer
 			server[KEY_MIN_LEVEL] = 0;
 			server[KEY_MAX_LEVEL] = -1;
 			return JsonSerializer.Serialize(new object[] { server });
+		}
+
+		// GET /ranking/{type}/{nation}: Scene_Ranking's lists. Type 0 (experience) lists the players the server holds, by level;
+		// the ladder, clan and defense lists have no records here, and the client reads "EMPTY_RESULT" as an empty list.
+		string RankingJson(string path)
+		{
+			string[] parts = path.Split('/');
+			if (parts.Length < 3 || parts[2] != "0")
+			{
+				return "EMPTY_RESULT";
+			}
+
+			List<TPlayer> players = new List<TPlayer>();
+			lock (world.sync)
+			{
+				foreach (Player player in world.Accounts)
+				{
+					players.Add(player.ToTPlayer());
+				}
+			}
+			players.Sort((a, b) => a.@public.level != b.@public.level ? b.@public.level.CompareTo(a.@public.level) : a.id.CompareTo(b.id));
+
+			List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();
+			foreach (TPlayer player in players)
+			{
+				rows.Add(new Dictionary<string, object> {
+					{ "key", "Scene_Ranking0" }, { "userrank", rows.Count + 1 }, { "userid", player.id }, { "nickname", player.@public.name },
+					{ "level", player.@public.level }, { "exp", "0" }, { "playtoonrank", 1 } });
+			}
+			return rows.Count == 0 ? "EMPTY_RESULT" : JsonSerializer.Serialize(rows);
 		}
 	}
 }

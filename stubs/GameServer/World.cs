@@ -99,6 +99,11 @@ namespace GameServer
 			get { lock (sync) { return Online().Count; } }
 		}
 
+		public List<Player> Accounts
+		{
+			get { return accounts; }
+		}
+
 		public List<Player> Online()
 		{
 			List<Player> online = new List<Player>();

@@ -153,5 +153,26 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+
+		[Fact]
+		public void TheRankingReadsTheServersPlayersOverHttpAndItsButtonsSwitchLists()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server);
+				string me = "LV.1 " + GameManager.Get().myPlayer.tplayer.@public.name;
+				AwesomeSceneManager.Get().Load("Scene_Ranking2");
+				System.Func<RankingCell[]> cells = () => GameObject.Find("Scene_Ranking/table").GetComponentsInChildren<RankingCell>();
+				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Ranking/table") != null && System.Array.Exists(cells(), c => c.name.text == me && c.focus.activeSelf)));
+
+				GameObject.Find("Scene_Ranking").SendMessage("OnGetRanking1");
+				Assert.True(Play.RunUntil(() => !System.Array.Exists(cells(), c => c.name.text == me)));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }
