@@ -25,6 +25,11 @@ namespace Host
 			// AwesomeSceneManager.Load(name) from the lobby's buttons: the friends and the clan screens.
 			{ "Friend", new[] { "Scene_Friend" } },
 			{ "Clan", new[] { "Scene_Clan" } },
+			// Topbar.OnClickSetting, Panel_CollectionInfo, AwesomeSceneManager.LoadCollection; the ranking's name is the one its Awake loads.
+			{ "Setting", new[] { "Scene_Setting" } },
+			{ "Scene_Laboratory", new[] { "Scene_Lab" } },
+			{ "Collection", new[] { "Scene_Collection" } },
+			{ "Scene_Ranking2", new[] { "Scene_Ranking" } },
 		};
 
 		// Scenes loaded additively over the current one: AwesomeSceneManager's loading overlay.
@@ -94,12 +99,46 @@ namespace Host
 			{ "Scene_Clan/clanMemberScrollView/itemTemplate", new[] { "ClanMemberCell", "UIDragScrollView" } },
 		};
 
+		// Serialized arrays that a scene fills: root class -> (field, number of elements); each element is a blank child named FIELD_i.
+		static readonly Dictionary<string, KeyValuePair<string, int>> arrayFields = new Dictionary<string, KeyValuePair<string, int>>
+		{
+			{ "Scene_Setting", new KeyValuePair<string, int>("chatMacros", 3) },
+			{ "Scene_Lab", new KeyValuePair<string, int>("_labDolEs", 4) },
+		};
+
+		// Children that a scene holds inactive until its code opens them: root class -> child names.
+		static readonly Dictionary<string, string[]> inactiveChildren = new Dictionary<string, string[]>
+		{
+			{ "Scene_Setting", new[] { "panel_controllerSetting" } },
+		};
+
+		// The components of the item template of a scene's lists: root class -> (path of the list under the root, class names).
+		static readonly Dictionary<string, KeyValuePair<string, string>[]> listCells = new Dictionary<string, KeyValuePair<string, string>[]>
+		{
+			{ "Scene_Lab", new[] { new KeyValuePair<string, string>("_gettableSkinList/draggablePanel", "LabSkinCell UIDragScrollView") } },
+			{ "Scene_Ranking", new[] { new KeyValuePair<string, string>("table", "RankingCell") } },
+		};
+
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
 		{
 			string[] roots;
 			if (mode == LoadSceneMode.Additive && additiveScenes.TryGetValue(sceneName, out roots))
 				return roots;
 			return scenes.TryGetValue(sceneName, out roots) ? roots : null;
+		}
+
+		static void FillArray(Component owner, string fieldName, int count)
+		{
+			FieldInfo field = owner.GetType().GetField(fieldName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			Type elementType = field.FieldType.GetElementType();
+			Array elements = Array.CreateInstance(elementType, count);
+			for (int i = 0; i < count; i++)
+			{
+				GameObject element = new GameObject(fieldName + "_" + i);
+				element.transform.SetParent(owner.transform, false);
+				elements.SetValue(element.AddComponent(elementType), i);
+			}
+			field.SetValue(owner, elements);
 		}
 
 		public static void OnSceneLoaded(Scene scene, LoadSceneMode mode)
@@ -137,6 +176,18 @@ namespace Host
 					t.gameObject.SetActive(false);
 					t.SetParent(null, false);
 				}
+				KeyValuePair<string, int> array;
+				if (go != null && arrayFields.TryGetValue(root, out array))
+					FillArray(go.GetComponent<MonoBehaviour>(), array.Key, array.Value);
+				KeyValuePair<string, string>[] lists;
+				if (go != null && listCells.TryGetValue(root, out lists))
+					foreach (KeyValuePair<string, string> list in lists)
+						foreach (string cell in list.Value.Split(' '))
+							go.transform.Find(list.Key).GetComponent<UIDraggablePanel2>().itemTemplate.AddComponent(FindType(cell));
+				string[] children;
+				if (go != null && inactiveChildren.TryGetValue(root, out children))
+					foreach (string child in children)
+						go.transform.Find(child).gameObject.SetActive(false);
 			}
 		}
 

@@ -111,6 +111,18 @@ namespace GameServer
 				case Packet.Type.InputCoupon:
 					session.Send(Packet.Type.InputCouponResult, new InputCouponResult { status = FAILED, message = "This coupon is not valid." });
 					return;
+				case Packet.Type.ToggleInviteRoomOption:
+					HandleToggleInviteRoomOption(session, (ToggleInviteRoomOption)request);
+					return;
+				case Packet.Type.ToggleAddFriendOption:
+					HandleToggleAddFriendOption(session, (ToggleAddFriendOption)request);
+					return;
+				case Packet.Type.LabQueryInfo:
+					HandleLabQueryInfo(session);
+					return;
+				case Packet.Type.LabRequest:
+					HandleLabRequest(session, (LabRequest)request);
+					return;
 				case Packet.Type.SceneChange:
 					if (session.player != null)
 					{
@@ -255,8 +267,8 @@ namespace GameServer
 					result.player = player.ToTPlayer();
 					result.channel = new TChannel { type = 0, name = World.ChannelNames[session.channel - 1], serverID = session.channel };
 					result.changeChannel = login.changeChannel;
-					result.inviteRoomOption = true;
-					result.addFriendOption = true;
+					result.inviteRoomOption = player.inviteRoomOption;
+					result.addFriendOption = player.addFriendOption;
 				}
 			}
 			session.Send(Packet.Type.LoginResult, result);

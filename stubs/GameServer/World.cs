@@ -15,6 +15,9 @@ namespace GameServer
 		public string email;
 		public int accountType;
 		public int scene;
+		public bool inviteRoomOption = true;
+		public bool addFriendOption = true;
+		public TLab lab;
 		public Session session;
 		public Room room;
 		public List<Player> friends = new List<Player>();
@@ -106,6 +109,11 @@ namespace GameServer
 			get { lock (sync) { return Online().Count; } }
 		}
 
+		public List<Player> Accounts
+		{
+			get { return accounts; }
+		}
+
 		public List<Player> Online()
 		{
 			List<Player> online = new List<Player>();
@@ -137,11 +145,6 @@ namespace GameServer
 		{
 			string lower = (name ?? string.Empty).ToLowerInvariant();
 			return Array.Exists(badWords, word => word.Trim().Length > 0 && lower.Contains(word.Trim()));
-		}
-
-		public List<Player> Accounts
-		{
-			get { return accounts; }
 		}
 
 		public Player FindByID(long id)

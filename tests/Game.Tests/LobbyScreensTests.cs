@@ -1,0 +1,178 @@
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	// The screens opened from the lobby: settings, lab, ranking, collection, notices.
+	[Collection("PlayerLoop")]
+	public class LobbyScreensTests
+	{
+		static Scene_Setting OpenSettings(GameServer.Server server)
+		{
+			Play.LoginAsGuest(server);
+			Topbar.Get().OnClickSetting();
+			Play.RunUntil(() => Scene_Setting.Get() != null);
+			return Scene_Setting.Get();
+		}
+
+		static void AgainAsTheSameGuest(GameServer.Server server)
+		{
+			string id = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+			int accountType = PlayerPrefs.GetInt(Constants.KEY_LATEST_LOGIN_TYPE, -1);
+			Play.ToLoginScreen(server);
+			PlayerPrefs.SetString(Constants.KEY_ID, id);
+			PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, accountType);
+			Scene_Login.Get().OnLoginGuest();
+			Play.RunUntil(() => Scene_Lobby.Get() != null && GameManager.Get().currentScene == Scene_Lobby.Get());
+		}
+
+		[Fact]
+		public void TheSettingsOptionsAreKeptInPlayerPrefsAndByTheServerForTheNextLogin()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				OpenSettings(server).OnInvitePushOff();
+				Scene_Setting.Get().OnFriendRequestAllowOff();
+				Scene_Setting.Get().OnBgmMute();
+				Play.RunFor(0.5f);
+				Assert.Equal(0, PlayerPrefs.GetInt("InviteRoomEnabled", 1));
+				Assert.Equal(0, PlayerPrefs.GetInt("AudioBGMEnabled", 1));
+
+				AgainAsTheSameGuest(server);
+				Assert.False(GameManager.Get().inviteRoomEnabled);
+				Assert.False(GameManager.Get().friendRequestEnabled);
+			}
+			finally
+			{
+				GameManager.Get().bgmEnabled = true;
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void ACouponCodeIsSentAndTheServersAnswerShows()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				OpenSettings(server).OnClickCoupon();
+				GameObject.Find("Scene_Setting/root/DIALOG_REGISTER_COUPONCODE_TITLE/input").GetComponent<UIInput>().value = "ABCD-1234";
+				GameObject.Find("Scene_Setting/root/DIALOG_REGISTER_COUPONCODE_TITLE").SendMessage("onOK");
+
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Setting/root/panel_alert/messageLabel") == "This coupon is not valid."));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheChatMacrosAreSavedAndShownAgain()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Setting setting = OpenSettings(server);
+				setting.OnClickMacroSetting();
+				setting.chatMacroSlotName.value = "Greetings";
+				setting.chatMacros[0].value = "hello";
+				setting.OnClickSaveMacro();
+				setting.OnClickMacroSetting();
+
+				Assert.Equal("Greetings", MacroManager.get().GetMacroName(0));
+				Assert.Equal("hello", Play.TextAt("Scene_Setting/chatMacros_0/label"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void LoggingOutClosesTheConnectionAndShowsTheLoginScreen()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				OpenSettings(server).OnClickToLogin();
+				GameObject.Find("Scene_Setting/root/DIALOG_RESET_GAME_PROGRESS").SendMessage("onOK");
+
+				Assert.True(Play.RunUntil(() => GameManager.Get().currentScene is Scene_Login));
+				Assert.Null(GameManager.Get().loginResult);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		static Scene_Lab OpenLab(GameServer.Server server)
+		{
+			Play.LoginAsGuest(server);
+			AwesomeSceneManager.Get().Load("Scene_Laboratory");
+			Play.RunUntil(() => Play.TextAt("Scene_Lab/_curLevel") == "Lv.1" && GameObject.Find("Scene_Lab/root/panel_alert") == null);
+			return GameObject.Find("Scene_Lab").GetComponent<Scene_Lab>();
+		}
+
+		[Fact]
+		public void TheLabShowsTheServersLabAndTheSkinsItsLevelMakesFromLabXml()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				OpenLab(server).OnClickList();
+
+				Assert.Equal("Lv1 레벨 제조 가능한 피규어들", Play.TextAt("Scene_Lab/_gettableSkinList/panelName"));
+				Assert.Contains(GameObject.Find("Scene_Lab/_gettableSkinList/draggablePanel").GetComponentsInChildren<LabSkinCell>(), cell => cell.name.text == "기본 오니");
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void ALabResearchStartsAndALevelUpWithoutTheMineralsIsRefused()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lab lab = OpenLab(server);
+				lab.OnClickLeftBtn();
+				GameObject.Find("Scene_Lab/root/panel_alert").SendMessage("onOK");
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lab/root/panel_alert/messageLabel") == "Not enough money."));
+				Assert.Equal("Lv.1", Play.TextAt("Scene_Lab/_curLevel"));
+
+				lab.OnClickResearch();
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lab/_statusLabel") == "LAB_RASEARCHING"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheRankingReadsTheServersPlayersOverHttpAndItsButtonsSwitchLists()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server);
+				string me = "LV.1 " + GameManager.Get().myPlayer.tplayer.@public.name;
+				AwesomeSceneManager.Get().Load("Scene_Ranking2");
+				System.Func<RankingCell[]> cells = () => GameObject.Find("Scene_Ranking/table").GetComponentsInChildren<RankingCell>();
+				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Ranking/table") != null && System.Array.Exists(cells(), c => c.name.text == me && c.focus.activeSelf)));
+
+				GameObject.Find("Scene_Ranking").SendMessage("OnGetRanking1");
+				Assert.True(Play.RunUntil(() => !System.Array.Exists(cells(), c => c.name.text == me)));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+	}
+}
