@@ -39,6 +39,13 @@ namespace Host
 			{ "Scene_Logo", new KeyValuePair<float, string>(2f, "OnAnimationEnd") },
 		};
 
+		// Objects of no class of the game's own that a scene holds and keeps across scenes: the common pack, which the clan
+		// scene looks for (without it, it goes to the title).
+		static readonly Dictionary<string, string[]> keptObjects = new Dictionary<string, string[]>
+		{
+			{ "Scene_Start", new[] { "LMCommonPack" } },
+		};
+
 		// Panels that the scenes hold closed (inactive) until a button opens them: path -> the panel's classes.
 		static readonly Dictionary<string, string[]> panels = new Dictionary<string, string[]>
 		{
@@ -51,6 +58,7 @@ namespace Host
 			{ "Scene_Friend/friendListScrollView/itemTemplate", new[] { "FriendMemberCell", "UIDragScrollView" } },
 			{ "Scene_Friend/friendRequestScrollView/itemTemplate", new[] { "FriendRequestCell", "UIDragScrollView" } },
 			{ "Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", new[] { "PostBoxCell", "UIDragScrollView" } },
+			{ "Scene_Clan/clanMemberScrollView/itemTemplate", new[] { "ClanMemberCell", "UIDragScrollView" } },
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
@@ -63,6 +71,10 @@ namespace Host
 
 		public static void OnSceneLoaded(Scene scene, LoadSceneMode mode)
 		{
+			string[] kept;
+			if (keptObjects.TryGetValue(scene.name, out kept))
+				foreach (string name in kept)
+					UnityEngine.Object.DontDestroyOnLoad(new GameObject(name));
 			foreach (string root in Lookup(scene.name, mode))
 			{
 				KeyValuePair<float, string> call;

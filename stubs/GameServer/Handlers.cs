@@ -160,6 +160,21 @@ namespace GameServer
 				case Packet.Type.RequestGetPost:
 					HandleRequestGetPost(session, (RequestGetPost)request);
 					return;
+				case Packet.Type.GetClan:
+				case Packet.Type.CreateClan:
+				case Packet.Type.InviteClan:
+				case Packet.Type.AcceptClanInvite:
+				case Packet.Type.UnregisterClan:
+				case Packet.Type.DestroyClan:
+				case Packet.Type.SetClanComment:
+				case Packet.Type.DepositClanGameMoney:
+				case Packet.Type.BanClanMember:
+				case Packet.Type.SetClanMemberAs:
+				case Packet.Type.ChangeClanMaster:
+				case Packet.Type.ChangeClanMark:
+				case Packet.Type.ChangeClanName:
+					HandleClan(session, packet.type, request);
+					return;
 				case Packet.Type.SpecialActionRequest:
 					if (session.player != null)
 					{

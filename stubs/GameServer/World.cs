@@ -20,10 +20,13 @@ namespace GameServer
 		public List<Player> friends = new List<Player>();
 		public List<Player> incoming = new List<Player>();
 		public string comment = string.Empty;
+		public int level = 1;
 		public int gameMoney;
 		public int cashMoney;
 		public List<TItem> items = new List<TItem>();
 		public List<TPost> posts = new List<TPost>();
+		public Clan clan;
+		public int clanDeposit;
 
 		public TPlayer ToTPlayer()
 		{
@@ -32,8 +35,10 @@ namespace GameServer
 			player.@public = new TPlayerPublic();
 			player.@public.name = name;
 			player.@public.userID = userID;
-			player.@public.level = 1;
+			player.@public.level = level;
 			player.@public.nowAccess = session != null;
+			player.@public.clanID = clan != null ? clan.id : 0;
+			player.@public.clanName = clan != null ? clan.name : string.Empty;
 			player.@private = new TPlayerPrivate();
 			player.@private.gameMoney = gameMoney;
 			player.@private.cashMoney = cashMoney;
@@ -98,6 +103,12 @@ namespace GameServer
 		long nextRoomID = 1;
 		int nextPostID = 1;
 
+		// The level new players start at (the clan opens from level 5 in the client's data).
+		public int playerLevel = 1;
+
+		public readonly List<Clan> clans = new List<Clan>();
+		public long nextClanID = 1;
+
 		public int PlayerCount
 		{
 			get { lock (sync) { return Online().Count; } }
@@ -155,6 +166,7 @@ namespace GameServer
 			player.name = string.IsNullOrEmpty(name) ? "Player" + player.id : name;
 			player.email = email;
 			player.accountType = accountType;
+			player.level = playerLevel;
 			accounts.Add(player);
 			AddPost(player, new TPost { type = (int)TPost.Type.NORMAL, message = "Welcome! 1000 minerals.", gold = 1000 });
 			return player;

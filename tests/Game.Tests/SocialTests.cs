@@ -13,6 +13,13 @@ namespace Game.Tests
 			return UnityEngine.Object.FindObjectsOfType<UILabel>().Any(label => label.text == text && label.gameObject.activeInHierarchy);
 		}
 
+		// The open alert that shows the text (an alert being hidden is disabled).
+		static Panel_Alert Alert(string text)
+		{
+			Assert.True(Play.RunUntil(() => UnityEngine.Object.FindObjectsOfType<Panel_Alert>().Any(a => a.enabled && a.messageLabel.text == text)));
+			return UnityEngine.Object.FindObjectsOfType<Panel_Alert>().First(a => a.enabled && a.messageLabel.text == text);
+		}
+
 		static T Open<T>(string sceneName) where T : Scene_Base
 		{
 			AwesomeSceneManager.Get().Load(sceneName);
@@ -109,6 +116,39 @@ namespace Game.Tests
 
 				LoginAgain(server, guestID);
 				Assert.Equal(1000, GameManager.Get().myPlayer.tplayer.@private.gameMoney);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void AClanIsCreatedListsItsMasterTakesACommentAndIsLeft()
+		{
+			GameServer.Server server = Play.StartServer();
+			server.World.playerLevel = 5;
+			try
+			{
+				Play.LoginAsGuest(server);
+				string name = GameManager.Get().myPlayer.tplayer.@public.name;
+				Scene_Clan clan = Open<Scene_Clan>("Clan");
+				clan.OnCreateClan();
+				Alert("다음의 이름으로 클랜을 창설하시겠습니까? Scene_Clan").onOK();
+				Panel_Input_Alert input = (Panel_Input_Alert)Alert("클랜 이름 입력");
+				input.text = "Knights";
+				input.onOK();
+				Alert("다음의 이름으로 클랜을 창설하시겠습니까? Knights").onOK();
+				Assert.True(Play.RunUntil(() => Shows("The clan Knights has been created.") && Play.TextAt("Scene_Clan/clanMemberScrollView/itemTemplate/name") == name));
+				Assert.Equal("마스터", Play.TextAt("Scene_Clan/clanMemberScrollView/itemTemplate/rank"));
+
+				clan.clanCommentInput.value = "Welcome knights";
+				clan.OnClickSetComment();
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Clan/clanNotice") == "클랜 공지사항 : Welcome knights"));
+
+				clan.OnClickLeaveClan();
+				Alert("클랜을 탈퇴하시겠습니까?").onOK();
+				Assert.True(Play.RunUntil(() => Shows("You left the clan Knights.") && GameManager.Get().myPlayer.tclan == null));
 			}
 			finally
 			{

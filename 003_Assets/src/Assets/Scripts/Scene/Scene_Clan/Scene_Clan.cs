@@ -428,8 +428,8 @@ public class Scene_Clan : Scene_Base
 
 	public void OnClickDonate() 
 	{
-		Panel_Alert alert = GameManager.Get().showCustomAlert("Enter deposit gp to stage item shop screen clan depositories.",
-		                                 LocalizerUtility.Localized(""),
+		Panel_Alert alert = GameManager.Get().showCustomAlert("Prefab/panel_alert_input",
+		                                 LocalizerUtility.Localized("Enter deposit gp to stage item shop screen clan depositories."),
 		                                 delegate( Panel_Alert alert2, int result2 ) {
 			if ( result2 >= (int) Panel_Alert.ButtonType.OKAY ) {				
 				int value = 0;
@@ -480,7 +480,7 @@ public class Scene_Clan : Scene_Base
 
 	void ShowCreateClanInputName()
 	{
-		Panel_Alert alert = GameManager.Get ().showCustomAlert ("클랜 이름 입력", LocalizerUtility.Localized(""), delegate(Panel_Alert alert2, int result2) {
+		Panel_Alert alert = GameManager.Get ().showCustomAlert ("Prefab/panel_alert_input", LocalizerUtility.Localized("클랜 이름 입력"), delegate(Panel_Alert alert2, int result2) {
 			if (result2 >= (int)Panel_Alert.ButtonType.OKAY) {
 				string enteredName = ((Panel_Input_Alert) alert2).text.Trim();
 				
@@ -527,7 +527,7 @@ public class Scene_Clan : Scene_Base
 
 	public void OnClickInviteMember()
 	{
-		Panel_Alert alert = GameManager.Get ().showCustomAlert("초대할 상대방의 아이디를 입력해주세요.", LocalizerUtility.Localized(""), delegate( Panel_Alert alert2, int result2 ) {
+		Panel_Alert alert = GameManager.Get ().showCustomAlert("Prefab/panel_alert_input", LocalizerUtility.Localized("초대할 상대방의 아이디를 입력해주세요."), delegate( Panel_Alert alert2, int result2 ) {
 				if ( result2 >= (int) Panel_Alert.ButtonType.OKAY ) {
 					PostInviteClanMember (((Panel_Input_Alert)alert2).text);
 				}
