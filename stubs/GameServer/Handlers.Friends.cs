@@ -61,6 +61,11 @@ namespace GameServer
 				result.message = "A friend request was sent to " + target.name + ".";
 			}
 			session.Send(Packet.Type.AddFriendResult, result);
+			// the other player, when connected, gets the request or the new friend in a fresh list
+			if (result.status == SUCCESS && target.session != null)
+			{
+				HandleGetFriends(target.session);
+			}
 		}
 
 		// Removes a friend, or turns down a friend's request.
