@@ -12,7 +12,8 @@ namespace GameServer
 			{
 				return;
 			}
-			GetFriendsResult result = new GetFriendsResult { status = SUCCESS, message = string.Empty, myComment = player.comment, showRecommendFriend = true };
+			GetFriendsResult result = new GetFriendsResult { status = SUCCESS, message = string.Empty, myComment = player.comment,
+				recommended = player.recommended != null ? player.recommended.ToTPlayer() : null, showRecommendFriend = player.recommended == null };
 			foreach (Player friend in player.friends)
 			{
 				result.players.Add(friend.ToTPlayer());
@@ -81,6 +82,29 @@ namespace GameServer
 				result.message = string.Empty;
 			}
 			session.Send(Packet.Type.RemoveFriendResult, result);
+		}
+
+		// The player who brought this one to the game, by user id, named once.
+		void HandleSetRecommendFriend(Session session, SetRecommendFriend recommend)
+		{
+			Player player = session.player;
+			Player target = world.Accounts.Find(p => p.userID == recommend.userID);
+			SetRecommendFriendResult result = new SetRecommendFriendResult { status = FAILED };
+			if (player == null || target == null || target == player)
+			{
+				result.message = "There is no such player.";
+			}
+			else if (player.recommended != null)
+			{
+				result.message = "You have named who recommended the game already.";
+			}
+			else
+			{
+				player.recommended = target;
+				result.status = SUCCESS;
+				result.message = string.Empty;
+			}
+			session.Send(Packet.Type.SetRecommendFriendResult, result);
 		}
 
 		void HandleSetFriendComment(Session session, SetFriendComment comment)

@@ -151,6 +151,9 @@ namespace GameServer
 				case Packet.Type.RemoveFriend:
 					HandleRemoveFriend(session, (RemoveFriend)request);
 					return;
+				case Packet.Type.SetRecommendFriend:
+					HandleSetRecommendFriend(session, (SetRecommendFriend)request);
+					return;
 				case Packet.Type.SetFriendComment:
 					HandleSetFriendComment(session, (SetFriendComment)request);
 					return;

@@ -19,6 +19,7 @@ namespace GameServer
 		public Room room;
 		public List<Player> friends = new List<Player>();
 		public List<Player> incoming = new List<Player>();
+		public Player recommended;
 		public string comment = string.Empty;
 		public int level = 1;
 		public int gameMoney;
