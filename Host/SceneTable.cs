@@ -87,10 +87,10 @@ namespace Host
 				{
 					if (!panel.Key.StartsWith(root + "/"))
 						continue;
-					int slash = panel.Key.LastIndexOf('/');
-					GameObject p = new GameObject(panel.Key.Substring(slash + 1));
+					string parent = panel.Key.Substring(0, panel.Key.LastIndexOf('/'));
+					GameObject p = new GameObject(panel.Key.Substring(parent.Length + 1));
 					p.SetActive(false);
-					p.transform.SetParent(slash > root.Length ? go.transform.Find(panel.Key.Substring(root.Length + 1, slash - root.Length - 1)) : go.transform, false);
+					p.transform.SetParent(parent == root ? go.transform : go.transform.Find(parent.Substring(root.Length + 1)), false);
 					foreach (string className in panel.Value)
 						p.AddComponent(FindClass(className));
 				}
