@@ -61,6 +61,12 @@ namespace Host
 			{ "Scene_Clan/clanMemberScrollView/itemTemplate", new[] { "ClanMemberCell", "UIDragScrollView" } },
 		};
 
+		// Arrays of objects that a scene's component holds (a serialized array is otherwise empty): root class and field -> length.
+		static readonly Dictionary<string, int> arrays = new Dictionary<string, int>
+		{
+			{ "Scene_Clan.setClanMarkSlotLabels", 4 },
+		};
+
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
 		{
 			string[] roots;
@@ -83,6 +89,20 @@ namespace Host
 					continue;
 				if (animationEvents.TryGetValue(root, out call))
 					go.GetComponent<MonoBehaviour>().Invoke(call.Value, call.Key);
+				foreach (KeyValuePair<string, int> array in arrays)
+				{
+					if (!array.Key.StartsWith(root + "."))
+						continue;
+					FieldInfo field = FindClass(root).GetField(array.Key.Substring(root.Length + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					Array items = Array.CreateInstance(field.FieldType.GetElementType(), array.Value);
+					for (int i = 0; i < array.Value; i++)
+					{
+						GameObject item = new GameObject(field.Name + i);
+						item.transform.SetParent(go.transform, false);
+						items.SetValue(item.AddComponent(field.FieldType.GetElementType()), i);
+					}
+					field.SetValue(go.GetComponent(FindClass(root)), items);
+				}
 				foreach (KeyValuePair<string, string[]> panel in panels)
 				{
 					if (!panel.Key.StartsWith(root + "/"))

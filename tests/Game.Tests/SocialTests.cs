@@ -124,7 +124,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void AClanIsCreatedListsItsMasterTakesACommentAndIsLeft()
+		public void AClanIsCreatedListsItsMasterTakesACommentAndAMarkAndIsLeft()
 		{
 			GameServer.Server server = Play.StartServer();
 			server.World.playerLevel = 5;
@@ -145,6 +145,12 @@ namespace Game.Tests
 				clan.clanCommentInput.value = "Welcome knights";
 				clan.OnClickSetComment();
 				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Clan/clanNotice") == "클랜 공지사항 : Welcome knights"));
+
+				clan.OnClickSetClanMark();
+				Assert.Equal("클랜 마크 번호 1", Play.TextAt("Scene_Clan/setClanMarkSlotLabels0"));
+				clan.OnClickSaveClanMark();
+				Alert("클랜 마크를 변경하시겠습니까? 클랜 미네랄 0 차감됩니다.").onOK();
+				Assert.True(Play.RunUntil(() => Shows("The clan mark has been changed.")));
 
 				clan.OnClickLeaveClan();
 				Alert("클랜을 탈퇴하시겠습니까?").onOK();
