@@ -622,7 +622,7 @@ public class Scene_Clan : Scene_Base
 			return;
 		}
 
-		Panel_Alert alert = GameManager.Get().showCustomAlert("변경할 클랜 이름",
+		Panel_Alert alert = GameManager.Get().showCustomAlert("Prefab/panel_alert_input",
 		                                 LocalizerUtility.Localized("클랜 이름을 입력 해주세요."), 
 		                                 delegate( Panel_Alert alert2, int result2 ) {
 			if ( result2 >= (int) Panel_Alert.ButtonType.OKAY ) {
