@@ -104,6 +104,7 @@ namespace Host
 		{
 			{ "Scene_Setting", new KeyValuePair<string, int>("chatMacros", 3) },
 			{ "Scene_Lab", new KeyValuePair<string, int>("_labDolEs", 4) },
+			{ "Scene_Clan", new KeyValuePair<string, int>("setClanMarkSlotLabels", 4) },
 		};
 
 		// Children that a scene holds inactive until its code opens them: root class -> child names.

@@ -169,6 +169,9 @@ namespace GameServer
 				case Packet.Type.RemoveFriend:
 					HandleRemoveFriend(session, (RemoveFriend)request);
 					return;
+				case Packet.Type.SetRecommendFriend:
+					HandleSetRecommendFriend(session, (SetRecommendFriend)request);
+					return;
 				case Packet.Type.SetFriendComment:
 					HandleSetFriendComment(session, (SetFriendComment)request);
 					return;
@@ -177,6 +180,21 @@ namespace GameServer
 					return;
 				case Packet.Type.RequestGetPost:
 					HandleRequestGetPost(session, (RequestGetPost)request);
+					return;
+				case Packet.Type.GetClan:
+				case Packet.Type.CreateClan:
+				case Packet.Type.InviteClan:
+				case Packet.Type.AcceptClanInvite:
+				case Packet.Type.UnregisterClan:
+				case Packet.Type.DestroyClan:
+				case Packet.Type.SetClanComment:
+				case Packet.Type.DepositClanGameMoney:
+				case Packet.Type.BanClanMember:
+				case Packet.Type.SetClanMemberAs:
+				case Packet.Type.ChangeClanMaster:
+				case Packet.Type.ChangeClanMark:
+				case Packet.Type.ChangeClanName:
+					HandleClan(session, packet.type, request);
 					return;
 				case Packet.Type.SpecialActionRequest:
 					if (session.player != null)

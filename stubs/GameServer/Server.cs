@@ -25,6 +25,7 @@ namespace GameServer
 		public int Port { get; private set; }
 		public int HttpPort { get { return http.Port; } }
 		public int Channel2Port { get; private set; }
+		public World World { get { return world; } }
 
 		public Server()
 		{

@@ -22,11 +22,15 @@ namespace GameServer
 		public Room room;
 		public List<Player> friends = new List<Player>();
 		public List<Player> incoming = new List<Player>();
+		public Player recommended;
 		public string comment = string.Empty;
+		public int level = 1;
 		public int gameMoney;
 		public int cashMoney;
 		public List<TItem> items = new List<TItem>();
 		public List<TPost> posts = new List<TPost>();
+		public Clan clan;
+		public int clanDeposit;
 
 		public TPlayer ToTPlayer()
 		{
@@ -35,8 +39,10 @@ namespace GameServer
 			player.@public = new TPlayerPublic();
 			player.@public.name = name;
 			player.@public.userID = userID;
-			player.@public.level = 1;
+			player.@public.level = level;
 			player.@public.nowAccess = session != null;
+			player.@public.clanID = clan != null ? clan.id : 0;
+			player.@public.clanName = clan != null ? clan.name : string.Empty;
 			player.@private = new TPlayerPrivate();
 			player.@private.gameMoney = gameMoney;
 			player.@private.cashMoney = cashMoney;
@@ -104,6 +110,12 @@ namespace GameServer
 		long nextRoomID = 1;
 		int nextPostID = 1;
 
+		// The level new players start at (the clan opens from level 5 in the client's data).
+		public int playerLevel = 1;
+
+		public readonly List<Clan> clans = new List<Clan>();
+		public long nextClanID = 1;
+
 		public int PlayerCount
 		{
 			get { lock (sync) { return Online().Count; } }
@@ -161,6 +173,7 @@ namespace GameServer
 			player.name = string.IsNullOrEmpty(name) ? "Player" + player.id : name;
 			player.email = email;
 			player.accountType = accountType;
+			player.level = playerLevel;
 			accounts.Add(player);
 			AddPost(player, new TPost { type = (int)TPost.Type.NORMAL, message = "Welcome! 1000 minerals.", gold = 1000 });
 			return player;
