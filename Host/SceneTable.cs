@@ -20,6 +20,8 @@ namespace Host
 			// AwesomeSceneManager: "Lobby" from the login and every OnBack, "TestingGround" as the game (its loading overlay is below).
 			{ "Lobby", new[] { "Scene_Lobby" } },
 			{ "TestingGround", new[] { "Scene_Game" } },
+			// AwesomeSceneManager.LoadShop (the lobby, Scene_Friend, Panel_CollectionInfo): the shop and its top bar of minerals and gas.
+			{ "Shop", new[] { "Scene_Shop", "Topbar" } },
 		};
 
 		// Scenes loaded additively over the current one: AwesomeSceneManager's loading overlay.

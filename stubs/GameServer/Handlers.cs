@@ -97,11 +97,17 @@ namespace GameServer
 					HandleNameCheck(session, (NameCheck)request);
 					return;
 				case Packet.Type.BuyItem:
-				{
-					BuyItem buy = (BuyItem)request;
-					session.Send(Packet.Type.BuyItemResult, new BuyItemResult { status = FAILED, message = PurchaseRefusal(buy.signedData), itemID = buy.dataID, eventBuy = buy.eventBuy, player = MyTPlayer(session) });
+					HandleBuyItem(session, (BuyItem)request);
 					return;
-				}
+				case Packet.Type.UseItem:
+					HandleUseItem(session, (UseItem)request);
+					return;
+				case Packet.Type.UnequipItem:
+					HandleUnequipItem(session, (UnequipItem)request);
+					return;
+				case Packet.Type.SellItem:
+					HandleSellItem(session, (SellItem)request);
+					return;
 				case Packet.Type.GiftItem:
 				{
 					GiftItem gift = (GiftItem)request;

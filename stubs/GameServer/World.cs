@@ -17,6 +17,12 @@ namespace GameServer
 		public int scene;
 		public Session session;
 		public Room room;
+		public int level = 1;
+		public int gameMoney;
+		public int cashMoney;
+		public int humanAvatarID;
+		public int oniAvatarID;
+		public List<TItem> items = new List<TItem>();
 
 		public TPlayer ToTPlayer()
 		{
@@ -25,9 +31,14 @@ namespace GameServer
 			player.@public = new TPlayerPublic();
 			player.@public.name = name;
 			player.@public.userID = userID;
-			player.@public.level = 1;
+			player.@public.level = level;
 			player.@public.nowAccess = session != null;
 			player.@private = new TPlayerPrivate();
+			player.@private.gameMoney = gameMoney;
+			player.@private.cashMoney = cashMoney;
+			player.@private.humanAvatarID = player.@public.humanAvatarID = humanAvatarID;
+			player.@private.oniAvatarID = player.@public.oniAvatarID = oniAvatarID;
+			player.@private.items.AddRange(items);
 			player.game = new TPlayerGame();
 			return player;
 		}
@@ -85,6 +96,9 @@ namespace GameServer
 		readonly List<Player> accounts = new List<Player>();
 		readonly Dictionary<long, Room> rooms = new Dictionary<long, Room>();
 		long nextPlayerID = 1000;
+		// What a new account starts with (the level: --player-level).
+		public int newPlayerLevel = 1;
+		public const int NEW_PLAYER_MINERALS = 1000;
 		long nextRoomID = 1;
 
 		public int PlayerCount
@@ -139,6 +153,8 @@ namespace GameServer
 			player.name = string.IsNullOrEmpty(name) ? "Player" + player.id : name;
 			player.email = email;
 			player.accountType = accountType;
+			player.level = newPlayerLevel;
+			player.gameMoney = NEW_PLAYER_MINERALS;
 			accounts.Add(player);
 			return player;
 		}

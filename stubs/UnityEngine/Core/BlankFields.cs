@@ -66,7 +66,8 @@ namespace UnityEngine
 			return typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && ft != typeof(Component) && ft != typeof(Behaviour) && ft != typeof(MonoBehaviour);
 		}
 
-		// A child GameObject named after the field, carrying a component of the field's type; an owner of that type up the chain is used instead.
+		// A child GameObject named after the field, carrying a component of the field's type; an owner of that type up the chain,
+		// or the loaded scene's root object of that class (a cell made at run time that points at its scene), is used instead.
 		static object Blank(Component owner, string fieldName, Type ft)
 		{
 			if (ft != typeof(GameObject))
@@ -74,6 +75,9 @@ namespace UnityEngine
 				for (int i = chain.Count - 1; i >= 0; i--)
 					if (ft.IsInstanceOfType(chain[i]))
 						return chain[i];
+				foreach (GameObject root in PlayerLoop.roots)
+					if (!root.isAsset && root.name == ft.Name && root.GetComponent(ft) != null)
+						return root.GetComponent(ft);
 			}
 			GameObject go = new GameObject(fieldName);
 			go.transform.SetParent(owner.transform, false);

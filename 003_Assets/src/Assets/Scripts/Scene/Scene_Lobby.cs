@@ -231,4 +231,9 @@ public class Scene_Lobby : Scene_Base
 
 		PlayBGM(GameData.Get().themeBGM);
 	}
+
+	public void OnClickShop()
+	{
+		AwesomeSceneManager.Get().Load("Shop");
+	}
 }

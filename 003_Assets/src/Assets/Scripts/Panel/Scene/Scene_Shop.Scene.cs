@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 using sylefen;
 
 public class Scene_Shop : Scene_Base
@@ -13,9 +14,22 @@ public class Scene_Shop : Scene_Base
 	private const int PET_RENAME_ITEM_ID = 5201;
 	private const int PET_NAME_COLOR_ITEM_ID = 5202;
 
+	private const string SHOP_CELL_PREFAB = "Prefab/ShopCell";
+
+	// the item types that each tab of the shop lists: tab 0 the recommended items, tab 3 the gas that item 1103 leads to
+	private static readonly int[][] TAB_ITEM_TYPES = new int[][] {
+		new int[] { },
+		new int[] { ResourceItem.Type.HUMAN_SKIN, ResourceItem.Type.ONI_SKIN, ResourceItem.Type.ARROW_SKIN },
+		new int[] { ResourceItem.Type.AVATAR, ResourceItem.Type.ACTION, ResourceItem.Type.EMBLEM },
+		new int[] { ResourceItem.Type.CASH },
+		new int[] { ResourceItem.Type.ITEM, ResourceItem.Type.ETC, ResourceItem.Type.UPGRADE },
+		new int[] { ResourceItem.Type.PET, ResourceItem.Type.PET_ETC },
+	};
+
 	private static Scene_Shop _singleton;
 
 	public TabManager shopTabManager;
+	public UIDraggablePanel2 shopScrollView;
 	public Panel_PetNicknameCheck petNicknameCheck;
 	public Panel_Cash cashChargePanel;
 	public Panel_FreeGas freeGasPanel;
@@ -23,6 +37,7 @@ public class Scene_Shop : Scene_Base
 	public Panel_BoxOpened boxOpenedPanel;
 
 	private int _currentItemID;
+	private int _currentTab;
 	private ResourceItem _itemToBuy;
 
 	public static Scene_Shop Get()
@@ -76,6 +91,58 @@ public class Scene_Shop : Scene_Base
 		PlayBGM(GameData.Get().themeBGM);
 	}
 
+	public override void Start()
+	{
+		base.Start();
+
+		shopTabManager.Init(OnClickTab, true);
+	}
+
+	// lists the visible items of the tab's types in shop cells, with their price, discount and level
+	private void OnClickTab(int index)
+	{
+		_currentTab = index;
+
+		foreach (ShopCell old in shopScrollView.GetComponentsInChildren<ShopCell>(true))
+			Destroy(old.gameObject);
+
+		GameObject prefab = Resources.Load(SHOP_CELL_PREFAB, typeof(GameObject)) as GameObject;
+		List<int> types = new List<int>(TAB_ITEM_TYPES[index]);
+		foreach (ResourceItem item in ResourceManager.Get().items.Values)
+		{
+			if (!item.visible || !(index == 0 ? item.isRecommend : types.Contains(item.type)))
+				continue;
+
+			ShopCell cell = NGUITools.AddChild(shopScrollView.gameObject, prefab).GetComponent<ShopCell>();
+			cell.gameObject.name = item.id.ToString();
+			cell.Init(this, item.id, shopScrollView);
+			RefreshCell(cell, item);
+		}
+	}
+
+	private void RefreshCell(ShopCell cell, ResourceItem item)
+	{
+		TPlayerPrivate player = GameManager.Get().myPlayer.tplayer.@private;
+		int price = GetItemPrice(item, 0, false);
+		ResourceItem.PriceType priceType = GetItemPriceType(item, 0, false);
+
+		cell.name.text = item.name;
+		cell.gold.text = item.type == ResourceItem.Type.CASH ? item.realPriceText : price.ToString();
+		cell.goldSprite.spriteName = priceType == ResourceItem.PriceType.Gas ? "gas" : "mineral";
+		Utility.SetActive(cell.originGold, IsItemDiscounted(item));
+		if (IsItemDiscounted(item))
+			cell.originGold.text = ((int)item.price).ToString();
+		Utility.SetActive(cell.reqLevel, item.levelLimit > GameManager.Get().myPlayer.tplayer.@public.level);
+		if (item.levelLimit > GameManager.Get().myPlayer.tplayer.@public.level)
+			cell.reqLevelLabel.text = item.levelLimit.ToString();
+		Utility.SetActive(cell.actionListBtn, item.actionIDList.Count > 1);
+
+		bool isUsing = (item.type == ResourceItem.Type.HUMAN_SKIN && item.unitID == player.humanAvatarID)
+			|| (item.type == ResourceItem.Type.ONI_SKIN && item.unitID == player.oniAvatarID);
+		cell.SetUsing(isUsing);
+		cell.SetTakeOff(isUsing);
+	}
+
 	public override void OnDestroy()
 	{
 		if (_singleton == this)
@@ -102,15 +169,21 @@ public class Scene_Shop : Scene_Base
 				hideLoadingAlert();
 
 				BuyItemResult result = Utility.GetExtensible<BuyItemResult>(packet);
-				if (LMPacketResult.isSuccess(result.status))
-				{
-					GameManager.Get().myPlayer.tplayer = result.player;
-					RefreshTopbar();
-				}
-				else
-				{
-					GameManager.Get().showAlert(result.message, Panel_Alert.ButtonType.OKAY, null);
-				}
+				OnItemResult(result.status, result.message, result.player);
+			}
+			else if (packet.type == Packet.Type.UseItemResult)
+			{
+				hideLoadingAlert();
+
+				UseItemResult result = Utility.GetExtensible<UseItemResult>(packet);
+				OnItemResult(result.status, result.message, result.player);
+			}
+			else if (packet.type == Packet.Type.UnequipItemResult)
+			{
+				hideLoadingAlert();
+
+				UnequipItemResult result = Utility.GetExtensible<UnequipItemResult>(packet);
+				OnItemResult(result.status, result.message, result.player);
 			}
 		}
 		else if (e.type == GameEventType.PURCHASE_COMPLETED)
@@ -126,6 +199,20 @@ public class Scene_Shop : Scene_Base
 		{
 			_itemToBuy = null;
 			hideLoadingAlert();
+		}
+	}
+
+	private void OnItemResult(int status, string message, TPlayer player)
+	{
+		if (LMPacketResult.isSuccess(status))
+		{
+			GameManager.Get().myPlayer.tplayer = player;
+			RefreshTopbar();
+			OnClickTab(_currentTab);
+		}
+		else
+		{
+			GameManager.Get().showAlert(message, Panel_Alert.ButtonType.OKAY, null);
 		}
 	}
 
@@ -157,6 +244,7 @@ public class Scene_Shop : Scene_Base
 		CashLimit cashLimit = new CashLimit();
 		cashLimit.dataID = item.id;
 		cashLimit.isGift = false;
+		showLoadingAlert();
 		ClientManager.SendPacket(Packet.Type.CashLimit, cashLimit);
 	}
 
@@ -196,6 +284,23 @@ public class Scene_Shop : Scene_Base
 		ResourceItem item = ResourceManager.Get().getItemByID(_currentItemID);
 		if (item == null)
 			return;
+
+		if (item.type == ResourceItem.Type.CASH)
+		{
+			BuyItem(item.id);
+			return;
+		}
+
+		// a skin the player owns is put on instead of bought again
+		if (ResourceItem.Type.IsSkin(item.type) && GameManager.Get().myPlayer.hasValidItem(item.id))
+		{
+			UseItem useItem = new UseItem();
+			useItem.dataID = item.id;
+
+			showLoadingAlert();
+			ClientManager.SendPacket(Packet.Type.UseItem, useItem);
+			return;
+		}
 
 		Buy(item, GetItemPrice(item, 0, false), GetItemPriceType(item, 0, false));
 	}
