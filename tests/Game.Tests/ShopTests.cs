@@ -1,0 +1,117 @@
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	[Collection("PlayerLoop")]
+	public class ShopTests
+	{
+		// A new guest above the shop's level gate, from the lobby into the shop.
+		static GameServer.Player OpenShop(GameServer.Server server)
+		{
+			server.World.newPlayerLevel = 99;
+			Play.LoginAsGuest(server).OnClickShop();
+			Assert.True(Play.RunUntil(() => Scene_Shop.Get() != null && GameManager.Get().currentScene == Scene_Shop.Get()));
+			Play.RunFor(0.2f);
+			return server.World.FindByID(GameManager.Get().myPlayer.id);
+		}
+
+		static void Click(string cell, string method)
+		{
+			GameObject.Find("Scene_Shop/shopScrollView/" + cell).SendMessage(method);
+		}
+
+		[Fact]
+		public void AnItemBoughtWithMineralsIsPaidOnTheServerAndTheTopBarShowsWhatIsLeft()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+				Assert.Equal("300", Play.TextAt("Scene_Shop/shopScrollView/202/gold"));
+				Assert.Equal("1000", Play.TextAt("Topbar/_mineral"));
+
+				Click("202", "OnClickBuy");
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+
+				Assert.True(Play.RunUntil(() => Play.TextAt("Topbar/_mineral") == "700"));
+				Assert.Equal(700, player.gameMoney);
+				Assert.True(GameManager.Get().myPlayer.hasValidItem(202));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void APlayerWithoutEnoughMineralsIsRefusedBeforeAnythingIsSent()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+
+				Click("203", "OnClickBuy");
+
+				Assert.Equal(LocalizerUtility.Localized("NotEnoughMoney"), Play.TextAt("Scene_Shop/root/panel_alert/messageLabel"));
+				Play.RunFor(0.5f);
+				Assert.Equal(1000, player.gameMoney);
+				Assert.Empty(player.items);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void AGasPurchaseThatTheStoreDidNotPayEndsWithNothingGranted()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+
+				Click("1103", "OnClickBuy");
+				Click("3101", "OnClickBuy");
+				Assert.NotNull(GameObject.Find("Scene_Shop/root/panel_alert"));
+
+				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Shop/root/panel_alert") == null));
+				Assert.False(AndroidIAPManager.Get().isWaitingForServerValidation);
+				Assert.Equal(0, player.cashMoney);
+				Assert.Empty(player.items);
+				Assert.Equal("0", Play.TextAt("Topbar/_gas"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void ABoughtSkinIsPutOnAndTakenOff()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+				Click("202", "OnClickBuy");
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.hasValidItem(202)));
+
+				Click("202", "OnClickBuy");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tplayer.@private.humanAvatarID == 3));
+				Assert.True(GameObject.Find("Scene_Shop/shopScrollView/202/usingObject").activeSelf);
+
+				Click("202", "OnClickTakeOff");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tplayer.@private.humanAvatarID == 0));
+				Assert.Equal(0, player.humanAvatarID);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+	}
+}
