@@ -15,7 +15,11 @@ namespace GameServer
 			public int unit;
 			public int price;
 			public int cashPrice;
+			public int param1;
 		}
+
+		// The client's Constants.ItemID.MINERAL_*: minerals (param1 of them) bought with gas.
+		static readonly int[] MINERAL_CHARGES = { 3100, 3101, 3102, 3103 };
 
 		static readonly Dictionary<int, ShopItem> shopItems = LoadShopItems(Path.Combine(AppContext.BaseDirectory, "g_ko_item_ko.xml"));
 
@@ -35,6 +39,7 @@ namespace GameServer
 				item.unit = ChildInt(node, "unit");
 				item.price = ChildInt(node, "price");
 				item.cashPrice = ChildInt(node, "cashPrice");
+				item.param1 = ChildInt(node, "param1");
 				items[int.Parse(node.Attributes["id"].InnerText)] = item;
 			}
 			return items;
@@ -82,6 +87,10 @@ namespace GameServer
 					player.items.Add(owned);
 				}
 				owned.count++;
+				if (Array.IndexOf(MINERAL_CHARGES, buy.dataID) >= 0)
+				{
+					player.gameMoney += item.param1;
+				}
 				result.status = SUCCESS;
 				result.message = string.Empty;
 			}

@@ -66,6 +66,27 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheServerRefusesAMineralChargeThatThePlayersGasCannotPayAndTheShopShowsItsMessage()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+
+				Scene_Shop.Get().mineralChargePanel.buyItem(Constants.ItemID.MINERAL_3000);
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Shop/root/panel_alert/messageLabel") == "Not enough money."));
+				Assert.Equal(1000, player.gameMoney);
+				Assert.Equal("1000", Play.TextAt("Topbar/_mineral"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
 		public void AGasPurchaseThatTheStoreDidNotPayEndsWithNothingGranted()
 		{
 			GameServer.Server server = Play.StartServer();
@@ -73,8 +94,7 @@ namespace Game.Tests
 			{
 				GameServer.Player player = OpenShop(server);
 
-				Click("1103", "OnClickBuy");
-				Click("3101", "OnClickBuy");
+				Click("3006", "OnClickBuy");
 				Assert.NotNull(GameObject.Find("Scene_Shop/root/panel_alert"));
 
 				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Shop/root/panel_alert") == null));

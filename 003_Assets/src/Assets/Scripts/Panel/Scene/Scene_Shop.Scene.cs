@@ -16,14 +16,14 @@ public class Scene_Shop : Scene_Base
 
 	private const string SHOP_CELL_PREFAB = "Prefab/ShopCell";
 
-	// the item types that each tab of the shop lists: tab 0 the recommended items, tab 3 the gas that item 1103 leads to
+	// the item types that each tab of the shop lists: tab 0 the recommended items, tab 3 the pets that item 1103 (GO_TO_PET_SHOP) leads to
 	private static readonly int[][] TAB_ITEM_TYPES = new int[][] {
 		new int[] { },
 		new int[] { ResourceItem.Type.HUMAN_SKIN, ResourceItem.Type.ONI_SKIN, ResourceItem.Type.ARROW_SKIN },
 		new int[] { ResourceItem.Type.AVATAR, ResourceItem.Type.ACTION, ResourceItem.Type.EMBLEM },
-		new int[] { ResourceItem.Type.CASH },
-		new int[] { ResourceItem.Type.ITEM, ResourceItem.Type.ETC, ResourceItem.Type.UPGRADE },
 		new int[] { ResourceItem.Type.PET, ResourceItem.Type.PET_ETC },
+		new int[] { ResourceItem.Type.ITEM, ResourceItem.Type.ETC, ResourceItem.Type.UPGRADE },
+		new int[] { ResourceItem.Type.CASH },
 	};
 
 	private static Scene_Shop _singleton;
