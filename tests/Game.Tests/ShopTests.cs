@@ -10,7 +10,10 @@ namespace Game.Tests
 		static GameServer.Player OpenShop(GameServer.Server server)
 		{
 			server.World.newPlayerLevel = 99;
-			Play.LoginAsGuest(server).OnClickShop();
+			Scene_Lobby lobby = Play.LoginAsGuest(server);
+			// the login's second answer (after RequestValidateApk) is taken in the lobby; in another scene it would load the lobby again
+			Play.RunFor(1f);
+			lobby.OnClickShop();
 			Assert.True(Play.RunUntil(() => Scene_Shop.Get() != null && GameManager.Get().currentScene == Scene_Shop.Get()));
 			Play.RunFor(0.2f);
 			return server.World.FindByID(GameManager.Get().myPlayer.id);
@@ -127,6 +130,54 @@ namespace Game.Tests
 				Click("202", "OnClickTakeOff");
 				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tplayer.@private.humanAvatarID == 0));
 				Assert.Equal(0, player.humanAvatarID);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void AGasGiftThatTheStoreDidNotPayReachesNoOne()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				OpenShop(server);
+				GameServer.Player friend = server.World.AddAccount("friend", string.Empty, "Friend", string.Empty, 4);
+
+				Topbar.Get().OnClickCashCharge();
+				Popup_Gas popup = Object.FindObjectOfType<Popup_Gas>();
+				popup.GiftItem(Constants.ItemID.GAS_60, (int)friend.id);
+
+				Play.RunFor(1f);
+				Assert.Equal(string.Empty, PlayerPrefs.GetString("PurchaseGifts", string.Empty));
+				Assert.Equal(0, friend.cashMoney);
+				Assert.Empty(friend.items);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void ASkinsActionListShowsItsActionsWithPricesAndBuysOne()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+
+				Click("202", "OnClickActionListBtn");
+				ActionCell wave = System.Array.Find(Object.FindObjectsOfType<ActionCell>(), c => c.resItem != null && c.resItem.id == 7001);
+				Assert.Equal("200", wave.price.text);
+
+				wave.OnClickBuy();
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.hasValidItem(7001)));
+				Assert.Equal(800, player.gameMoney);
 			}
 			finally
 			{
