@@ -20,6 +20,8 @@ namespace GameServer
 
 		// The client's Constants.ItemID.MINERAL_*: minerals (param1 of them) bought with gas.
 		static readonly int[] MINERAL_CHARGES = { 3100, 3101, 3102, 3103 };
+		// Constants.ItemID.RENAME: the player's new name comes in param2.
+		const int RENAME = 1017;
 
 		static readonly Dictionary<int, ShopItem> shopItems = LoadShopItems(Path.Combine(AppContext.BaseDirectory, "g_ko_item_ko.xml"));
 
@@ -90,6 +92,14 @@ namespace GameServer
 				if (Array.IndexOf(MINERAL_CHARGES, buy.dataID) >= 0)
 				{
 					player.gameMoney += item.param1;
+				}
+				else if (item.type == "pet")
+				{
+					player.pets.Add(new TPet { master = player.id, unitID = item.unit, name = buy.param2 });
+				}
+				else if (buy.dataID == RENAME && !string.IsNullOrEmpty(buy.param2))
+				{
+					player.name = buy.param2;
 				}
 				result.status = SUCCESS;
 				result.message = string.Empty;

@@ -23,6 +23,7 @@ namespace GameServer
 		public int humanAvatarID;
 		public int oniAvatarID;
 		public List<TItem> items = new List<TItem>();
+		public List<TPet> pets = new List<TPet>();
 
 		public TPlayer ToTPlayer()
 		{
@@ -39,6 +40,7 @@ namespace GameServer
 			player.@private.humanAvatarID = player.@public.humanAvatarID = humanAvatarID;
 			player.@private.oniAvatarID = player.@public.oniAvatarID = oniAvatarID;
 			player.@private.items.AddRange(items);
+			player.@private.pets.AddRange(pets);
 			player.game = new TPlayerGame();
 			return player;
 		}
