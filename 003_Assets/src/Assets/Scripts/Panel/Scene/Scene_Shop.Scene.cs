@@ -95,6 +95,13 @@ public class Scene_Shop : Scene_Base
 	{
 		base.Start();
 
+		// the shop opens with its panels closed
+		OnClickCashChargeClose();
+		OnClickFreeGasClose();
+		OnClickMineralChargeClose();
+		OnClickBoxClose();
+		Utility.SetActive(petNicknameCheck, false);
+
 		shopTabManager.Init(OnClickTab, true);
 	}
 
