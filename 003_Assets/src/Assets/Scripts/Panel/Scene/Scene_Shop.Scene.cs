@@ -132,15 +132,17 @@ public class Scene_Shop : Scene_Base
 		TPlayerPrivate player = GameManager.Get().myPlayer.tplayer.@private;
 		int price = GetItemPrice(item, 0, false);
 		ResourceItem.PriceType priceType = GetItemPriceType(item, 0, false);
+		bool isDiscounted = IsItemDiscounted(item);
+		bool isLevelLimited = item.levelLimit > GameManager.Get().myPlayer.tplayer.@public.level;
 
 		cell.name.text = item.name;
 		cell.gold.text = item.type == ResourceItem.Type.CASH ? item.realPriceText : price.ToString();
 		cell.goldSprite.spriteName = priceType == ResourceItem.PriceType.Gas ? "gas" : "mineral";
-		Utility.SetActive(cell.originGold, IsItemDiscounted(item));
-		if (IsItemDiscounted(item))
+		Utility.SetActive(cell.originGold, isDiscounted);
+		if (isDiscounted)
 			cell.originGold.text = ((int)item.price).ToString();
-		Utility.SetActive(cell.reqLevel, item.levelLimit > GameManager.Get().myPlayer.tplayer.@public.level);
-		if (item.levelLimit > GameManager.Get().myPlayer.tplayer.@public.level)
+		Utility.SetActive(cell.reqLevel, isLevelLimited);
+		if (isLevelLimited)
 			cell.reqLevelLabel.text = item.levelLimit.ToString();
 		Utility.SetActive(cell.actionListBtn, item.actionIDList.Count > 1);
 
