@@ -159,6 +159,19 @@ namespace GameServer
 			session.Send(Packet.Type.UnequipItemResult, new UnequipItemResult { status = SUCCESS, message = string.Empty, player = MyTPlayer(session) });
 		}
 
+		void HandlePetRename(Session session, PetRename rename)
+		{
+			Player player = session.player;
+			TPet pet = player != null ? player.pets.Find(p => p.unitID == rename.unitID) : null;
+			if (pet == null || string.IsNullOrEmpty(rename.name))
+			{
+				session.Send(Packet.Type.PetRenameResult, new PetRenameResult { status = FAILED, message = "You do not have this pet." });
+				return;
+			}
+			pet.name = rename.name;
+			session.Send(Packet.Type.PetRenameResult, new PetRenameResult { status = SUCCESS, message = string.Empty, player = MyTPlayer(session) });
+		}
+
 		void HandleSellItem(Session session, SellItem sell)
 		{
 			Player player = session.player;

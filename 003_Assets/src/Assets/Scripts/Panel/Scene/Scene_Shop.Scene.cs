@@ -194,6 +194,13 @@ public class Scene_Shop : Scene_Base
 				UnequipItemResult result = Utility.GetExtensible<UnequipItemResult>(packet);
 				OnItemResult(result.status, result.message, result.player);
 			}
+			else if (packet.type == Packet.Type.PetRenameResult)
+			{
+				hideLoadingAlert();
+
+				PetRenameResult result = Utility.GetExtensible<PetRenameResult>(packet);
+				OnItemResult(result.status, result.message, result.player);
+			}
 		}
 		else if (e.type == GameEventType.PURCHASE_COMPLETED)
 		{
