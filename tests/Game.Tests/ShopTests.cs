@@ -12,7 +12,7 @@ namespace Game.Tests
 			server.World.newPlayerLevel = 99;
 			Scene_Lobby lobby = Play.LoginAsGuest(server);
 			// the login's second answer (after RequestValidateApk) is taken in the lobby; in another scene it would load the lobby again
-			Play.RunFor(1f);
+			Play.RunFor(0.6f);
 			lobby.OnClickShop();
 			Assert.True(Play.RunUntil(() => Scene_Shop.Get() != null && GameManager.Get().currentScene == Scene_Shop.Get()));
 			Play.RunFor(0.2f);
