@@ -30,6 +30,8 @@ namespace Host
 			{ "Scene_Laboratory", new[] { "Scene_Lab" } },
 			{ "Collection", new[] { "Scene_Collection" } },
 			{ "Scene_Ranking2", new[] { "Scene_Ranking" } },
+			// AwesomeSceneManager.LoadShop (the lobby, Scene_Friend, Panel_CollectionInfo): the shop and its top bar of minerals and gas.
+			{ "Shop", new[] { "Scene_Shop", "Topbar" } },
 		};
 
 		// Scenes loaded additively over the current one: AwesomeSceneManager's loading overlay.

@@ -31,6 +31,9 @@ namespace GameServer
 		public List<TPost> posts = new List<TPost>();
 		public Clan clan;
 		public int clanDeposit;
+		public int humanAvatarID;
+		public int oniAvatarID;
+		public List<TPet> pets = new List<TPet>();
 
 		public TPlayer ToTPlayer()
 		{
@@ -46,7 +49,10 @@ namespace GameServer
 			player.@private = new TPlayerPrivate();
 			player.@private.gameMoney = gameMoney;
 			player.@private.cashMoney = cashMoney;
+			player.@private.humanAvatarID = player.@public.humanAvatarID = humanAvatarID;
+			player.@private.oniAvatarID = player.@public.oniAvatarID = oniAvatarID;
 			player.@private.items.AddRange(items);
+			player.@private.pets.AddRange(pets);
 			player.game = new TPlayerGame();
 			return player;
 		}
@@ -107,11 +113,11 @@ namespace GameServer
 		readonly List<Player> accounts = new List<Player>();
 		readonly Dictionary<long, Room> rooms = new Dictionary<long, Room>();
 		long nextPlayerID = 1000;
+		// What a new account starts with (the level: --player-level).
+		public int newPlayerLevel = 1;
+		public const int NEW_PLAYER_MINERALS = 1000;
 		long nextRoomID = 1;
 		int nextPostID = 1;
-
-		// The level new players start at (the clan opens from level 5 in the client's data).
-		public int playerLevel = 1;
 
 		public readonly List<Clan> clans = new List<Clan>();
 		public long nextClanID = 1;
@@ -173,7 +179,8 @@ namespace GameServer
 			player.name = string.IsNullOrEmpty(name) ? "Player" + player.id : name;
 			player.email = email;
 			player.accountType = accountType;
-			player.level = playerLevel;
+			player.level = newPlayerLevel;
+			player.gameMoney = NEW_PLAYER_MINERALS;
 			accounts.Add(player);
 			AddPost(player, new TPost { type = (int)TPost.Type.NORMAL, message = "Welcome! 1000 minerals.", gold = 1000 });
 			return player;

@@ -115,7 +115,7 @@ namespace Game.Tests
 				Assert.Equal("0", Play.TextAt("Scene_Lobby/Panel_PostBox/postBoxBadgeLabel"));
 
 				LoginAgain(server, guestID);
-				Assert.Equal(1000, GameManager.Get().myPlayer.tplayer.@private.gameMoney);
+				Assert.Equal(GameServer.World.NEW_PLAYER_MINERALS + 1000, GameManager.Get().myPlayer.tplayer.@private.gameMoney);
 			}
 			finally
 			{
@@ -127,7 +127,7 @@ namespace Game.Tests
 		public void AClanIsCreatedListsItsMasterTakesACommentAndAMarkAndIsLeft()
 		{
 			GameServer.Server server = Play.StartServer();
-			server.World.playerLevel = 5;
+			server.World.newPlayerLevel = 5;
 			try
 			{
 				Play.LoginAsGuest(server);

@@ -1,0 +1,188 @@
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	[Collection("PlayerLoop")]
+	public class ShopTests
+	{
+		// A new guest above the shop's level gate, from the lobby into the shop.
+		static GameServer.Player OpenShop(GameServer.Server server)
+		{
+			server.World.newPlayerLevel = 99;
+			Scene_Lobby lobby = Play.LoginAsGuest(server);
+			// the login's second answer (after RequestValidateApk) is taken in the lobby; in another scene it would load the lobby again
+			Play.RunFor(0.6f);
+			lobby.OnClickShop();
+			Assert.True(Play.RunUntil(() => Scene_Shop.Get() != null && GameManager.Get().currentScene == Scene_Shop.Get()));
+			Play.RunFor(0.2f);
+			return server.World.FindByID(GameManager.Get().myPlayer.id);
+		}
+
+		static void Click(string cell, string method)
+		{
+			GameObject.Find("Scene_Shop/shopScrollView/" + cell).SendMessage(method);
+		}
+
+		[Fact]
+		public void AnItemBoughtWithMineralsIsPaidOnTheServerAndTheTopBarShowsWhatIsLeft()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+				Assert.Equal("300", Play.TextAt("Scene_Shop/shopScrollView/202/gold"));
+				Assert.Equal("1000", Play.TextAt("Topbar/_mineral"));
+
+				Click("202", "OnClickBuy");
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+
+				Assert.True(Play.RunUntil(() => Play.TextAt("Topbar/_mineral") == "700"));
+				Assert.Equal(700, player.gameMoney);
+				Assert.True(GameManager.Get().myPlayer.hasValidItem(202));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void APlayerWithoutEnoughMineralsIsRefusedBeforeAnythingIsSent()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+
+				Click("203", "OnClickBuy");
+
+				Assert.Equal(LocalizerUtility.Localized("NotEnoughMoney"), Play.TextAt("Scene_Shop/root/panel_alert/messageLabel"));
+				Play.RunFor(0.5f);
+				Assert.Equal(1000, player.gameMoney);
+				Assert.Empty(player.items);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheServerRefusesAMineralChargeThatThePlayersGasCannotPayAndTheShopShowsItsMessage()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+
+				Scene_Shop.Get().mineralChargePanel.buyItem(Constants.ItemID.MINERAL_3000);
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Shop/root/panel_alert/messageLabel") == "Not enough money."));
+				Assert.Equal(1000, player.gameMoney);
+				Assert.Equal("1000", Play.TextAt("Topbar/_mineral"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void AGasPurchaseThatTheStoreDidNotPayEndsWithNothingGranted()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+
+				Click("3006", "OnClickBuy");
+				Assert.NotNull(GameObject.Find("Scene_Shop/root/panel_alert"));
+
+				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Shop/root/panel_alert") == null));
+				Assert.False(AndroidIAPManager.Get().isWaitingForServerValidation);
+				Assert.Equal(0, player.cashMoney);
+				Assert.Empty(player.items);
+				Assert.Equal("0", Play.TextAt("Topbar/_gas"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void ABoughtSkinIsPutOnAndTakenOff()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+				Click("202", "OnClickBuy");
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.hasValidItem(202)));
+
+				Click("202", "OnClickBuy");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tplayer.@private.humanAvatarID == 3));
+				Assert.True(GameObject.Find("Scene_Shop/shopScrollView/202/usingObject").activeSelf);
+
+				Click("202", "OnClickTakeOff");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tplayer.@private.humanAvatarID == 0));
+				Assert.Equal(0, player.humanAvatarID);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void AGasGiftThatTheStoreDidNotPayReachesNoOne()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				OpenShop(server);
+				GameServer.Player friend = server.World.AddAccount("friend", string.Empty, "Friend", string.Empty, 4);
+
+				Topbar.Get().OnClickCashCharge();
+				Popup_Gas popup = Object.FindObjectOfType<Popup_Gas>();
+				popup.GiftItem(Constants.ItemID.GAS_60, (int)friend.id);
+
+				Play.RunFor(1f);
+				Assert.Equal(string.Empty, PlayerPrefs.GetString("PurchaseGifts", string.Empty));
+				Assert.Equal(0, friend.cashMoney);
+				Assert.Empty(friend.items);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void ASkinsActionListShowsItsActionsWithPricesAndBuysOne()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+
+				Click("202", "OnClickActionListBtn");
+				ActionCell wave = System.Array.Find(Object.FindObjectsOfType<ActionCell>(), c => c.resItem != null && c.resItem.id == 7001);
+				Assert.Equal("200", wave.price.text);
+
+				wave.OnClickBuy();
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.hasValidItem(7001)));
+				Assert.Equal(800, player.gameMoney);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+	}
+}
