@@ -328,5 +328,32 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+		[Fact]
+		public void ALockedRoomAsksForItsPasswordAndLetsTheRightOneIn()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				using (OtherPlayer other = new OtherPlayer(server, "owner"))
+				{
+					other.Send(Packet.Type.CreateSubRoom, new CreateSubRoom { name = "Locked", playerLimit = 4, secret = "1234" });
+					other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom);
+
+					Play.LoginAsGuest(server);
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/roomGrid/roomCellPrefab/nameLabel") == "Locked (1/4)"));
+					UnityEngine.GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab").SendMessage("onClickCell");
+					Panel_Input_Alert prompt = UnityEngine.GameObject.Find("Scene_Lobby/root/panel_alert_input").GetComponent<Panel_Input_Alert>();
+					prompt.text = "1234";
+					prompt.onOK();
+
+					Assert.True(Play.RunUntil(() => SceneManager.GetActiveScene().name == "TestingGround" && GameManager.Get().room != null));
+					Assert.Equal("Locked", GameManager.Get().room.name);
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }

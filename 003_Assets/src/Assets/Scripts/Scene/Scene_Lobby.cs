@@ -16,6 +16,7 @@ public class Scene_Lobby : Scene_Base
 	public UIInput roomNameInput;
 	public UIInput roomSecretInput;
 	private int _createRoomMode = Constants.Mode.INFECTION;
+	private List<TRoomStub> _rooms = new List<TRoomStub>();
 	public ChallengePanel challengePanel;
 	public GameInfoPanel gameInfoPanel;
 	public GameObject[] tabPanels;
@@ -203,6 +204,8 @@ public class Scene_Lobby : Scene_Base
 
 	private void RefreshRooms(List<TRoomStub> rooms)
 	{
+		_rooms = rooms;
+
 		List<GameObject> objs = new List<GameObject>();
 		for (int i = 0; i < roomGrid.transform.childCount; i++)
 		{
@@ -289,21 +292,35 @@ public class Scene_Lobby : Scene_Base
 		}
 
 		GameManager.Get().savedFollowRoom = null;
-		JoinRoom(followRoom.roomID, followRoom.ignoreScret);
+		JoinRoom(followRoom.roomID, followRoom.ignoreScret, string.Empty);
 	}
 
 	public void onClickRoomCell(long roomID)
 	{
-		JoinRoom(roomID, false);
+		TRoomStub room = _rooms.Find(r => r.id == roomID);
+		if (room == null || !room.hasSecret)
+		{
+			JoinRoom(roomID, false, string.Empty);
+			return;
+		}
+
+		GameManager.Get().showAlert(LocalizerUtility.Localized("Key_Secret"), Panel_Alert.ButtonType.INPUT, delegate(Panel_Alert sender, int result)
+		{
+			if (result == 1)
+			{
+				JoinRoom(roomID, false, ((Panel_Input_Alert)sender).text.Trim());
+			}
+		});
 	}
 
-	private void JoinRoom(long roomID, bool joinByInvite)
+	private void JoinRoom(long roomID, bool joinByInvite, string secret)
 	{
 		showLoadingAlert();
 
 		JoinRoom joinRoom = new JoinRoom();
 		joinRoom.roomID = roomID;
 		joinRoom.joinByInvite = joinByInvite;
+		joinRoom.secret = secret;
 
 		Utility.Log("JoinRoom " + roomID);
 		ClientManager.SendPacket(Packet.Type.JoinRoom, joinRoom);
