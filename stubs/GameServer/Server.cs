@@ -17,14 +17,15 @@ namespace GameServer
 		readonly ServerListHttp http;
 		readonly List<Session> sessions = new List<Session>();
 		TcpListener listener;
-		// The second channel's game port (the first is Port).
-		TcpListener channelListener;
+		// The other channels' game ports (the first channel's is Port).
+		TcpListener[] channelListeners;
 		Thread acceptThread;
 		volatile bool running;
 
 		public int Port { get; private set; }
 		public int HttpPort { get { return http.Port; } }
-		public int Channel2Port { get; private set; }
+		// Each channel's game port, by server id - 1.
+		public int[] ChannelPorts { get; private set; }
 
 		public Server()
 		{
@@ -43,25 +44,39 @@ namespace GameServer
 			listener.Start();
 			Port = ((IPEndPoint)listener.LocalEndpoint).Port;
 
-			channelListener = new TcpListener(IPAddress.Loopback, port == 0 ? 0 : port + 1);
-			channelListener.Start();
-			Channel2Port = ((IPEndPoint)channelListener.LocalEndpoint).Port;
+			channelListeners = new TcpListener[World.ChannelNames.Length - 1];
+			ChannelPorts = new int[World.ChannelNames.Length];
+			ChannelPorts[0] = Port;
+			for (int i = 1; i < ChannelPorts.Length; i++)
+			{
+				channelListeners[i - 1] = new TcpListener(IPAddress.Loopback, port == 0 ? 0 : port + i);
+				channelListeners[i - 1].Start();
+				ChannelPorts[i] = ((IPEndPoint)channelListeners[i - 1].LocalEndpoint).Port;
+			}
 
 			http.GamePort = Port;
-			http.Channel2Port = Channel2Port;
+			http.ChannelPorts = ChannelPorts;
 			http.Start(httpPort);
 
 			running = true;
 			acceptThread = new Thread(() => AcceptLoop(listener, 1)) { IsBackground = true, Name = "GameServer.Accept" };
 			acceptThread.Start();
-			new Thread(() => AcceptLoop(channelListener, 2)) { IsBackground = true, Name = "GameServer.Accept2" }.Start();
+			for (int i = 1; i < ChannelPorts.Length; i++)
+			{
+				TcpListener channelListener = channelListeners[i - 1];
+				int channel = i + 1;
+				new Thread(() => AcceptLoop(channelListener, channel)) { IsBackground = true, Name = "GameServer.Accept" + channel }.Start();
+			}
 		}
 
 		public void Stop()
 		{
 			running = false;
 			try { listener.Stop(); } catch (Exception) { }
-			try { channelListener.Stop(); } catch (Exception) { }
+			foreach (TcpListener channelListener in channelListeners)
+			{
+				try { channelListener.Stop(); } catch (Exception) { }
+			}
 			http.Stop();
 
 			Session[] open;

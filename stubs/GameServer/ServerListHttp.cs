@@ -35,7 +35,7 @@ namespace GameServer
 
 		public int Port { get; private set; }
 		public int GamePort { get; set; }
-		public int Channel2Port { get; set; }
+		public int[] ChannelPorts { get; set; }
 		public string Nation { get; set; }
 
 		public ServerListHttp(World world)
@@ -129,7 +129,12 @@ namespace GameServer
 
 		public string ServerListJson()
 		{
-			return JsonSerializer.Serialize(new object[] { Channel(1, GamePort), Channel(2, Channel2Port) });
+			List<object> channels = new List<object>();
+			for (int i = 0; i < ChannelPorts.Length; i++)
+			{
+				channels.Add(Channel(i + 1, ChannelPorts[i]));
+			}
+			return JsonSerializer.Serialize(channels);
 		}
 
 		Dictionary<string, object> Channel(int id, int port)
@@ -146,7 +151,7 @@ namespace GameServer
 			server[KEY_INSPECTION] = "null";
 			server[KEY_USE_LOGIN_SERVER] = false;
 			server[KEY_MAX_USER_COUNT] = 1000;
-			server[KEY_MIN_LEVEL] = 0;
+			server[KEY_MIN_LEVEL] = World.ChannelMinLevels[id - 1];
 			server[KEY_MAX_LEVEL] = -1;
 			return server;
 		}

@@ -81,8 +81,9 @@ namespace GameServer
 	// Everything here is guarded by the World's lock (the sessions run on their own threads).
 	public class World
 	{
-		// The channels the server list offers, each on its own port: server id = index + 1.
-		public static readonly string[] ChannelNames = { "LOCAL", "LOCAL 2" };
+		// The channels the server list offers, each on its own port (--port + index): server id = index + 1; the lowest level each lets in.
+		public static readonly string[] ChannelNames = { "LOCAL", "LOCAL 2", "LOCAL 3" };
+		public static readonly int[] ChannelMinLevels = { 0, 0, 10 };
 
 		public readonly object sync = new object();
 		readonly List<Player> accounts = new List<Player>();

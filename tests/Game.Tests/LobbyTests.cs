@@ -147,8 +147,14 @@ namespace Game.Tests
 				Play.RunUntil(() => ChangeChannelManager.channelMoveCoolTime < 0f);
 				lobby.OnClickChangeChannel();
 				UnityEngine.Transform table = UnityEngine.GameObject.Find("Scene_Lobby/changeChannelPannel/channelTable").transform;
-				Assert.Equal(2, table.childCount);
+				Assert.Equal(3, table.childCount);
 				Assert.Equal("LOCAL 2", table.GetChild(1).GetComponent<ChannelCell>().channelLabel.text);
+
+				// the third lets in level 10 and up: its message (a lost string of Module1, which reads as its number) and no move
+				table.GetChild(2).GetComponent<ChannelCell>().OnClickCell();
+				UnityEngine.GameObject.Find("Scene_Lobby/changeChannelPannel").SendMessage("OnClickLogin");
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel") == LocalizerUtility.Localized(sylefenSerializer.Module1.nr<string>(3014114671u))));
+				Assert.Equal(1, GameManager.Get().channel.serverID);
 
 				table.GetChild(1).GetComponent<ChannelCell>().OnClickCell();
 				UnityEngine.GameObject.Find("Scene_Lobby/changeChannelPannel").SendMessage("OnClickLogin");
@@ -285,7 +291,7 @@ namespace Game.Tests
 			GameServer.Server server = Play.StartServer();
 			try
 			{
-				using (OtherPlayer other = new OtherPlayer(server, "owner", server.Channel2Port))
+				using (OtherPlayer other = new OtherPlayer(server, "owner", server.ChannelPorts[1]))
 				{
 					other.Send(Packet.Type.CreateSubRoom, new CreateSubRoom { name = "Over there", playerLimit = 4 });
 					long roomID = other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom).room.id;
