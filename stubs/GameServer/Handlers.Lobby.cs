@@ -7,7 +7,7 @@ namespace GameServer
 	{
 		const int ROOM_STATE_START = 3;
 
-		static string JoinRefusal(Room room, string secret)
+		static string JoinRefusal(Room room)
 		{
 			if (room == null)
 			{

@@ -346,7 +346,7 @@ namespace GameServer
 			if (player == null || room == null || room.players.Count >= room.maxPlayers
 				|| (!string.IsNullOrEmpty(room.secret) && room.secret != secret))
 			{
-				session.Send(Packet.Type.Alert, new Alert { text = JoinRefusal(room, secret) });
+				session.Send(Packet.Type.Alert, new Alert { text = JoinRefusal(room) });
 				session.Send(Packet.Type.JoinRoomResult, new JoinRoomResult());
 				return;
 			}
