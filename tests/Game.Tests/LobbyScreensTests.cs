@@ -23,7 +23,7 @@ namespace Game.Tests
 			PlayerPrefs.SetString(Constants.KEY_ID, id);
 			PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, accountType);
 			Scene_Login.Get().OnLoginGuest();
-			Play.RunUntil(() => Scene_Lobby.Get() != null && GameManager.Get().currentScene == Scene_Lobby.Get());
+			Play.InLobby();
 		}
 
 		[Fact]

@@ -147,8 +147,14 @@ namespace Game.Tests
 				Play.RunUntil(() => ChangeChannelManager.channelMoveCoolTime < 0f);
 				lobby.OnClickChangeChannel();
 				UnityEngine.Transform table = UnityEngine.GameObject.Find("Scene_Lobby/changeChannelPannel/channelTable").transform;
-				Assert.Equal(2, table.childCount);
+				Assert.Equal(3, table.childCount);
 				Assert.Equal("LOCAL 2", table.GetChild(1).GetComponent<ChannelCell>().channelLabel.text);
+
+				// the third lets in level 10 and up: its message (a lost string of Module1, which reads as its number) and no move
+				table.GetChild(2).GetComponent<ChannelCell>().OnClickCell();
+				UnityEngine.GameObject.Find("Scene_Lobby/changeChannelPannel").SendMessage("OnClickLogin");
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel") == LocalizerUtility.Localized(sylefenSerializer.Module1.nr<string>(3014114671u))));
+				Assert.Equal(1, GameManager.Get().channel.serverID);
 
 				table.GetChild(1).GetComponent<ChannelCell>().OnClickCell();
 				UnityEngine.GameObject.Find("Scene_Lobby/changeChannelPannel").SendMessage("OnClickLogin");
@@ -285,7 +291,7 @@ namespace Game.Tests
 			GameServer.Server server = Play.StartServer();
 			try
 			{
-				using (OtherPlayer other = new OtherPlayer(server, "owner", server.Channel2Port))
+				using (OtherPlayer other = new OtherPlayer(server, "owner", server.ChannelPorts[1]))
 				{
 					other.Send(Packet.Type.CreateSubRoom, new CreateSubRoom { name = "Over there", playerLimit = 4 });
 					long roomID = other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom).room.id;
@@ -321,6 +327,33 @@ namespace Game.Tests
 					Scene_Game.Get().OnClickLeaveRoom();
 					Assert.Equal(GameManager.Get().myPlayer.id, other.Receive<PlayerLeftRoom>(Packet.Type.PlayerLeftRoom).playerID);
 					Assert.True(Play.RunUntil(() => Scene_Lobby.Get() != null && Play.TextAt("Scene_Lobby/roomGrid/roomCellPrefab/nameLabel") == " (1/8)"));
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+		[Fact]
+		public void ALockedRoomAsksForItsPasswordAndLetsTheRightOneIn()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				using (OtherPlayer other = new OtherPlayer(server, "owner"))
+				{
+					other.Send(Packet.Type.CreateSubRoom, new CreateSubRoom { name = "Locked", playerLimit = 4, secret = "1234" });
+					other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom);
+
+					Play.LoginAsGuest(server);
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/roomGrid/roomCellPrefab/nameLabel") == "Locked (1/4)"));
+					UnityEngine.GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab").SendMessage("onClickCell");
+					Panel_Input_Alert prompt = UnityEngine.GameObject.Find("Scene_Lobby/root/panel_alert_input").GetComponent<Panel_Input_Alert>();
+					prompt.text = "1234";
+					prompt.onOK();
+
+					Assert.True(Play.RunUntil(() => SceneManager.GetActiveScene().name == "TestingGround" && GameManager.Get().room != null));
+					Assert.Equal("Locked", GameManager.Get().room.name);
 				}
 			}
 			finally

@@ -27,7 +27,7 @@ namespace Game.Tests
 				PlayerPrefs.SetString(Constants.KEY_ID, prefs);
 				PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, accountType);
 				Scene_Login.Get().OnLoginGuest();
-				Assert.True(Play.RunUntil(() => Scene_Lobby.Get() != null && Scene_Lobby.Get() != lobby && GameManager.Get().currentScene == Scene_Lobby.Get()));
+				Assert.NotNull(Play.InLobby(lobby));
 				Assert.Equal(playerID, GameManager.Get().myPlayer.id);
 			}
 			finally

@@ -57,8 +57,27 @@ namespace Game.Tests
 		// The guest login, from the login screen to the lobby.
 		public static Scene_Lobby LoginAsGuest(GameServer.Server server)
 		{
+			Scene_Lobby old = Scene_Lobby.Get();
 			ToLoginScreen(server).OnLoginGuest();
-			RunUntil(() => Scene_Lobby.Get() != null && GameManager.Get().currentScene == Scene_Lobby.Get());
+			return InLobby(old);
+		}
+
+		// Runs until a lobby other than the old one is the scene and has stayed so for half a second: the login loads the
+		// lobby again when its second LoginResult (after RequestValidateApk) comes.
+		public static Scene_Lobby InLobby(Scene_Lobby old = null)
+		{
+			Scene_Lobby lobby = null;
+			Stopwatch since = Stopwatch.StartNew();
+			RunUntil(() =>
+			{
+				Scene_Lobby now = GameManager.Get().currentScene as Scene_Lobby;
+				if (now != lobby)
+				{
+					lobby = now;
+					since.Restart();
+				}
+				return lobby != null && lobby != old && since.Elapsed.TotalSeconds > 0.5;
+			});
 			return Scene_Lobby.Get();
 		}
 

@@ -35,7 +35,7 @@ namespace Game.Tests
 			PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, (int)Constants.AccountType.GUEST);
 			Scene_Lobby old = Scene_Lobby.Get();
 			Scene_Login.Get().OnLoginGuest();
-			Assert.True(Play.RunUntil(() => Scene_Lobby.Get() != null && Scene_Lobby.Get() != old && GameManager.Get().currentScene == Scene_Lobby.Get()));
+			Assert.NotNull(Play.InLobby(old));
 		}
 
 		[Fact]
