@@ -14,7 +14,17 @@ namespace PathologicalGames
 	{
 		readonly Dictionary<string, SpawnPool> pools = new Dictionary<string, SpawnPool>();
 
-		public SpawnPool this[string key] { get { return pools[key]; } }
+		// A pool that no loaded scene holds (scenes are not loaded here) is a blank one of that name.
+		public SpawnPool this[string key]
+		{
+			get
+			{
+				SpawnPool pool;
+				if (!pools.TryGetValue(key, out pool) || pool == null)
+					pool = new GameObject(key).AddComponent<SpawnPool>();
+				return pool;
+			}
+		}
 		public bool ContainsKey(string key) { return pools.ContainsKey(key); }
 		public bool TryGetValue(string key, out SpawnPool pool) { return pools.TryGetValue(key, out pool); }
 

@@ -51,7 +51,7 @@ namespace UnityEngine
 				if (ft == typeof(string))
 					value = "";
 				else if (ft.IsArray && ft.GetArrayRank() == 1)
-					value = Array.CreateInstance(ft.GetElementType(), 0);
+					value = BlankArray(owner, f.Name, ft.GetElementType());
 				else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
 					value = Activator.CreateInstance(ft);
 				else if (chain.Count < MaxDepth && (ft == typeof(GameObject) || IsBlankComponent(ft)))
@@ -59,6 +59,19 @@ namespace UnityEngine
 				if (value != null)
 					f.SetValue(owner, value);
 			}
+		}
+
+		// An array the scene fills: as many blank elements as Resources/Scene/CLASS/FIELD.txt says, else none.
+		static Array BlankArray(Component owner, string fieldName, Type et)
+		{
+			string file = Resources.FindFile("Scene/" + owner.GetType().Name + "/" + fieldName);
+			int count = 0;
+			if (file == null || chain.Count >= MaxDepth || (et != typeof(GameObject) && !IsBlankComponent(et)) || !int.TryParse(System.IO.File.ReadAllText(file).Trim(), out count))
+				count = 0;
+			Array array = Array.CreateInstance(et, count);
+			for (int i = 0; i < count; i++)
+				array.SetValue(Blank(owner, fieldName + i, et), i);
+			return array;
 		}
 
 		static bool IsBlankComponent(Type ft)
@@ -75,6 +88,10 @@ namespace UnityEngine
 					if (ft.IsInstanceOfType(chain[i]))
 						return chain[i];
 			}
+			// A prefab that the scene hands to the field: the placeholder Resources/Scene/CLASS/FIELD.prefab where there is one.
+			string prefab = "Scene/" + owner.GetType().Name + "/" + fieldName;
+			if (ft == typeof(GameObject) && Resources.FindFile(prefab) != null)
+				return Resources.Load(prefab, typeof(GameObject));
 			GameObject go = new GameObject(fieldName);
 			go.transform.SetParent(owner.transform, false);
 			if (ft == typeof(GameObject))

@@ -89,7 +89,7 @@ namespace UnityEngine
 			}
 		}
 
-		static string FindFile(string path)
+		internal static string FindFile(string path)
 		{
 			string full = Path.Combine(PlayerLoop.resourcesFolder, path);
 			string dir = Path.GetDirectoryName(full);
