@@ -139,6 +139,21 @@ namespace GameServer
 				case Packet.Type.LeaveRoom:
 					LeaveRoom(session.player);
 					return;
+				case Packet.Type.StartGame:
+					HandleStartGame(session);
+					return;
+				case Packet.Type.UnitMove:
+					HandleUnitMove(session, (UnitMove)request);
+					return;
+				case Packet.Type.UnitMoveShort:
+					HandleUnitMoveShort(session, (UnitMoveShort)request);
+					return;
+				case Packet.Type.UnitAttacked:
+					HandleUnitAttacked(session, (UnitAttacked)request);
+					return;
+				case Packet.Type.ShotSkill:
+					HandleShotSkill(session, (ShotSkill)request);
+					return;
 				case Packet.Type.Say:
 					HandleSay(session, (Say)request);
 					return;
@@ -357,6 +372,7 @@ namespace GameServer
 			SendToRoom(player, Packet.Type.PlayerJoinedRoom, new PlayerJoinedRoom { player = player.ToTPlayer() }, false);
 			player.session.Send(Packet.Type.WelcomeRoom, new WelcomeRoom { room = room.ToTRoom() });
 			SendToRoom(player, Packet.Type.RoomStateChanged, new RoomStateChanged { room = room.ToTRoom() }, true);
+			JoinRoundUnderWay(player);
 		}
 
 		void LeaveRoom(Player player)
@@ -367,6 +383,7 @@ namespace GameServer
 			}
 			Room room = player.room;
 			SendToRoom(player, Packet.Type.PlayerLeftRoom, new PlayerLeftRoom { playerID = player.id }, false);
+			LeaveRoundUnderWay(player, room);
 			room.players.Remove(player);
 			player.room = null;
 			if (room.players.Count == 0)

@@ -7,15 +7,18 @@ namespace GameServer
 	public static class Program
 	{
 		// Options: --port N (GAME_SERVER_PORT), --http-port N (GAME_SERVER_HTTP_PORT),
-		// --client-version N (GAME_SERVER_CLIENT_VERSION), --patch-version N (GAME_SERVER_PATCH_VERSION).
+		// --client-version N (GAME_SERVER_CLIENT_VERSION), --patch-version N (GAME_SERVER_PATCH_VERSION),
+		// --round-seconds N (GAME_SERVER_ROUND_SECONDS): how long a room's round runs.
 		public static int Main(string[] args)
 		{
 			int port = Setting(args, "--port", "GAME_SERVER_PORT", Server.DEFAULT_PORT);
 			int httpPort = Setting(args, "--http-port", "GAME_SERVER_HTTP_PORT", Server.DEFAULT_HTTP_PORT);
 			int clientVersion = Setting(args, "--client-version", "GAME_SERVER_CLIENT_VERSION", 0);
 			int patchVersion = Setting(args, "--patch-version", "GAME_SERVER_PATCH_VERSION", 0);
+			int roundSeconds = Setting(args, "--round-seconds", "GAME_SERVER_ROUND_SECONDS", 60);
 
 			Server server = new Server();
+			server.RoundSeconds = roundSeconds;
 			server.Start(port, httpPort, clientVersion, patchVersion);
 			Console.WriteLine("GameServer listening on 127.0.0.1:" + server.Port + " (game)");
 			Console.WriteLine("GameServer listening on http://127.0.0.1:" + server.HttpPort + "/ (server list; GAME_HOST=127.0.0.1:" + server.HttpPort + ")");

@@ -22,6 +22,7 @@ namespace GameServer
 
 		public int Port { get; private set; }
 		public int HttpPort { get { return http.Port; } }
+		public int RoundSeconds { get { return handlers.roundSeconds; } set { handlers.roundSeconds = value; } }
 
 		public Server()
 		{

@@ -41,6 +41,7 @@ namespace GameServer
 		public int mode;
 		public int maxPlayers;
 		public int state;
+		public int timer;
 		public long masterPlayerID;
 		public bool isSubRoom;
 		public List<Player> players = new List<Player>();
@@ -54,6 +55,7 @@ namespace GameServer
 			room.mode = mode;
 			room.maxPlayers = maxPlayers;
 			room.state = state;
+			room.timer = timer;
 			room.masterPlayerID = masterPlayerID;
 			room.creatorID = masterPlayerID;
 			room.isSubRoom = isSubRoom;

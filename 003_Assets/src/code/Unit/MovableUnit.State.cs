@@ -124,6 +124,7 @@ public partial class MovableUnit : UnitBase
 		{
 			moveRatio = 0;
 			isMoving = false;
+			Remove(UnitState.UNIT_STATE_MOVING);
 			_lastMoveAt = currentTime;
 			gamePosition = gamePosition + dir * 32f;
 		}

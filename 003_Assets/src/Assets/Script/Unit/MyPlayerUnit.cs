@@ -412,7 +412,7 @@ public class MyPlayerUnit : PlayerUnit {
             return false;
         }
 
-        if (GameManager.Get().isLocked == false)
+        if (GameManager.Get().isLocked)
             return false;
 
         Room room = GameManager.Get().room;
@@ -642,7 +642,7 @@ public class MyPlayerUnit : PlayerUnit {
         if (Contains(UnitState.UNIT_STATE_STUN))
             return false;
 
-        if (GameManager.Get().isLocked == false)
+        if (GameManager.Get().isLocked)
             return false;
 
         switch (skillID)

@@ -10,11 +10,12 @@ public partial class Scene_Game : Scene_Base
 		{
 			WelcomeField welcomeField = Utility.GetExtensible<WelcomeField>(p);
 			ClearUnits();
-			terrain.handleTField(welcomeField.field);
+			terrain.load(welcomeField.field.dataID);
 			if (welcomeField.me != null)
 			{
 				player.handleTUnit(welcomeField.me, true);
 			}
+			terrain.handleTField(welcomeField.field);
 			for (int i = 0; i < welcomeField.units.Count; i++)
 			{
 				HandleUnitJoined(welcomeField.units[i]);
@@ -23,6 +24,91 @@ public partial class Scene_Game : Scene_Base
 		else if (p.type == Packet.Type.UnitJoined)
 		{
 			HandleUnitJoined(Utility.GetExtensible<UnitJoined>(p).unit);
+		}
+		else if (p.type == Packet.Type.MultiUnitJoined)
+		{
+			List<TUnit> joined = Utility.GetExtensible<MultiUnitJoined>(p).units;
+			for (int i = 0; i < joined.Count; i++)
+			{
+				HandleUnitJoined(joined[i]);
+			}
+		}
+		else if (p.type == Packet.Type.UnitMove)
+		{
+			TUnit tUnit = Utility.GetExtensible<UnitMove>(p).unit;
+			MovableUnit unit = GetUnitByID(tUnit.id);
+			if (unit != null)
+			{
+				unit.handleUnitMove(tUnit);
+			}
+		}
+		else if (p.type == Packet.Type.UnitMoveShort)
+		{
+			TMove move = Utility.GetExtensible<UnitMoveShort>(p).move;
+			MovableUnit unit = GetUnitByID(move.id);
+			if (unit != null)
+			{
+				unit.handleUnitMoveShort(move);
+			}
+		}
+		else if (p.type == Packet.Type.UnitAttacked)
+		{
+			UnitAttacked unitAttacked = Utility.GetExtensible<UnitAttacked>(p);
+			MovableUnit unit = GetUnitByID(unitAttacked.attackedID);
+			if (unit != null)
+			{
+				unit.handleUnitAttacked(unitAttacked.skillID, unitAttacked.backAttacked, unitAttacked.isCritical);
+			}
+		}
+		else if (p.type == Packet.Type.SkillAttacked)
+		{
+			SkillAttacked skillAttacked = Utility.GetExtensible<SkillAttacked>(p);
+			for (int i = 0; i < skillAttacked.unitIDs.Count; i++)
+			{
+				MovableUnit unit = GetUnitByID(skillAttacked.unitIDs[i]);
+				if (unit != null)
+				{
+					unit.handleUnitAttacked(skillAttacked.skillID);
+				}
+			}
+		}
+		else if (p.type == Packet.Type.SelfAttacked)
+		{
+			SelfAttacked selfAttacked = Utility.GetExtensible<SelfAttacked>(p);
+			MovableUnit unit = GetUnitByID(selfAttacked.AttackedID);
+			if (unit != null)
+			{
+				unit.handleUnitAttacked(selfAttacked.skillID);
+			}
+		}
+		else if (p.type == Packet.Type.ShowDamage)
+		{
+			ShowDamage showDamage = Utility.GetExtensible<ShowDamage>(p);
+			MovableUnit unit = GetUnitByID(showDamage.unitID);
+			if (unit != null)
+			{
+				GameObject damage = UnityEngine.Object.Instantiate(damagePrefab);
+				damage.transform.SetParent(unit.transform, false);
+				damage.GetComponent<DamageUnit>().value = showDamage.value;
+				damage.SetActive(true);
+			}
+			if (showDamage.critical)
+			{
+				ShowCritical();
+			}
+		}
+		else if (p.type == Packet.Type.ShotSkill)
+		{
+			ShotSkill shotSkill = Utility.GetExtensible<ShotSkill>(p);
+			MovableUnit unit = GetUnitByID(shotSkill.unitID);
+			if (unit != null && unit != player && shotSkill.position.Count >= 2 && shotSkill.direction.Count >= 2)
+			{
+				unit.shootSkill(shotSkill.skillID, new Vector3(shotSkill.position[0], shotSkill.position[1]), new Vector3(shotSkill.direction[0], shotSkill.direction[1]), shotSkill.arrowSkinID, shotSkill.special);
+			}
+		}
+		else if (p.type == Packet.Type.ShowCenterLabel)
+		{
+			ShowCenterLabel(Utility.GetExtensible<ShowCenterLabel>(p).text);
 		}
 		else if (p.type == Packet.Type.UnitLeft)
 		{

@@ -1,0 +1,183 @@
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using sylefen;
+using Xunit;
+
+namespace Game.Tests
+{
+	[Collection("PlayerLoop")]
+	public class GameTests
+	{
+		// What the lobby does with the room it is welcomed into: GameManager takes the room and the game scene loads.
+		class RoomEntry : EventListener
+		{
+			public void handleEvent(GameEvent e)
+			{
+				Packet p = e.args[0] as Packet;
+				if (e.type == GameEventType.SOCKET_GOT_PACKET && p.type == Packet.Type.WelcomeRoom)
+				{
+					GameManager.Get().handleJoinRoom(Utility.GetExtensible<WelcomeRoom>(p).room);
+					AwesomeSceneManager.Get().Load("PlayGame");
+				}
+			}
+		}
+
+		// A second player on a plain connection to the stand-in server: what it sends, and what it is sent.
+		class OtherPlayer
+		{
+			readonly TcpClient client = new TcpClient();
+			public readonly ConcurrentQueue<Packet> received = new ConcurrentQueue<Packet>();
+			public long id;
+
+			public OtherPlayer(GameServer.Server server, long roomID)
+			{
+				client.Connect("127.0.0.1", server.Port);
+				new Thread(() =>
+				{
+					try
+					{
+						Packet p;
+						while ((p = GameServer.PacketCodec.Read(client.GetStream())) != null)
+							received.Enqueue(p);
+					}
+					catch (System.Exception)
+					{
+					}
+				}) { IsBackground = true }.Start();
+				Send(Packet.Type.Login, new Login { userID = "other" + roomID, accountType = 4 });
+				Play.RunUntil(() => Find(Packet.Type.LoginResult) != null);
+				id = GameServer.PacketCodec.GetMessage<LoginResult>(Find(Packet.Type.LoginResult)).player.id;
+				Send(Packet.Type.JoinRoom, new JoinRoom { roomID = roomID });
+				Play.RunUntil(() => GameManager.Get().room.troom.players.Count == 2);
+			}
+
+			public void Send(Packet.Type type, ProtoBuf.IExtensible message)
+			{
+				byte[] frame = GameServer.PacketCodec.Encode(GameServer.PacketCodec.Make(type, message, 0));
+				client.GetStream().Write(frame, 0, frame.Length);
+			}
+
+			public Packet Find(Packet.Type type)
+			{
+				foreach (Packet p in received)
+					if (p.type == type)
+						return p;
+				return null;
+			}
+
+			public void Close()
+			{
+				client.Close();
+			}
+		}
+
+		// Logs in, creates a room as the lobby does and enters the game scene.
+		static Scene_Game EnterRoom(GameServer.Server server)
+		{
+			Play.LoginAsGuest(server);
+			RoomEntry entry = new RoomEntry();
+			ClientManager.Get().AddListener(entry);
+			try
+			{
+				ClientManager.SendPacket(Packet.Type.CreateRoom, new CreateSubRoom { name = "room", mode = 1, playerLimit = 8 });
+				Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().currentScene == Scene_Game.Get());
+			}
+			finally
+			{
+				ClientManager.Get().RemoveListener(entry);
+			}
+			return Scene_Game.Get();
+		}
+
+		static void StartGame(Scene_Game game)
+		{
+			game.OnClickStartGame();
+			Assert.True(Play.RunUntil(() => game.room.isStarted && game.player.unitInfo != null));
+		}
+
+		[Fact]
+		public void TheStartedGameHasBothPlayersUnitsAndEachMoveReachesTheOther()
+		{
+			GameServer.Server server = Play.StartServer();
+			OtherPlayer other = null;
+			try
+			{
+				Scene_Game game = EnterRoom(server);
+				other = new OtherPlayer(server, game.room.id);
+				StartGame(game);
+
+				Assert.Equal(GameManager.Get().myPlayer.id, game.player.id);
+				Assert.True(Play.RunUntil(() => game.GetUnitByID(other.id) is PlayerUnit));
+				MovableUnit otherUnit = game.GetUnitByID(other.id);
+
+				// the other player's move
+				other.Send(Packet.Type.UnitMoveShort, new UnitMoveShort { move = new TMove { positionX = 128, positionY = 64, directionX = 1, state = (int)UnitState.UNIT_STATE_MOVING } });
+				Assert.True(Play.RunUntil(() => otherUnit.Contains(UnitState.UNIT_STATE_MOVING)));
+				Assert.Equal(new Vector3(128, 64, 0), (Vector3)otherUnit.movePosition);
+
+				// my move: one tile to the right, as the controller makes it, and the other player is told
+				Vector2 from = game.player.gamePosition;
+				Assert.True(game.player.go(new Vector2(1, 0)));
+				Assert.True(Play.RunUntil(() => game.player.gamePosition.x == from.x + 32, 3));
+				Assert.True(Play.RunUntil(() => other.received.Any(p => p.type == Packet.Type.UnitMove
+					&& GameServer.PacketCodec.GetMessage<UnitMove>(p).unit.id == game.player.id && GameServer.PacketCodec.GetMessage<UnitMove>(p).unit.position[0] == from.x + 32)));
+			}
+			finally
+			{
+				if (other != null)
+					other.Close();
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void AnotherPlayersHitOnMyUnitShowsItsDamage()
+		{
+			GameServer.Server server = Play.StartServer();
+			OtherPlayer other = null;
+			try
+			{
+				Scene_Game game = EnterRoom(server);
+				other = new OtherPlayer(server, game.room.id);
+				StartGame(game);
+
+				other.Send(Packet.Type.UnitAttacked, new UnitAttacked { attackedID = (int)game.player.id, skillID = 1 });
+				Assert.True(Play.RunUntil(() => game.player.GetComponentInChildren<DamageUnit>() != null));
+				Assert.Equal(10, game.player.GetComponentInChildren<DamageUnit>().value);
+				Assert.True(Utility.IsActive(game.player.hpBar));
+			}
+			finally
+			{
+				if (other != null)
+					other.Close();
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheRoundsEndShowsTheResultAndLeavingGoesBackToTheLobby()
+		{
+			GameServer.Server server = Play.StartServer();
+			server.RoundSeconds = 1;
+			try
+			{
+				Scene_Game game = EnterRoom(server);
+				StartGame(game);
+
+				Assert.True(Play.RunUntil(() => Utility.IsActive(game.gameResultPanel), 5));
+				Assert.Equal(Room.State.GAME_END, game.room.state);
+
+				game.gameResultPanel.OnClickLeaveRoom();
+				Assert.True(Play.RunUntil(() => Scene_Lobby.Get() != null && GameManager.Get().currentScene == Scene_Lobby.Get()));
+				Assert.Null(Scene_Game.Get());
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+	}
+}
