@@ -117,7 +117,13 @@ namespace GameServer
 				}
 				room.state = ROOM_STATE_GAME_END;
 				room.timer = 0;
-				SendToRoom(room.players[0], Packet.Type.RoomStateChanged, new RoomStateChanged { room = room.ToTRoom() }, true);
+				// each player's result: the rank in the room's order, nothing won
+				TRoom ended = room.ToTRoom();
+				for (int i = 0; i < ended.players.Count; i++)
+				{
+					ended.players[i].gameResult = new TPlayerGameResult { rank = i + 1 };
+				}
+				SendToRoom(room.players[0], Packet.Type.RoomStateChanged, new RoomStateChanged { room = ended }, true);
 			}
 		}
 
