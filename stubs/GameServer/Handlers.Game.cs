@@ -12,7 +12,8 @@ namespace GameServer
 		const int ROOM_STATE_GAME_END = 6;
 		const int FIELD_ID = 1;
 		const int FIELD_MAP_ID = 1;
-		const int UNIT_DATA_ID = 1;
+		// The unit of the basic human skin (item 200 of the item data, whose id the unit data repeats).
+		const int UNIT_DATA_ID = 200;
 		const int UNIT_HP = 100;
 		const int UNIT_MOVE_SPEED = 150;
 		// What one hit takes (the stand-in keeps no skill data).

@@ -133,15 +133,14 @@ namespace PathologicalGames
 			CreatePrefabPool(prefab);
 		}
 
-		// A prefab the pool was not given (scenes are not loaded here) is a blank GameObject of that name.
+		// A prefab the pool was not given (scenes are not loaded here) is the blank prefab of that name that Resources gives:
+		// a blank GameObject carrying the MonoBehaviour of the same name where one exists.
 		public Transform Spawn(string prefabName)
 		{
 			PrefabPool pp;
 			if (!prefabPools.TryGetValue(prefabName, out pp))
 			{
-				GameObject blank = new GameObject(prefabName);
-				blank.transform.parent = transform;
-				blank.SetActive(false);
+				GameObject blank = (GameObject)Resources.Load(prefabName, typeof(GameObject));
 				pp = CreatePrefabPool(blank.transform);
 			}
 			Transform inst = pp.Spawn();

@@ -106,6 +106,24 @@ public partial class Scene_Game : Scene_Base
 				unit.shootSkill(shotSkill.skillID, new Vector3(shotSkill.position[0], shotSkill.position[1]), new Vector3(shotSkill.direction[0], shotSkill.direction[1]), shotSkill.arrowSkinID, shotSkill.special);
 			}
 		}
+		else if (p.type == Packet.Type.StopSkill)
+		{
+			StopSkill stopSkill = Utility.GetExtensible<StopSkill>(p);
+			ShotSkillUnit shot;
+			if (shotSkills.TryGetValue(stopSkill.unitID, out shot) && shot != null)
+			{
+				shot.OnStopSkill();
+			}
+		}
+		else if (p.type == Packet.Type.SpecialAction)
+		{
+			SpecialAction specialAction = Utility.GetExtensible<SpecialAction>(p);
+			MovableUnit unit = GetUnitByID(specialAction.unitID);
+			if (unit != null)
+			{
+				unit.SpecialActionByItem(specialAction.actionItemID);
+			}
+		}
 		else if (p.type == Packet.Type.ShowCenterLabel)
 		{
 			ShowCenterLabel(Utility.GetExtensible<ShowCenterLabel>(p).text);
