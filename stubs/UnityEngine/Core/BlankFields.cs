@@ -94,6 +94,10 @@ namespace UnityEngine
 				return Resources.Load(prefab, typeof(GameObject));
 			GameObject go = new GameObject(fieldName);
 			go.transform.SetParent(owner.transform, false);
+			// The scene's objects that start hidden: the fields that Resources/Scene/CLASS/inactive.txt lists, one a line.
+			string inactive = Resources.FindFile("Scene/" + owner.GetType().Name + "/inactive");
+			if (inactive != null && Array.IndexOf(System.IO.File.ReadAllLines(inactive), fieldName) >= 0)
+				go.SetActive(false);
 			if (ft == typeof(GameObject))
 				return go;
 			if (typeof(Transform).IsAssignableFrom(ft))
