@@ -88,9 +88,11 @@ namespace UnityEngine
 					if (ft.IsInstanceOfType(chain[i]))
 						return chain[i];
 			}
-			// A prefab that the scene hands to the field: the placeholder Resources/Scene/CLASS/FIELD.prefab where there is one.
+			// The placeholder Resources/Scene/CLASS/FIELD.prefab where there is one: the prefab that the scene hands to a
+			// GameObject field; for a component field, the other components that its object carries, one a line.
 			string prefab = "Scene/" + owner.GetType().Name + "/" + fieldName;
-			if (ft == typeof(GameObject) && Resources.FindFile(prefab) != null)
+			string prefabFile = Resources.FindFile(prefab);
+			if (ft == typeof(GameObject) && prefabFile != null)
 				return Resources.Load(prefab, typeof(GameObject));
 			GameObject go = new GameObject(fieldName);
 			go.transform.SetParent(owner.transform, false);
@@ -105,6 +107,10 @@ namespace UnityEngine
 			chain.Add(owner);
 			try
 			{
+				if (prefabFile != null)
+					foreach (string component in System.IO.File.ReadAllLines(prefabFile))
+						if (component.Trim().Length > 0)
+							go.AddComponent(TypeFinder.Find(component.Trim(), typeof(Component)));
 				return go.AddComponent(ft);
 			}
 			catch (Exception e)
