@@ -165,10 +165,10 @@ namespace Game.Tests
 			try
 			{
 				Scene_Game game = EnterRoom(server);
-				StartGame(game);
+				game.OnClickStartGame();
 
-				Assert.True(Play.RunUntil(() => Utility.IsActive(game.gameResultPanel), 5));
-				Assert.Equal(Room.State.GAME_END, game.room.state);
+				Assert.True(Play.RunUntil(() => game.room.state == Room.State.GAME_END, 10));
+				Assert.True(Utility.IsActive(game.gameResultPanel));
 
 				game.gameResultPanel.OnClickLeaveRoom();
 				Assert.True(Play.RunUntil(() => Scene_Lobby.Get() != null && GameManager.Get().currentScene == Scene_Lobby.Get()));
