@@ -27,6 +27,7 @@ namespace GameServer
 		public World World { get { return world; } }
 		// Each channel's game port, by server id - 1.
 		public int[] ChannelPorts { get; private set; }
+		public int RoundSeconds { get { return handlers.roundSeconds; } set { handlers.roundSeconds = value; } }
 
 		public Server()
 		{

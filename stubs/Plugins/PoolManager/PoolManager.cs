@@ -14,7 +14,17 @@ namespace PathologicalGames
 	{
 		readonly Dictionary<string, SpawnPool> pools = new Dictionary<string, SpawnPool>();
 
-		public SpawnPool this[string key] { get { return pools[key]; } }
+		// A pool that no loaded scene holds (scenes are not loaded here) is a blank one of that name.
+		public SpawnPool this[string key]
+		{
+			get
+			{
+				SpawnPool pool;
+				if (!pools.TryGetValue(key, out pool) || pool == null)
+					pool = new GameObject(key).AddComponent<SpawnPool>();
+				return pool;
+			}
+		}
 		public bool ContainsKey(string key) { return pools.ContainsKey(key); }
 		public bool TryGetValue(string key, out SpawnPool pool) { return pools.TryGetValue(key, out pool); }
 
@@ -123,15 +133,14 @@ namespace PathologicalGames
 			CreatePrefabPool(prefab);
 		}
 
-		// A prefab the pool was not given (scenes are not loaded here) is a blank GameObject of that name.
+		// A prefab the pool was not given (scenes are not loaded here) is the blank prefab of that name that Resources gives:
+		// a blank GameObject carrying the MonoBehaviour of the same name where one exists.
 		public Transform Spawn(string prefabName)
 		{
 			PrefabPool pp;
 			if (!prefabPools.TryGetValue(prefabName, out pp))
 			{
-				GameObject blank = new GameObject(prefabName);
-				blank.transform.parent = transform;
-				blank.SetActive(false);
+				GameObject blank = (GameObject)Resources.Load(prefabName, typeof(GameObject));
 				pp = CreatePrefabPool(blank.transform);
 			}
 			Transform inst = pp.Spawn();

@@ -51,7 +51,7 @@ namespace UnityEngine
 				if (ft == typeof(string))
 					value = "";
 				else if (ft.IsArray && ft.GetArrayRank() == 1)
-					value = Array.CreateInstance(ft.GetElementType(), 0);
+					value = BlankArray(owner, f.Name, ft.GetElementType());
 				else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
 					value = Activator.CreateInstance(ft);
 				else if (chain.Count < MaxDepth && (ft == typeof(GameObject) || IsBlankComponent(ft)))
@@ -59,6 +59,19 @@ namespace UnityEngine
 				if (value != null)
 					f.SetValue(owner, value);
 			}
+		}
+
+		// An array the scene fills: as many blank elements as Resources/Scene/CLASS/FIELD.txt says, else none.
+		static Array BlankArray(Component owner, string fieldName, Type et)
+		{
+			string file = Resources.FindFile("Scene/" + owner.GetType().Name + "/" + fieldName);
+			int count = 0;
+			if (file == null || chain.Count >= MaxDepth || (et != typeof(GameObject) && !IsBlankComponent(et)) || !int.TryParse(System.IO.File.ReadAllText(file).Trim(), out count))
+				count = 0;
+			Array array = Array.CreateInstance(et, count);
+			for (int i = 0; i < count; i++)
+				array.SetValue(Blank(owner, fieldName + i, et), i);
+			return array;
 		}
 
 		static bool IsBlankComponent(Type ft)
@@ -79,8 +92,18 @@ namespace UnityEngine
 					if (!root.isAsset && root.name == ft.Name && root.GetComponent(ft) != null)
 						return root.GetComponent(ft);
 			}
+			// The placeholder Resources/Scene/CLASS/FIELD.prefab where there is one: the prefab that the scene hands to a
+			// GameObject field; for a component field, the other components that its object carries, one a line.
+			string prefab = "Scene/" + owner.GetType().Name + "/" + fieldName;
+			string prefabFile = Resources.FindFile(prefab);
+			if (ft == typeof(GameObject) && prefabFile != null)
+				return Resources.Load(prefab, typeof(GameObject));
 			GameObject go = new GameObject(fieldName);
 			go.transform.SetParent(owner.transform, false);
+			// The scene's objects that start hidden: the fields that Resources/Scene/CLASS/inactive.txt lists, one a line.
+			string inactive = Resources.FindFile("Scene/" + owner.GetType().Name + "/inactive");
+			if (inactive != null && Array.IndexOf(System.IO.File.ReadAllLines(inactive), fieldName) >= 0)
+				go.SetActive(false);
 			if (ft == typeof(GameObject))
 				return go;
 			if (typeof(Transform).IsAssignableFrom(ft))
@@ -88,6 +111,10 @@ namespace UnityEngine
 			chain.Add(owner);
 			try
 			{
+				if (prefabFile != null)
+					foreach (string component in System.IO.File.ReadAllLines(prefabFile))
+						if (component.Trim().Length > 0)
+							go.AddComponent(TypeFinder.Find(component.Trim(), typeof(Component)));
 				return go.AddComponent(ft);
 			}
 			catch (Exception e)
