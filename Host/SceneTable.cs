@@ -54,13 +54,23 @@ namespace Host
 		static readonly Dictionary<string, string[]> inactiveChildren = new Dictionary<string, string[]>
 		{
 			{ "Scene_Setting", new[] { "panel_controllerSetting" } },
+			{ "Scene_Collection", new[] { "_scrollView/itemTemplate", "_infoPanel", "_animationPanel" } },
 		};
 
-		// The components of the item template of a scene's lists: root class -> (path of the list under the root, class names).
-		static readonly Dictionary<string, KeyValuePair<string, string>[]> listCells = new Dictionary<string, KeyValuePair<string, string>[]>
+		// Components that children of a scene carry beyond their field's class (a list's item template its cell):
+		// root class -> (path of the child under the root, class names).
+		static readonly Dictionary<string, KeyValuePair<string, string>[]> childComponents = new Dictionary<string, KeyValuePair<string, string>[]>
 		{
-			{ "Scene_Lab", new[] { new KeyValuePair<string, string>("_gettableSkinList/draggablePanel", "LabSkinCell UIDragScrollView") } },
-			{ "Scene_Ranking", new[] { new KeyValuePair<string, string>("table", "RankingCell") } },
+			{ "Scene_Loading", new[] { new KeyValuePair<string, string>("chatBalloon", "Image") } },
+			{ "Scene_Lab", new[] { new KeyValuePair<string, string>("_gettableSkinList/draggablePanel/itemTemplate", "LabSkinCell UIDragScrollView") } },
+			{ "Scene_Ranking", new[] { new KeyValuePair<string, string>("table/itemTemplate", "RankingCell") } },
+			{ "Scene_Collection", new[] { new KeyValuePair<string, string>("_scrollView/itemTemplate", "CollectionCell UIDragScrollView"), new KeyValuePair<string, string>("_scrollView", "UIPanel UICenterOnChild") } },
+		};
+
+		// Serialized fields that take a component on another child of the scene: root class -> (field, path of the child).
+		static readonly Dictionary<string, KeyValuePair<string, string>> fieldLinks = new Dictionary<string, KeyValuePair<string, string>>
+		{
+			{ "Scene_Collection", new KeyValuePair<string, string>("_centeredScrollView", "_scrollView") },
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
@@ -73,7 +83,11 @@ namespace Host
 
 		static Type FindType(string name)
 		{
-			return typeof(Scene_Base).Assembly.GetType(name) ?? typeof(UIDraggablePanel2).Assembly.GetType(name);
+			foreach (Assembly assembly in new[] { typeof(Scene_Base).Assembly, typeof(UIDraggablePanel2).Assembly, typeof(GameObject).Assembly })
+				foreach (Type type in assembly.GetTypes())
+					if (type.Name == name)
+						return type;
+			return null;
 		}
 
 		static void FillArray(Component owner, string fieldName, int count)
@@ -101,11 +115,18 @@ namespace Host
 				KeyValuePair<string, int> array;
 				if (go != null && arrayFields.TryGetValue(root, out array))
 					FillArray(go.GetComponent<MonoBehaviour>(), array.Key, array.Value);
-				KeyValuePair<string, string>[] lists;
-				if (go != null && listCells.TryGetValue(root, out lists))
-					foreach (KeyValuePair<string, string> list in lists)
-						foreach (string cell in list.Value.Split(' '))
-							go.transform.Find(list.Key).GetComponent<UIDraggablePanel2>().itemTemplate.AddComponent(FindType(cell));
+				KeyValuePair<string, string>[] components;
+				if (go != null && childComponents.TryGetValue(root, out components))
+					foreach (KeyValuePair<string, string> child in components)
+						foreach (string component in child.Value.Split(' '))
+							go.transform.Find(child.Key).gameObject.AddComponent(FindType(component));
+				KeyValuePair<string, string> link;
+				if (go != null && fieldLinks.TryGetValue(root, out link))
+				{
+					MonoBehaviour owner = go.GetComponent<MonoBehaviour>();
+					FieldInfo field = owner.GetType().GetField(link.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					field.SetValue(owner, go.transform.Find(link.Value).GetComponent(field.FieldType));
+				}
 				string[] children;
 				if (go != null && inactiveChildren.TryGetValue(root, out children))
 					foreach (string child in children)

@@ -7,7 +7,8 @@ namespace GameServer
 	public static class Program
 	{
 		// Options: --port N (GAME_SERVER_PORT), --http-port N (GAME_SERVER_HTTP_PORT),
-		// --client-version N (GAME_SERVER_CLIENT_VERSION), --patch-version N (GAME_SERVER_PATCH_VERSION).
+		// --client-version N (GAME_SERVER_CLIENT_VERSION), --patch-version N (GAME_SERVER_PATCH_VERSION),
+		// --start-level N (GAME_SERVER_START_LEVEL): the level new players start at.
 		public static int Main(string[] args)
 		{
 			int port = Setting(args, "--port", "GAME_SERVER_PORT", Server.DEFAULT_PORT);
@@ -16,6 +17,7 @@ namespace GameServer
 			int patchVersion = Setting(args, "--patch-version", "GAME_SERVER_PATCH_VERSION", 0);
 
 			Server server = new Server();
+			server.World.startLevel = Setting(args, "--start-level", "GAME_SERVER_START_LEVEL", 1);
 			server.Start(port, httpPort, clientVersion, patchVersion);
 			Console.WriteLine("GameServer listening on 127.0.0.1:" + server.Port + " (game)");
 			Console.WriteLine("GameServer listening on http://127.0.0.1:" + server.HttpPort + "/ (server list; GAME_HOST=127.0.0.1:" + server.HttpPort + ")");

@@ -22,6 +22,7 @@ namespace GameServer
 
 		public int Port { get; private set; }
 		public int HttpPort { get { return http.Port; } }
+		public World World { get { return world; } }
 
 		public Server()
 		{

@@ -20,6 +20,7 @@ namespace GameServer
 		public int gameMoney;
 		public int cashMoney;
 		public TLab lab;
+		public int level = 1;
 		public Session session;
 		public Room room;
 
@@ -30,7 +31,7 @@ namespace GameServer
 			player.@public = new TPlayerPublic();
 			player.@public.name = name;
 			player.@public.userID = userID;
-			player.@public.level = 1;
+			player.@public.level = level;
 			player.@public.nowAccess = session != null;
 			player.@private = new TPlayerPrivate();
 			player.@private.gameMoney = gameMoney;
@@ -92,6 +93,8 @@ namespace GameServer
 		readonly List<Player> accounts = new List<Player>();
 		readonly Dictionary<long, Room> rooms = new Dictionary<long, Room>();
 		long nextPlayerID = 1000;
+		// the level new players start at
+		public int startLevel = 1;
 		long nextRoomID = 1;
 
 		public int PlayerCount
@@ -151,6 +154,7 @@ namespace GameServer
 			player.name = string.IsNullOrEmpty(name) ? "Player" + player.id : name;
 			player.email = email;
 			player.accountType = accountType;
+			player.level = startLevel;
 			accounts.Add(player);
 			return player;
 		}

@@ -7,6 +7,13 @@ namespace Game.Tests
 	[Collection("PlayerLoop")]
 	public class LobbyScreensTests
 	{
+		// The client sees the server's close within frames of this test, not in the next test's new connection.
+		static void Stop(GameServer.Server server)
+		{
+			server.Stop();
+			Play.RunFor(0.5f);
+		}
+
 		static Scene_Setting OpenSettings(GameServer.Server server)
 		{
 			Play.LoginAsGuest(server);
@@ -46,7 +53,7 @@ namespace Game.Tests
 			finally
 			{
 				GameManager.Get().bgmEnabled = true;
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -64,7 +71,7 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -86,7 +93,7 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -104,7 +111,7 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -129,7 +136,7 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -150,7 +157,7 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -171,7 +178,38 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
+			}
+		}
+
+		[Fact]
+		public void TheCollectionOpensOnceFromTheLobbyWithItsDataAndItsInfoLeadsToTheLab()
+		{
+			GameServer.Server server = Play.StartServer();
+			server.World.startLevel = 15;
+			try
+			{
+				Play.LoginAsGuest(server);
+				int loads = 0;
+				UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> count = (scene, mode) => { if (scene.name.Contains("Collection")) loads++; };
+				UnityEngine.SceneManagement.SceneManager.sceneLoaded += count;
+				AwesomeSceneManager.Get().Load("Collection");
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Collection/_scrollView/Item_1/title") == "기본 수집"));
+				Play.RunFor(0.5f);
+				UnityEngine.SceneManagement.SceneManager.sceneLoaded -= count;
+				Assert.Equal(1, loads);
+				// its skins, 200 and 201, are the default ones every player holds: the collection is complete
+				Assert.True(GameObject.Find("Scene_Collection/_scrollView/Item_1").GetComponent<CollectionCell>().completeMark.gameObject.activeSelf);
+
+				Scene_Collection collection = (Scene_Collection)GameManager.Get().currentScene;
+				collection.ShowInfoPost(1);
+				Assert.Equal("기본 수집", Play.TextAt("Scene_Collection/_infoPanel/_collectionTitle"));
+				GameObject.Find("Scene_Collection/_infoPanel").SendMessage("GoLab");
+				Assert.True(Play.RunUntil(() => GameManager.Get().currentScene is Scene_Lab));
+			}
+			finally
+			{
+				Stop(server);
 			}
 		}
 	}

@@ -31,6 +31,7 @@ public class UIDraggablePanel2 : UIScrollView
 		{
 			UIListItem item = new UIListItem();
 			item.Target = itemTemplate != null ? NGUITools.AddChild(gameObject, itemTemplate) : NGUITools.AddChild(gameObject);
+			item.Target.name = "Item_" + i;
 			item.Target.SetActive(true);
 			mItems.Add(item);
 			if (onChangeIndex != null) onChangeIndex(item, i);
