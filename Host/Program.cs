@@ -17,6 +17,7 @@ namespace Host
 			Assembly.Load("Assembly-CSharp");
 			SceneManager.sceneTable = SceneTable.Lookup;
 			SceneManager.sceneLoaded += SceneTable.OnSceneLoaded;
+			SceneManager.rootMade = SceneTable.OnRootMade;
 			new InputRunner(Console.In, true).Run("Scene_Init");
 			return 0;
 		}

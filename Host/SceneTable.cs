@@ -64,6 +64,7 @@ namespace Host
 			{ "Scene_Loading", new[] { new KeyValuePair<string, string>("chatBalloon", "Image") } },
 			{ "Scene_Lab", new[] { new KeyValuePair<string, string>("_gettableSkinList/draggablePanel/itemTemplate", "LabSkinCell UIDragScrollView") } },
 			{ "Scene_Ranking", new[] { new KeyValuePair<string, string>("table/itemTemplate", "RankingCell") } },
+			{ "Scene_Notice", new[] { new KeyValuePair<string, string>("_noticePrefab", "NoticeCell"), new KeyValuePair<string, string>("_indicatorPanel/indicatorPrefab", "UISprite") } },
 			{ "Scene_Collection", new[] { new KeyValuePair<string, string>("_scrollView/itemTemplate", "CollectionCell UIDragScrollView"), new KeyValuePair<string, string>("_scrollView", "UIPanel UICenterOnChild") } },
 		};
 
@@ -104,6 +105,30 @@ namespace Host
 			field.SetValue(owner, elements);
 		}
 
+		// What a scene holds in a root before it wakes: its arrays, its children's own components and links, the children it keeps closed.
+		public static void OnRootMade(GameObject go)
+		{
+			KeyValuePair<string, int> array;
+			if (arrayFields.TryGetValue(go.name, out array))
+				FillArray(go.GetComponent<MonoBehaviour>(), array.Key, array.Value);
+			KeyValuePair<string, string>[] components;
+			if (childComponents.TryGetValue(go.name, out components))
+				foreach (KeyValuePair<string, string> child in components)
+					foreach (string component in child.Value.Split(' '))
+						go.transform.Find(child.Key).gameObject.AddComponent(FindType(component));
+			KeyValuePair<string, string> link;
+			if (fieldLinks.TryGetValue(go.name, out link))
+			{
+				MonoBehaviour owner = go.GetComponent<MonoBehaviour>();
+				FieldInfo field = owner.GetType().GetField(link.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+				field.SetValue(owner, go.transform.Find(link.Value).GetComponent(field.FieldType));
+			}
+			string[] children;
+			if (inactiveChildren.TryGetValue(go.name, out children))
+				foreach (string child in children)
+					go.transform.Find(child).gameObject.SetActive(false);
+		}
+
 		public static void OnSceneLoaded(Scene scene, LoadSceneMode mode)
 		{
 			foreach (string root in Lookup(scene.name, mode))
@@ -112,25 +137,6 @@ namespace Host
 				GameObject go = GameObject.Find(root);
 				if (go != null && animationEvents.TryGetValue(root, out call))
 					go.GetComponent<MonoBehaviour>().Invoke(call.Value, call.Key);
-				KeyValuePair<string, int> array;
-				if (go != null && arrayFields.TryGetValue(root, out array))
-					FillArray(go.GetComponent<MonoBehaviour>(), array.Key, array.Value);
-				KeyValuePair<string, string>[] components;
-				if (go != null && childComponents.TryGetValue(root, out components))
-					foreach (KeyValuePair<string, string> child in components)
-						foreach (string component in child.Value.Split(' '))
-							go.transform.Find(child.Key).gameObject.AddComponent(FindType(component));
-				KeyValuePair<string, string> link;
-				if (go != null && fieldLinks.TryGetValue(root, out link))
-				{
-					MonoBehaviour owner = go.GetComponent<MonoBehaviour>();
-					FieldInfo field = owner.GetType().GetField(link.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-					field.SetValue(owner, go.transform.Find(link.Value).GetComponent(field.FieldType));
-				}
-				string[] children;
-				if (go != null && inactiveChildren.TryGetValue(root, out children))
-					foreach (string child in children)
-						go.transform.Find(child).gameObject.SetActive(false);
 			}
 		}
 	}

@@ -123,6 +123,9 @@ namespace GameServer
 				case Packet.Type.LabRequest:
 					HandleLabRequest(session, (LabRequest)request);
 					return;
+				case Packet.Type.JoinEvent:
+					HandleJoinEvent(session, (JoinEvent)request);
+					return;
 				case Packet.Type.SceneChange:
 					if (session.player != null)
 					{
@@ -245,6 +248,7 @@ namespace GameServer
 					result.changeChannel = login.changeChannel;
 					result.inviteRoomOption = player.inviteRoomOption;
 					result.addFriendOption = player.addFriendOption;
+					AddNotices(result, player);
 				}
 			}
 			session.Send(Packet.Type.LoginResult, result);

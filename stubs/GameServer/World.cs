@@ -21,6 +21,8 @@ namespace GameServer
 		public int cashMoney;
 		public TLab lab;
 		public int level = 1;
+		public int dayContinued = 1;
+		public List<string> joinedEvents = new List<string>();
 		public Session session;
 		public Room room;
 
@@ -93,6 +95,10 @@ namespace GameServer
 		readonly List<Player> accounts = new List<Player>();
 		readonly Dictionary<long, Room> rooms = new Dictionary<long, Room>();
 		long nextPlayerID = 1000;
+		// the notices every login reply carries
+		public readonly List<TNotice> notices = new List<TNotice> {
+			new TNotice { noticeType = (int)TNotice.Type.TEXT, text = "Welcome\nThis notice comes from the stand-in server.", linkUrl = string.Empty }
+		};
 		// the level new players start at
 		public int startLevel = 1;
 		long nextRoomID = 1;

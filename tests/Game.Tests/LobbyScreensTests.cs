@@ -212,5 +212,33 @@ namespace Game.Tests
 				Stop(server);
 			}
 		}
+
+		[Fact]
+		public void TheNoticesAndTheAttendanceOfTheLoginReplyShowOverTheLobbyAndAJoinedEventIsKept()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server).ShowNotice();
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Notice/_grid/0/_textNoticeTitleLabel") == "Welcome"));
+				// day 1 of attendance 1 (g_ko_attendance.xml): one check mark at its first position
+				Transform eventPanel = GameObject.Find("Scene_Notice/eventPanel").transform;
+				Assert.Contains(System.Linq.Enumerable.Range(0, eventPanel.childCount), i => eventPanel.GetChild(i).localPosition == new Vector3(-200f, 50f, 0f));
+
+				GameObject notice = GameObject.Find("Scene_Notice");
+				notice.SendMessage("doTest");
+				Assert.True(Play.RunUntil(() => { lock (server.World.sync) return server.World.FindByID(GameManager.Get().myPlayer.id).joinedEvents.Contains("특별 이벤트"); }));
+
+				notice.SendMessage("OnEventConfirm");
+				notice.SendMessage("OnContinue");
+				Play.RunFor(0.1f);
+				Assert.Null(GameObject.Find("Scene_Notice"));
+				Assert.NotNull(Scene_Lobby.Get());
+			}
+			finally
+			{
+				Stop(server);
+			}
+		}
 	}
 }

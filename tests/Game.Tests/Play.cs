@@ -22,6 +22,7 @@ namespace Game.Tests
 		public static bool RunUntil(Func<bool> condition, float seconds = 20f)
 		{
 			SceneManager.sceneTable = Host.SceneTable.Lookup;
+			SceneManager.rootMade = Host.SceneTable.OnRootMade;
 			Stopwatch clock = Stopwatch.StartNew();
 			while (!condition())
 			{

@@ -31,6 +31,9 @@ namespace UnityEngine.SceneManagement
 
 		public static event UnityEngine.Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
+		// Set by the Host: fills in what the scene data holds under a root object, before the root wakes.
+		public static Action<GameObject> rootMade;
+
 		internal const int dontDestroyOnLoadHandle = -1;
 		internal static int activeHandle;
 		internal static readonly Dictionary<int, string> loaded = new Dictionary<int, string>();
@@ -124,6 +127,9 @@ namespace UnityEngine.SceneManagement
 				go.AddComponent(type);
 				made.Add(go);
 			}
+			if (rootMade != null)
+				foreach (GameObject go in made)
+					rootMade(go);
 			foreach (GameObject go in made)
 				go.SetActive(true);
 			if (mode == LoadSceneMode.Additive)

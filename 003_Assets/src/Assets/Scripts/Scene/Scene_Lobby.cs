@@ -231,4 +231,10 @@ public class Scene_Lobby : Scene_Base
 
 		PlayBGM(GameData.Get().themeBGM);
 	}
+
+	// the notices, events and attendance over the lobby (Scene_Notice unloads itself)
+	public void ShowNotice()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("Notice", UnityEngine.SceneManagement.LoadSceneMode.Additive);
+	}
 }
