@@ -38,6 +38,8 @@ namespace Host
 		static readonly Dictionary<string, string[]> additiveScenes = new Dictionary<string, string[]>
 		{
 			{ "TestingGround", new[] { "Scene_Loading" } },
+			// the notices over the lobby, unloaded by Scene_Notice.UnloadScene
+			{ "Notice", new[] { "Scene_Notice" } },
 		};
 
 		// What the scenes' animations call by name when they end: root class -> (seconds after load, method).
@@ -46,8 +48,16 @@ namespace Host
 			{ "Scene_Logo", new KeyValuePair<float, string>(2f, "OnAnimationEnd") },
 		};
 
+		// Objects of no class of the game's own that a scene holds and keeps across scenes: the common pack, which the clan
+		// scene looks for (without it, it goes to the title).
+		static readonly Dictionary<string, string[]> keptObjects = new Dictionary<string, string[]>
+		{
+			{ "Scene_Start", new[] { "LMCommonPack" } },
+		};
+
 		// What a scene's objects carry where the code reads it and a blank object would not do (the prefabs that fields hold,
-		// the elements of arrays): object path -> component classes; an object the scene lacks is made under its parent.
+		// a list's cell template, a panel the scene holds): object path -> component classes; an object the scene lacks is
+		// made under its parent.
 		static readonly Dictionary<string, string[]> objects = new Dictionary<string, string[]>
 		{
 			{ "Scene_Lobby/roomCellPrefab", new[] { "RoomCell" } },
@@ -58,6 +68,18 @@ namespace Host
 			{ "Scene_Lobby/chattingManager/megaphoneSelect", new[] { "ChattingModeSelectButton" } },
 			{ "Scene_Lobby/chattingManager/clanEnable", new[] { "ChattingModeEnableButton" } },
 			{ "Scene_Lobby/chattingManager/megaphoneEnable", new[] { "ChattingModeEnableButton" } },
+			{ "Scene_Lobby/Panel_PostBox", new[] { "Panel_PostBox" } },
+			{ "Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", new[] { "PostBoxCell", "UIDragScrollView" } },
+			{ "Scene_Friend/friendListScrollView/itemTemplate", new[] { "FriendMemberCell", "UIDragScrollView" } },
+			{ "Scene_Friend/friendRequestScrollView/itemTemplate", new[] { "FriendRequestCell", "UIDragScrollView" } },
+			{ "Scene_Clan/clanMemberScrollView/itemTemplate", new[] { "ClanMemberCell", "UIDragScrollView" } },
+			{ "Scene_Loading/chatBalloon", new[] { "Image" } },
+			{ "Scene_Lab/_gettableSkinList/draggablePanel/itemTemplate", new[] { "LabSkinCell", "UIDragScrollView" } },
+			{ "Scene_Ranking/table/itemTemplate", new[] { "RankingCell" } },
+			{ "Scene_Notice/_noticePrefab", new[] { "NoticeCell" } },
+			{ "Scene_Notice/_indicatorPanel/indicatorPrefab", new[] { "UISprite" } },
+			{ "Scene_Collection/_scrollView", new[] { "UIPanel", "UICenterOnChild" } },
+			{ "Scene_Collection/_scrollView/itemTemplate", new[] { "CollectionCell", "UIDragScrollView" } },
 		};
 
 		// The values those objects hold where the code reads them: "object path.field" -> value; "@PATH,PATH" is the
@@ -77,49 +99,21 @@ namespace Host
 			{ "Scene_Lobby/chattingManager/clanEnable._chattingManager", "@Scene_Lobby/chattingManager" },
 			{ "Scene_Lobby/chattingManager/megaphoneEnable._type", 3 },
 			{ "Scene_Lobby/chattingManager/megaphoneEnable._chattingManager", "@Scene_Lobby/chattingManager" },
+			{ "Scene_Collection._centeredScrollView", "@Scene_Collection/_scrollView" },
 		};
 
-		// Objects of no class of the game's own that a scene holds and keeps across scenes: the common pack, which the clan
-		// scene looks for (without it, it goes to the title).
-		static readonly Dictionary<string, string[]> keptObjects = new Dictionary<string, string[]>
+		// The objects a scene holds closed until its code opens them (its popups are closed too).
+		static readonly string[] closed =
 		{
-			{ "Scene_Start", new[] { "LMCommonPack" } },
+			"Scene_Lobby/Panel_PostBox", "Scene_Setting/panel_controllerSetting", "Scene_Collection/_scrollView/itemTemplate",
+			"Scene_Collection/_infoPanel", "Scene_Collection/_animationPanel",
 		};
 
-		// Panels that the scenes hold closed (inactive) until a button opens them: path -> the panel's classes.
-		static readonly Dictionary<string, string[]> panels = new Dictionary<string, string[]>
+		// The lists' cell templates that stand outside the scene's hierarchy, closed, as a prefab does.
+		static readonly string[] templates =
 		{
-			{ "Scene_Lobby/Panel_PostBox", new[] { "Panel_PostBox" } },
-		};
-
-		// What the scenes hold beyond blank objects: a list's cell template, a prefab outside the scene's hierarchy, carries its cell's classes.
-		static readonly Dictionary<string, string[]> templates = new Dictionary<string, string[]>
-		{
-			{ "Scene_Friend/friendListScrollView/itemTemplate", new[] { "FriendMemberCell", "UIDragScrollView" } },
-			{ "Scene_Friend/friendRequestScrollView/itemTemplate", new[] { "FriendRequestCell", "UIDragScrollView" } },
-			{ "Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", new[] { "PostBoxCell", "UIDragScrollView" } },
-			{ "Scene_Clan/clanMemberScrollView/itemTemplate", new[] { "ClanMemberCell", "UIDragScrollView" } },
-		};
-
-		// Serialized arrays that a scene fills: root class -> (field, number of elements); each element is a blank child named FIELD_i.
-		static readonly Dictionary<string, KeyValuePair<string, int>> arrayFields = new Dictionary<string, KeyValuePair<string, int>>
-		{
-			{ "Scene_Setting", new KeyValuePair<string, int>("chatMacros", 3) },
-			{ "Scene_Lab", new KeyValuePair<string, int>("_labDolEs", 4) },
-			{ "Scene_Clan", new KeyValuePair<string, int>("setClanMarkSlotLabels", 4) },
-		};
-
-		// Children that a scene holds inactive until its code opens them: root class -> child names.
-		static readonly Dictionary<string, string[]> inactiveChildren = new Dictionary<string, string[]>
-		{
-			{ "Scene_Setting", new[] { "panel_controllerSetting" } },
-		};
-
-		// The components of the item template of a scene's lists: root class -> (path of the list under the root, class names).
-		static readonly Dictionary<string, KeyValuePair<string, string>[]> listCells = new Dictionary<string, KeyValuePair<string, string>[]>
-		{
-			{ "Scene_Lab", new[] { new KeyValuePair<string, string>("_gettableSkinList/draggablePanel", "LabSkinCell UIDragScrollView") } },
-			{ "Scene_Ranking", new[] { new KeyValuePair<string, string>("table", "RankingCell") } },
+			"Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", "Scene_Friend/friendListScrollView/itemTemplate",
+			"Scene_Friend/friendRequestScrollView/itemTemplate", "Scene_Clan/clanMemberScrollView/itemTemplate",
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)
@@ -128,20 +122,6 @@ namespace Host
 			if (mode == LoadSceneMode.Additive && additiveScenes.TryGetValue(sceneName, out roots))
 				return roots;
 			return scenes.TryGetValue(sceneName, out roots) ? roots : null;
-		}
-
-		static void FillArray(Component owner, string fieldName, int count)
-		{
-			FieldInfo field = owner.GetType().GetField(fieldName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			Type elementType = field.FieldType.GetElementType();
-			Array elements = Array.CreateInstance(elementType, count);
-			for (int i = 0; i < count; i++)
-			{
-				GameObject element = new GameObject(fieldName + "_" + i);
-				element.transform.SetParent(owner.transform, false);
-				elements.SetValue(element.AddComponent(elementType), i);
-			}
-			field.SetValue(owner, elements);
 		}
 
 		public static void OnSceneLoaded(Scene scene, LoadSceneMode mode)
@@ -154,51 +134,15 @@ namespace Host
 			{
 				KeyValuePair<float, string> call;
 				GameObject go = GameObject.Find(root);
-				if (go == null)
-					continue;
-				if (animationEvents.TryGetValue(root, out call))
+				if (go != null && animationEvents.TryGetValue(root, out call))
 					go.GetComponent<MonoBehaviour>().Invoke(call.Value, call.Key);
-				foreach (KeyValuePair<string, string[]> panel in panels)
-				{
-					if (!panel.Key.StartsWith(root + "/"))
-						continue;
-					string parent = panel.Key.Substring(0, panel.Key.LastIndexOf('/'));
-					GameObject p = new GameObject(panel.Key.Substring(parent.Length + 1));
-					p.SetActive(false);
-					p.transform.SetParent(parent == root ? go.transform : go.transform.Find(parent.Substring(root.Length + 1)), false);
-					foreach (string className in panel.Value)
-						p.AddComponent(FindType(className));
-				}
-				foreach (KeyValuePair<string, string[]> template in templates)
-				{
-					Transform t = template.Key.StartsWith(root + "/") ? go.transform.Find(template.Key.Substring(root.Length + 1)) : null;
-					if (t == null)
-						continue;
-					foreach (string className in template.Value)
-						t.gameObject.AddComponent(FindType(className));
-					t.gameObject.SetActive(false);
-					t.SetParent(null, false);
-				}
-				KeyValuePair<string, int> array;
-				if (go != null && arrayFields.TryGetValue(root, out array))
-					FillArray(go.GetComponent<MonoBehaviour>(), array.Key, array.Value);
-				KeyValuePair<string, string>[] lists;
-				if (go != null && listCells.TryGetValue(root, out lists))
-					foreach (KeyValuePair<string, string> list in lists)
-						foreach (string cell in list.Value.Split(' '))
-							go.transform.Find(list.Key).GetComponent<UIDraggablePanel2>().itemTemplate.AddComponent(FindType(cell));
-				string[] children;
-				if (go != null && inactiveChildren.TryGetValue(root, out children))
-					foreach (string child in children)
-						go.transform.Find(child).gameObject.SetActive(false);
 			}
 		}
-
 
 		public static void OnSceneMade(Scene scene, List<GameObject> roots)
 		{
 			// A scene's popups are closed until the code opens them.
-			System.Type popup = FindType("PopupPanel");
+			Type popup = FindType("PopupPanel");
 			foreach (GameObject root in roots)
 				foreach (MonoBehaviour c in root.GetComponentsInChildren<MonoBehaviour>(true))
 					if (popup.IsInstanceOfType(c) && c.gameObject != root)
@@ -216,6 +160,21 @@ namespace Host
 				GameObject go = At(roots, entry.Key.Substring(0, dot), false);
 				if (go != null)
 					SetValue(roots, go, entry.Key.Substring(dot + 1), entry.Value);
+			}
+			foreach (string path in closed)
+			{
+				GameObject go = At(roots, path, false);
+				if (go != null)
+					go.SetActive(false);
+			}
+			foreach (string path in templates)
+			{
+				GameObject go = At(roots, path, false);
+				if (go != null)
+				{
+					go.SetActive(false);
+					go.transform.SetParent(null, false);
+				}
 			}
 		}
 
@@ -242,7 +201,7 @@ namespace Host
 			foreach (Component c in go.GetComponents<Component>())
 			{
 				FieldInfo field = null;
-				for (System.Type t = c.GetType(); t != null && field == null; t = t.BaseType)
+				for (Type t = c.GetType(); t != null && field == null; t = t.BaseType)
 					field = t.GetField(fieldName, flags | BindingFlags.DeclaredOnly);
 				if (field == null)
 					continue;
@@ -250,7 +209,7 @@ namespace Host
 				if (refs != null && refs.StartsWith("@"))
 				{
 					string[] paths = refs.Substring(1).Split(',');
-					System.Type type = field.FieldType.IsArray ? field.FieldType.GetElementType() : field.FieldType;
+					Type type = field.FieldType.IsArray ? field.FieldType.GetElementType() : field.FieldType;
 					System.Array found = System.Array.CreateInstance(type, paths.Length);
 					for (int i = 0; i < paths.Length; i++)
 						found.SetValue(At(roots, paths[i], false).GetComponent(type), i);
@@ -264,10 +223,14 @@ namespace Host
 			}
 		}
 
-		// The game's classes and the NGUI stand-in's.
-		static System.Type FindType(string name)
+		// The game's classes, the NGUI stand-in's and the engine's, by name.
+		static Type FindType(string name)
 		{
-			return System.Type.GetType(name + ", Assembly-CSharp") ?? System.Type.GetType(name + ", Plugins");
+			foreach (Assembly assembly in new[] { typeof(Scene_Base).Assembly, typeof(UIDraggablePanel2).Assembly, typeof(GameObject).Assembly })
+				foreach (Type type in assembly.GetTypes())
+					if (type.Name == name)
+						return type;
+			return null;
 		}
 	}
 }

@@ -18,6 +18,8 @@ namespace GameServer
 		public bool inviteRoomOption = true;
 		public bool addFriendOption = true;
 		public TLab lab;
+		public int dayContinued = 1;
+		public List<string> joinedEvents = new List<string>();
 		public Session session;
 		public Room room;
 		public List<Player> friends = new List<Player>();
@@ -119,6 +121,10 @@ namespace GameServer
 		// What a new account starts with (the level: --player-level).
 		public int newPlayerLevel = 1;
 		public const int NEW_PLAYER_MINERALS = 1000;
+		// the notices every login reply carries
+		public readonly List<TNotice> notices = new List<TNotice> {
+			new TNotice { noticeType = (int)TNotice.Type.TEXT, text = "Welcome\nThis notice comes from the stand-in server.", linkUrl = string.Empty }
+		};
 		long nextRoomID = 1;
 		int nextPostID = 1;
 

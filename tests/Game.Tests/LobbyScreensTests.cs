@@ -7,6 +7,13 @@ namespace Game.Tests
 	[Collection("PlayerLoop")]
 	public class LobbyScreensTests
 	{
+		// The client sees the server's close within frames of this test, not in the next test's new connection.
+		static void Stop(GameServer.Server server)
+		{
+			server.Stop();
+			Play.RunFor(0.5f);
+		}
+
 		static Scene_Setting OpenSettings(GameServer.Server server)
 		{
 			Play.LoginAsGuest(server);
@@ -46,7 +53,7 @@ namespace Game.Tests
 			finally
 			{
 				GameManager.Get().bgmEnabled = true;
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -64,7 +71,7 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -82,11 +89,11 @@ namespace Game.Tests
 				setting.OnClickMacroSetting();
 
 				Assert.Equal("Greetings", MacroManager.get().GetMacroName(0));
-				Assert.Equal("hello", Play.TextAt("Scene_Setting/chatMacros_0/label"));
+				Assert.Equal("hello", Play.TextAt("Scene_Setting/chatMacros0/label"));
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -104,7 +111,7 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -129,7 +136,7 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -150,7 +157,7 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
 			}
 		}
 
@@ -171,7 +178,66 @@ namespace Game.Tests
 			}
 			finally
 			{
-				server.Stop();
+				Stop(server);
+			}
+		}
+
+		[Fact]
+		public void TheCollectionOpensOnceFromTheLobbyWithItsDataAndItsInfoLeadsToTheLab()
+		{
+			GameServer.Server server = Play.StartServer();
+			server.World.newPlayerLevel = 15;
+			try
+			{
+				Play.LoginAsGuest(server);
+				int loads = 0;
+				UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> count = (scene, mode) => { if (scene.name.Contains("Collection")) loads++; };
+				UnityEngine.SceneManagement.SceneManager.sceneLoaded += count;
+				AwesomeSceneManager.Get().Load("Collection");
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Collection/_scrollView/Item_1/title") == "기본 수집"));
+				Play.RunFor(0.5f);
+				UnityEngine.SceneManagement.SceneManager.sceneLoaded -= count;
+				Assert.Equal(1, loads);
+				// its skins, 200 and 201, are the default ones every player holds: the collection is complete
+				Assert.True(GameObject.Find("Scene_Collection/_scrollView/Item_1").GetComponent<CollectionCell>().completeMark.gameObject.activeSelf);
+
+				Scene_Collection collection = (Scene_Collection)GameManager.Get().currentScene;
+				collection.ShowInfoPost(1);
+				Assert.Equal("기본 수집", Play.TextAt("Scene_Collection/_infoPanel/_collectionTitle"));
+				GameObject.Find("Scene_Collection/_infoPanel").SendMessage("GoLab");
+				Assert.True(Play.RunUntil(() => GameManager.Get().currentScene is Scene_Lab));
+			}
+			finally
+			{
+				Stop(server);
+			}
+		}
+
+		[Fact]
+		public void TheNoticesAndTheAttendanceOfTheLoginReplyShowOverTheLobbyAndAJoinedEventIsKept()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server).ShowNotice();
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Notice/_grid/0/_textNoticeTitleLabel") == "Welcome"));
+				// day 1 of attendance 1 (g_ko_attendance.xml): one check mark at its first position
+				Transform eventPanel = GameObject.Find("Scene_Notice/eventPanel").transform;
+				Assert.Contains(System.Linq.Enumerable.Range(0, eventPanel.childCount), i => eventPanel.GetChild(i).localPosition == new Vector3(-200f, 50f, 0f));
+
+				GameObject notice = GameObject.Find("Scene_Notice");
+				notice.SendMessage("doTest");
+				Assert.True(Play.RunUntil(() => { lock (server.World.sync) return server.World.FindByID(GameManager.Get().myPlayer.id).joinedEvents.Contains("특별 이벤트"); }));
+
+				notice.SendMessage("OnEventConfirm");
+				notice.SendMessage("OnContinue");
+				Play.RunFor(0.1f);
+				Assert.Null(GameObject.Find("Scene_Notice"));
+				Assert.NotNull(Scene_Lobby.Get());
+			}
+			finally
+			{
+				Stop(server);
 			}
 		}
 	}

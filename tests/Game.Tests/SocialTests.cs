@@ -60,13 +60,13 @@ namespace Game.Tests
 				friends = Open<Scene_Friend>("Friend");
 				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tfriends != null));
 				friends.OnFriendRequestListMenu();
-				Assert.Equal("Lv.1 " + secondName, Play.TextAt("Scene_Friend/friendRequestScrollView/itemTemplate/nameLabel"));
-				GameObject.Find("Scene_Friend/friendRequestScrollView/itemTemplate").SendMessage("OnAccept");
+				Assert.Equal("Lv.1 " + secondName, Play.TextAt("Scene_Friend/friendRequestScrollView/Item_0/nameLabel"));
+				GameObject.Find("Scene_Friend/friendRequestScrollView/Item_0").SendMessage("OnAccept");
 				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tfriends.Any(p => p.@public.name == secondName)));
 				friends.OnFriendListMenu();
-				Assert.Equal("Lv.1 " + secondName, Play.TextAt("Scene_Friend/friendListScrollView/itemTemplate/nameLabel"));
+				Assert.Equal("Lv.1 " + secondName, Play.TextAt("Scene_Friend/friendListScrollView/Item_0/nameLabel"));
 
-				GameObject.Find("Scene_Friend/friendListScrollView/itemTemplate").SendMessage("OnDelete");
+				GameObject.Find("Scene_Friend/friendListScrollView/Item_0").SendMessage("OnDelete");
 				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tfriends.Count == 0));
 			}
 			finally
@@ -106,9 +106,9 @@ namespace Game.Tests
 				Scene_Lobby lobby = Play.LoginAsGuest(server);
 				string guestID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
 				lobby.OnClickPostBox();
-				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate/content") == "Welcome! 1000 minerals."));
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/Panel_PostBox/draggablePanel/Item_0/content") == "Welcome! 1000 minerals."));
 
-				GameObject cell = GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate");
+				GameObject cell = GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_0");
 				cell.SendMessage("OnGet");
 				cell.SendMessage("OnGet");
 				Assert.True(Play.RunUntil(() => Shows("You got what the post held: Welcome! 1000 minerals.") && Shows("This post has been taken already.")));
@@ -139,15 +139,15 @@ namespace Game.Tests
 				input.text = "Knights";
 				input.onOK();
 				Alert("다음의 이름으로 클랜을 창설하시겠습니까? Knights").onOK();
-				Assert.True(Play.RunUntil(() => Shows("The clan Knights has been created.") && Play.TextAt("Scene_Clan/clanMemberScrollView/itemTemplate/name") == name));
-				Assert.Equal("마스터", Play.TextAt("Scene_Clan/clanMemberScrollView/itemTemplate/rank"));
+				Assert.True(Play.RunUntil(() => Shows("The clan Knights has been created.") && Play.TextAt("Scene_Clan/clanMemberScrollView/Item_0/name") == name));
+				Assert.Equal("마스터", Play.TextAt("Scene_Clan/clanMemberScrollView/Item_0/rank"));
 
 				clan.clanCommentInput.value = "Welcome knights";
 				clan.OnClickSetComment();
 				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Clan/clanNotice") == "클랜 공지사항 : Welcome knights"));
 
 				clan.OnClickSetClanMark();
-				Assert.Equal("클랜 마크 번호 1", Play.TextAt("Scene_Clan/setClanMarkSlotLabels_0"));
+				Assert.Equal("클랜 마크 번호 1", Play.TextAt("Scene_Clan/setClanMarkSlotLabels0"));
 				clan.OnClickSaveClanMark();
 				Alert("클랜 마크를 변경하시겠습니까? 클랜 미네랄 0 차감됩니다.").onOK();
 				Assert.True(Play.RunUntil(() => Shows("The clan mark has been changed.")));

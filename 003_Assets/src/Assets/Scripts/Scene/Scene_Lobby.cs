@@ -404,4 +404,10 @@ public class Scene_Lobby : Scene_Base
 		Utility.SetActive(postBox, true);
 		postBox.Initialize();
 	}
+
+	// the notices, events and attendance over the lobby (Scene_Notice unloads itself)
+	public void ShowNotice()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("Notice", UnityEngine.SceneManagement.LoadSceneMode.Additive);
+	}
 }
