@@ -83,24 +83,18 @@ namespace GameServer
 			return unit;
 		}
 
-		// A player who comes into a room whose round runs: the field for them, their unit for the others.
-		void JoinRoundUnderWay(Player player)
+		// A player who comes into a room: the room's field for them (the game scene reads their unit from the start, the
+		// round's or the wait's), their unit for the others.
+		void JoinField(Player player)
 		{
-			if (player.room.state != ROOM_STATE_START)
-			{
-				return;
-			}
 			SendWelcomeField(player);
 			SendToRoom(player, Packet.Type.UnitJoined, new UnitJoined { unit = ToTUnit(player) }, false);
 		}
 
-		// A player who leaves a room whose round runs: their unit leaves the others' field; an empty room's round ends.
-		void LeaveRoundUnderWay(Player player, Room room)
+		// A player who leaves a room: their unit leaves the others' field; an empty room's round ends.
+		void LeaveField(Player player, Room room)
 		{
-			if (room.state == ROOM_STATE_START)
-			{
-				SendToRoom(player, Packet.Type.UnitLeft, new UnitLeft { unit = new TUnit { id = player.id } }, false);
-			}
+			SendToRoom(player, Packet.Type.UnitLeft, new UnitLeft { unit = new TUnit { id = player.id } }, false);
 			if (room.players.Count <= 1)
 			{
 				StopRoundTimer(room);

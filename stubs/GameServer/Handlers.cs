@@ -437,7 +437,7 @@ namespace GameServer
 			SendToRoom(player, Packet.Type.PlayerJoinedRoom, new PlayerJoinedRoom { player = player.ToTPlayer() }, false);
 			player.session.Send(Packet.Type.WelcomeRoom, new WelcomeRoom { room = room.ToTRoom() });
 			SendToRoom(player, Packet.Type.RoomStateChanged, new RoomStateChanged { room = room.ToTRoom() }, true);
-			JoinRoundUnderWay(player);
+			JoinField(player);
 		}
 
 		void LeaveRoom(Player player)
@@ -448,7 +448,7 @@ namespace GameServer
 			}
 			Room room = player.room;
 			SendToRoom(player, Packet.Type.PlayerLeftRoom, new PlayerLeftRoom { playerID = player.id }, false);
-			LeaveRoundUnderWay(player, room);
+			LeaveField(player, room);
 			room.players.Remove(player);
 			player.room = null;
 			if (room.players.Count == 0)

@@ -86,13 +86,17 @@ public class AudioController : MonoBehaviour
 		return Play(audioID, 1f, 0f, 0f);
 	}
 
+	static readonly HashSet<string> notFound = new HashSet<string>();
+
 	// An id no category holds plays nothing and gives null, as Audio Toolkit does.
 	public static AudioObject Play(string audioID, float volume, float delay, float startTime)
 	{
 		AudioItem item = GetAudioItem(audioID);
 		if (item == null)
 		{
-			Debug.LogWarning("Audio item not found: " + audioID);
+			// said once an id, where the game asks for it again every frame
+			if (notFound.Add(audioID))
+				Debug.LogWarning("Audio item not found: " + audioID);
 			return null;
 		}
 		AudioObject obj = new AudioObject(item, volume, delay, startTime);

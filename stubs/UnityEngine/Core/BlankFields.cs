@@ -56,6 +56,8 @@ namespace UnityEngine
 					value = Activator.CreateInstance(ft);
 				else if (chain.Count < MaxDepth && (ft == typeof(GameObject) || IsBlankComponent(ft)))
 					value = Blank(owner, f.Name, ft);
+				else if (ft == typeof(Material))
+					value = new Material((Shader)null) { name = f.Name };
 				if (value != null)
 					f.SetValue(owner, value);
 			}
@@ -111,9 +113,12 @@ namespace UnityEngine
 			chain.Add(owner);
 			try
 			{
+				// a line "tag NAME" is the object's tag (the scene's main camera)
 				if (prefabFile != null)
 					foreach (string component in System.IO.File.ReadAllLines(prefabFile))
-						if (component.Trim().Length > 0)
+						if (component.StartsWith("tag "))
+							go.tag = component.Substring(4).Trim();
+						else if (component.Trim().Length > 0)
 							go.AddComponent(TypeFinder.Find(component.Trim(), typeof(Component)));
 				return go.AddComponent(ft);
 			}

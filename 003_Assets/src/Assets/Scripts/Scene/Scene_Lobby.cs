@@ -129,6 +129,8 @@ public class Scene_Lobby : Scene_Base
 
 			case Packet.Type.WelcomeRoom:
 				hideLoadingAlert();
+				// what the room sends while its scene loads is the room scene's
+				gatheringPackets = true;
 				GameManager.Get().handleJoinRoom(Utility.GetExtensible<WelcomeRoom>(packet).room);
 				AwesomeSceneManager.Get().Load("PlayGame");
 				break;
