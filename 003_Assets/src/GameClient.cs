@@ -145,7 +145,7 @@ public class GameClient : EventDispatcher
 			lastPacketLength = -1;
 			
 			// Connection is done.
-			client.GetStream().BeginRead(tempBuffer, 0, READ_BUFFER_SIZE, new AsyncCallback(DoRead), null);
+			client.GetStream().BeginRead(tempBuffer, 0, READ_BUFFER_SIZE, new AsyncCallback(DoRead), client);
 			handleConnected();
 		} catch (Exception ex) {
 			dispatchEvent(new GameEvent(GameEventType.SOCKET_CONNECT_FAILED));
@@ -210,7 +210,7 @@ public class GameClient : EventDispatcher
 
 	private void DoRead (IAsyncResult ar)
 	{
-		if (client == null) return;
+		if (client == null || ar.AsyncState != client) return;
 
 		try
 		{
@@ -262,7 +262,7 @@ public class GameClient : EventDispatcher
 			newBuffer.Write(readBuffer.GetBuffer(), (int)readBuffer.Position,
 				(int)(readBuffer.Length - readBuffer.Position));
 			readBuffer = newBuffer;
-			client.GetStream().BeginRead(tempBuffer, 0, READ_BUFFER_SIZE, new AsyncCallback(DoRead), null);
+			client.GetStream().BeginRead(tempBuffer, 0, READ_BUFFER_SIZE, new AsyncCallback(DoRead), client);
 		}
 		catch (Exception ex)
 		{
