@@ -40,6 +40,12 @@ namespace GameServer
 					player.items.Add(new TItem { id = post.postID, dataID = post.itemID, count = post.itemCount });
 				}
 			}
+			// a capsule or a chat balloon box gives the skin it holds, for the days it holds it
+			if (taken.Count == 1 && (taken[0].type == (int)TPost.Type.NAMETAG_CAPSULE || taken[0].type == (int)TPost.Type.CHAT_BALLOON_BOX))
+			{
+				result.gachaSkinID = taken[0].itemID;
+				result.gachaSkinDayCount = taken[0].itemCount;
+			}
 			result.status = SUCCESS;
 			result.message = taken.Count == 1 ? "You got what the post held: " + taken[0].message : "You got what the posts held.";
 			session.Send(Packet.Type.RequestGetPostResult, result);

@@ -160,6 +160,33 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ANametagCapsuleTakenFromThePostBoxShowsTheSkinThatTheServersResultGives()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				GameServer.Player player = server.World.FindByID(GameManager.Get().myPlayer.id);
+				lock (server.World.sync)
+				{
+					player.posts.Clear();
+					server.World.AddPost(player, new sylefen.TPost { type = (int)sylefen.TPost.Type.NAMETAG_CAPSULE, message = "Capsule", itemID = Constants.ItemID.DEFAULT_NAMETAG, itemCount = 7 });
+				}
+				lobby.OnClickPostBox();
+				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_0") != null));
+
+				GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_0").SendMessage("OnGet");
+
+				Assert.True(Play.RunUntil(() => lobby.nameTagCapsulePanel.isOpen));
+				Assert.Equal(ResourceManager.Get().getItemByID(Constants.ItemID.DEFAULT_NAMETAG).name, Play.TextAt("Scene_Lobby/nameTagCapsulePanel/itemName"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
 		public void ASkinsActionListShowsItsActionsWithPricesAndBuysOne()
 		{
 			GameServer.Server server = Play.StartServer();
