@@ -187,6 +187,34 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheTopBarsGasListSendsItsStoreItemToTheStoreWhichLeavesItUnpaid()
+		{
+			GameServer.Server server = Play.StartServer();
+			System.Collections.Generic.List<BillingResult> answers = new System.Collections.Generic.List<BillingResult>();
+			System.Action<BillingResult> heard = answers.Add;
+			AndroidInAppPurchaseManager.ActionProductPurchased += heard;
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+				Topbar.Get().OnClickCashCharge();
+				Play.RunFor(0.2f);
+
+				GameObject.Find("Scene_Shop/canvas/Popup_Gas(Clone)/cells5").SendMessage("OnClickBuy");
+
+				Assert.True(Play.RunUntil(() => answers.Count > 0));
+				Assert.False(answers[0].IsSuccess);
+				Play.RunFor(0.5f);
+				Assert.Equal(0, player.cashMoney);
+				Assert.Empty(player.items);
+			}
+			finally
+			{
+				AndroidInAppPurchaseManager.ActionProductPurchased -= heard;
+				server.Stop();
+			}
+		}
+
+		[Fact]
 		public void ASkinsActionListShowsItsActionsWithPricesAndBuysOne()
 		{
 			GameServer.Server server = Play.StartServer();
