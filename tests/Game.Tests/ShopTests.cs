@@ -160,6 +160,61 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ANametagCapsuleTakenFromThePostBoxShowsTheSkinThatTheServersResultGives()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				GameServer.Player player = server.World.FindByID(GameManager.Get().myPlayer.id);
+				lock (server.World.sync)
+				{
+					player.posts.Clear();
+					server.World.AddPost(player, new sylefen.TPost { type = (int)sylefen.TPost.Type.NAMETAG_CAPSULE, message = "Capsule", itemID = Constants.ItemID.DEFAULT_NAMETAG, itemCount = 7 });
+				}
+				lobby.OnClickPostBox();
+				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_0") != null));
+
+				GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_0").SendMessage("OnGet");
+
+				Assert.True(Play.RunUntil(() => lobby.nameTagCapsulePanel.isOpen));
+				Assert.Equal(ResourceManager.Get().getItemByID(Constants.ItemID.DEFAULT_NAMETAG).name, Play.TextAt("Scene_Lobby/nameTagCapsulePanel/itemName"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheTopBarsGasListSendsItsStoreItemToTheStoreWhichLeavesItUnpaid()
+		{
+			GameServer.Server server = Play.StartServer();
+			System.Collections.Generic.List<BillingResult> answers = new System.Collections.Generic.List<BillingResult>();
+			System.Action<BillingResult> heard = answers.Add;
+			AndroidInAppPurchaseManager.ActionProductPurchased += heard;
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+				Topbar.Get().OnClickCashCharge();
+				Play.RunFor(0.2f);
+
+				GameObject.Find("Scene_Shop/canvas/Popup_Gas(Clone)/cells5").SendMessage("OnClickBuy");
+
+				Assert.True(Play.RunUntil(() => answers.Count > 0));
+				Assert.False(answers[0].IsSuccess);
+				Play.RunFor(0.5f);
+				Assert.Equal(0, player.cashMoney);
+				Assert.Empty(player.items);
+			}
+			finally
+			{
+				AndroidInAppPurchaseManager.ActionProductPurchased -= heard;
+				server.Stop();
+			}
+		}
+
+		[Fact]
 		public void ASkinsActionListShowsItsActionsWithPricesAndBuysOne()
 		{
 			GameServer.Server server = Play.StartServer();
