@@ -220,6 +220,14 @@ namespace GameServer
 				case Packet.Type.ChangeClanName:
 					HandleClan(session, packet.type, request);
 					return;
+				case Packet.Type.FireCustomEvent:
+					if (HandleKickEvent(session, (FireCustomEvent)request))
+						return;
+					break;
+				case Packet.Type.RequestKickPlayer:
+					if (session.player != null && session.player.room != null)
+						VoteKick(session.player, ((RequestKickPlayer)request).playerID);
+					return;
 				case Packet.Type.SpecialActionRequest:
 					if (session.player != null)
 					{

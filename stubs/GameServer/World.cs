@@ -72,6 +72,9 @@ namespace GameServer
 		public long masterPlayerID;
 		public bool isSubRoom;
 		public List<Player> players = new List<Player>();
+		// the player a kick vote is open against, and who has voted
+		public long kickTarget;
+		public HashSet<long> kickVoters = new HashSet<long>();
 
 		public TRoom ToTRoom()
 		{

@@ -158,6 +158,30 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheOwnersKickVoteIsTheMajorityAndTheOtherPlayerLeavesTheRoom()
+		{
+			GameServer.Server server = Play.StartServer();
+			OtherPlayer other = null;
+			try
+			{
+				Scene_Game game = EnterRoom(server);
+				other = new OtherPlayer(server, game.room.id);
+
+				// the kick button on the other player's label, and YES on the question
+				game.OnClickPlayerKick(1);
+				GameObject.Find("Scene_Game/root/panel_alert").SendMessage("onOK");
+				Assert.True(Play.RunUntil(() => game.room.troom.players.Count == 1));
+				Assert.NotNull(other.Find(Packet.Type.KickedByRoom));
+			}
+			finally
+			{
+				if (other != null)
+					other.Close();
+				server.Stop();
+			}
+		}
+
+		[Fact]
 		public void TheRoundsEndShowsTheResultAndLeavingGoesBackToTheLobby()
 		{
 			GameServer.Server server = Play.StartServer();
