@@ -182,6 +182,27 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheServersEffectShowsAtItsPosition()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Game game = EnterRoom(server);
+				StartGame(game);
+
+				ShowEffect show = new ShowEffect();
+				show.effects.Add(new TEffect { effectID = 1, x = 96, y = 64 });
+				server.World.FindByID(game.player.id).session.Send(Packet.Type.ShowEffect, show);
+				Assert.True(Play.RunUntil(() => GameObject.Find("UnitSkillEffect/effect_attack") != null));
+				Assert.Equal(Utility.ToClientPos(new Vector3(96, 64)).x, GameObject.Find("UnitSkillEffect/effect_attack").transform.position.x);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
 		public void TheRoundsEndShowsTheResultAndLeavingGoesBackToTheLobby()
 		{
 			GameServer.Server server = Play.StartServer();

@@ -124,6 +124,20 @@ public partial class Scene_Game : Scene_Base
 				unit.SpecialActionByItem(specialAction.actionItemID);
 			}
 		}
+		else if (p.type == Packet.Type.ShowEffect)
+		{
+			// each effect at its field position, as the custom event 48 shows one
+			ShowEffect showEffect = Utility.GetExtensible<ShowEffect>(p);
+			for (int i = 0; i < showEffect.effects.Count; i++)
+			{
+				TEffect effect = showEffect.effects[i];
+				ShowEffect(ResourceManager.Get().getSkillByID(effect.effectID), player, null, Utility.ToClientPos(new Vector3(effect.x, effect.y)));
+			}
+			if (!string.IsNullOrEmpty(showEffect.sound))
+			{
+				AudioController.Play(showEffect.sound);
+			}
+		}
 		else if (p.type == Packet.Type.ShowCenterLabel)
 		{
 			ShowCenterLabel(Utility.GetExtensible<ShowCenterLabel>(p).text);
