@@ -11,20 +11,6 @@ namespace Game.Tests
 	[Collection("PlayerLoop")]
 	public class GameTests
 	{
-		// What the lobby does with the room it is welcomed into: GameManager takes the room and the game scene loads.
-		class RoomEntry : EventListener
-		{
-			public void handleEvent(GameEvent e)
-			{
-				Packet p = e.args[0] as Packet;
-				if (e.type == GameEventType.SOCKET_GOT_PACKET && p.type == Packet.Type.WelcomeRoom)
-				{
-					GameManager.Get().handleJoinRoom(Utility.GetExtensible<WelcomeRoom>(p).room);
-					AwesomeSceneManager.Get().Load("PlayGame");
-				}
-			}
-		}
-
 		// A second player on a plain connection to the stand-in server: what it sends, and what it is sent.
 		class OtherPlayer
 		{
@@ -74,21 +60,12 @@ namespace Game.Tests
 			}
 		}
 
-		// Logs in, creates a room as the lobby does and enters the game scene.
+		// Logs in, creates a room from the lobby and enters the game scene.
 		static Scene_Game EnterRoom(GameServer.Server server)
 		{
-			Play.LoginAsGuest(server);
-			RoomEntry entry = new RoomEntry();
-			ClientManager.Get().AddListener(entry);
-			try
-			{
-				ClientManager.SendPacket(Packet.Type.CreateRoom, new CreateSubRoom { name = "room", mode = 1, playerLimit = 8 });
-				Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().currentScene == Scene_Game.Get());
-			}
-			finally
-			{
-				ClientManager.Get().RemoveListener(entry);
-			}
+			Play.LoginAsGuest(server).OnClickCreateRoom();
+			Scene_Lobby.Get().OnClickCreateRoomOK();
+			Assert.True(Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().currentScene == Scene_Game.Get()));
 			return Scene_Game.Get();
 		}
 
