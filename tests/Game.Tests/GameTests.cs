@@ -18,7 +18,7 @@ namespace Game.Tests
 			public readonly ConcurrentQueue<Packet> received = new ConcurrentQueue<Packet>();
 			public long id;
 
-			public OtherPlayer(GameServer.Server server, long roomID)
+			public OtherPlayer(GameServer.Server server)
 			{
 				client.Connect("127.0.0.1", server.Port);
 				new Thread(() =>
@@ -33,9 +33,13 @@ namespace Game.Tests
 					{
 					}
 				}) { IsBackground = true }.Start();
-				Send(Packet.Type.Login, new Login { userID = "other" + roomID, accountType = 4 });
+				Send(Packet.Type.Login, new Login { userID = "other", accountType = 4 });
 				Play.RunUntil(() => Find(Packet.Type.LoginResult) != null);
 				id = GameServer.PacketCodec.GetMessage<LoginResult>(Find(Packet.Type.LoginResult)).player.id;
+			}
+
+			public void Join(long roomID)
+			{
 				Send(Packet.Type.JoinRoom, new JoinRoom { roomID = roomID });
 				Play.RunUntil(() => GameManager.Get().room.troom.players.Count == 2);
 			}
@@ -83,17 +87,17 @@ namespace Game.Tests
 			try
 			{
 				Scene_Game game = EnterRoom(server);
-				other = new OtherPlayer(server, game.room.id);
+				other = new OtherPlayer(server);
+				other.Join(game.room.id);
 				StartGame(game);
 
 				Assert.Equal(GameManager.Get().myPlayer.id, game.player.id);
 				Assert.True(Play.RunUntil(() => game.GetUnitByID(other.id) is PlayerUnit));
-				MovableUnit otherUnit = game.GetUnitByID(other.id);
 
-				// the other player's move
+				// the other player's move (the unit as the field holds it: the started field made it anew)
 				other.Send(Packet.Type.UnitMoveShort, new UnitMoveShort { move = new TMove { positionX = 128, positionY = 64, directionX = 1, state = (int)UnitState.UNIT_STATE_MOVING } });
-				Assert.True(Play.RunUntil(() => otherUnit.Contains(UnitState.UNIT_STATE_MOVING)));
-				Assert.Equal(new Vector3(128, 64, 0), (Vector3)otherUnit.movePosition);
+				Assert.True(Play.RunUntil(() => game.GetUnitByID(other.id).Contains(UnitState.UNIT_STATE_MOVING)));
+				Assert.Equal(new Vector3(128, 64, 0), (Vector3)game.GetUnitByID(other.id).movePosition);
 
 				// my move: one tile to the right, as the controller makes it, and the other player is told
 				Vector2 from = game.player.gamePosition;
@@ -118,7 +122,8 @@ namespace Game.Tests
 			try
 			{
 				Scene_Game game = EnterRoom(server);
-				other = new OtherPlayer(server, game.room.id);
+				other = new OtherPlayer(server);
+				other.Join(game.room.id);
 				StartGame(game);
 
 				other.Send(Packet.Type.UnitAttacked, new UnitAttacked { attackedID = (int)game.player.id, skillID = 1 });
@@ -142,7 +147,8 @@ namespace Game.Tests
 			try
 			{
 				Scene_Game game = EnterRoom(server);
-				other = new OtherPlayer(server, game.room.id);
+				other = new OtherPlayer(server);
+				other.Join(game.room.id);
 
 				// the kick button on the other player's label, and YES on the question
 				game.OnClickPlayerKick(1);
@@ -175,6 +181,32 @@ namespace Game.Tests
 			}
 			finally
 			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void ARoomsModeStartsItsModeManager()
+		{
+			GameServer.Server server = Play.StartServer();
+			OtherPlayer other = null;
+			try
+			{
+				// a room of mode 6 from another player; the lobby joins it from its cell
+				other = new OtherPlayer(server);
+				other.Send(Packet.Type.CreateRoom, new CreateSubRoom { name = "mode 6", mode = 6, playerLimit = 8 });
+				Play.LoginAsGuest(server);
+				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab") != null));
+				GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab").SendMessage("onClickCell");
+				Assert.True(Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().currentScene == Scene_Game.Get()));
+
+				Assert.IsType<ModeManager6>(Scene_Game.Get().room.modeManager);
+				Assert.True(Play.RunUntil(() => !string.IsNullOrEmpty(Scene_Game.Get().recordLabel.text)));
+			}
+			finally
+			{
+				if (other != null)
+					other.Close();
 				server.Stop();
 			}
 		}
