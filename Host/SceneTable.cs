@@ -100,6 +100,14 @@ namespace Host
 			{ "Scene_Lobby/chattingManager/megaphoneEnable._type", 3 },
 			{ "Scene_Lobby/chattingManager/megaphoneEnable._chattingManager", "@Scene_Lobby/chattingManager" },
 			{ "Scene_Collection._centeredScrollView", "@Scene_Collection/_scrollView" },
+			// each player label's kick button (PlayerKick) names its label
+			{ "Scene_Game/roomPlayerLabels1/kickButtonSprite.index", 1 },
+			{ "Scene_Game/roomPlayerLabels2/kickButtonSprite.index", 2 },
+			{ "Scene_Game/roomPlayerLabels3/kickButtonSprite.index", 3 },
+			{ "Scene_Game/roomPlayerLabels4/kickButtonSprite.index", 4 },
+			{ "Scene_Game/roomPlayerLabels5/kickButtonSprite.index", 5 },
+			{ "Scene_Game/roomPlayerLabels6/kickButtonSprite.index", 6 },
+			{ "Scene_Game/roomPlayerLabels7/kickButtonSprite.index", 7 },
 		};
 
 		// The objects a scene holds closed until its code opens them (its popups are closed too).

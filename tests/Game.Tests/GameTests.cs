@@ -151,7 +151,7 @@ namespace Game.Tests
 				other.Join(game.room.id);
 
 				// the kick button on the other player's label, and YES on the question
-				game.OnClickPlayerKick(1);
+				game.roomPlayerLabels[1].kickButton.GetComponent<PlayerKick>().OnClickButton();
 				GameObject.Find("Scene_Game/root/panel_alert").SendMessage("onOK");
 				Assert.True(Play.RunUntil(() => game.room.troom.players.Count == 1));
 				Assert.NotNull(other.Find(Packet.Type.KickedByRoom));
