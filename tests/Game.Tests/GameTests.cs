@@ -11,20 +11,6 @@ namespace Game.Tests
 	[Collection("PlayerLoop")]
 	public class GameTests
 	{
-		// What the lobby does with the room it is welcomed into: GameManager takes the room and the game scene loads.
-		class RoomEntry : EventListener
-		{
-			public void handleEvent(GameEvent e)
-			{
-				Packet p = e.args[0] as Packet;
-				if (e.type == GameEventType.SOCKET_GOT_PACKET && p.type == Packet.Type.WelcomeRoom)
-				{
-					GameManager.Get().handleJoinRoom(Utility.GetExtensible<WelcomeRoom>(p).room);
-					AwesomeSceneManager.Get().Load("PlayGame");
-				}
-			}
-		}
-
 		// A second player on a plain connection to the stand-in server: what it sends, and what it is sent.
 		class OtherPlayer
 		{
@@ -32,7 +18,7 @@ namespace Game.Tests
 			public readonly ConcurrentQueue<Packet> received = new ConcurrentQueue<Packet>();
 			public long id;
 
-			public OtherPlayer(GameServer.Server server, long roomID)
+			public OtherPlayer(GameServer.Server server)
 			{
 				client.Connect("127.0.0.1", server.Port);
 				new Thread(() =>
@@ -47,9 +33,13 @@ namespace Game.Tests
 					{
 					}
 				}) { IsBackground = true }.Start();
-				Send(Packet.Type.Login, new Login { userID = "other" + roomID, accountType = 4 });
+				Send(Packet.Type.Login, new Login { userID = "other", accountType = 4 });
 				Play.RunUntil(() => Find(Packet.Type.LoginResult) != null);
 				id = GameServer.PacketCodec.GetMessage<LoginResult>(Find(Packet.Type.LoginResult)).player.id;
+			}
+
+			public void Join(long roomID)
+			{
 				Send(Packet.Type.JoinRoom, new JoinRoom { roomID = roomID });
 				Play.RunUntil(() => GameManager.Get().room.troom.players.Count == 2);
 			}
@@ -74,21 +64,12 @@ namespace Game.Tests
 			}
 		}
 
-		// Logs in, creates a room as the lobby does and enters the game scene.
+		// Logs in, creates a room from the lobby and enters the game scene.
 		static Scene_Game EnterRoom(GameServer.Server server)
 		{
-			Play.LoginAsGuest(server);
-			RoomEntry entry = new RoomEntry();
-			ClientManager.Get().AddListener(entry);
-			try
-			{
-				ClientManager.SendPacket(Packet.Type.CreateRoom, new CreateSubRoom { name = "room", mode = 1, playerLimit = 8 });
-				Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().currentScene == Scene_Game.Get());
-			}
-			finally
-			{
-				ClientManager.Get().RemoveListener(entry);
-			}
+			Play.LoginAsGuest(server).OnClickCreateRoom();
+			Scene_Lobby.Get().OnClickCreateRoomOK();
+			Assert.True(Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().currentScene == Scene_Game.Get()));
 			return Scene_Game.Get();
 		}
 
@@ -106,17 +87,17 @@ namespace Game.Tests
 			try
 			{
 				Scene_Game game = EnterRoom(server);
-				other = new OtherPlayer(server, game.room.id);
+				other = new OtherPlayer(server);
+				other.Join(game.room.id);
 				StartGame(game);
 
 				Assert.Equal(GameManager.Get().myPlayer.id, game.player.id);
 				Assert.True(Play.RunUntil(() => game.GetUnitByID(other.id) is PlayerUnit));
-				MovableUnit otherUnit = game.GetUnitByID(other.id);
 
-				// the other player's move
+				// the other player's move (the unit as the field holds it: the started field made it anew)
 				other.Send(Packet.Type.UnitMoveShort, new UnitMoveShort { move = new TMove { positionX = 128, positionY = 64, directionX = 1, state = (int)UnitState.UNIT_STATE_MOVING } });
-				Assert.True(Play.RunUntil(() => otherUnit.Contains(UnitState.UNIT_STATE_MOVING)));
-				Assert.Equal(new Vector3(128, 64, 0), (Vector3)otherUnit.movePosition);
+				Assert.True(Play.RunUntil(() => game.GetUnitByID(other.id).Contains(UnitState.UNIT_STATE_MOVING)));
+				Assert.Equal(new Vector3(128, 64, 0), (Vector3)game.GetUnitByID(other.id).movePosition);
 
 				// my move: one tile to the right, as the controller makes it, and the other player is told
 				Vector2 from = game.player.gamePosition;
@@ -141,13 +122,86 @@ namespace Game.Tests
 			try
 			{
 				Scene_Game game = EnterRoom(server);
-				other = new OtherPlayer(server, game.room.id);
+				other = new OtherPlayer(server);
+				other.Join(game.room.id);
 				StartGame(game);
 
 				other.Send(Packet.Type.UnitAttacked, new UnitAttacked { attackedID = (int)game.player.id, skillID = 1 });
 				Assert.True(Play.RunUntil(() => game.player.GetComponentInChildren<DamageUnit>() != null));
 				Assert.Equal(10, game.player.GetComponentInChildren<DamageUnit>().value);
 				Assert.True(Utility.IsActive(game.player.hpBar));
+			}
+			finally
+			{
+				if (other != null)
+					other.Close();
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheOwnersKickVoteIsTheMajorityAndTheOtherPlayerLeavesTheRoom()
+		{
+			GameServer.Server server = Play.StartServer();
+			OtherPlayer other = null;
+			try
+			{
+				Scene_Game game = EnterRoom(server);
+				other = new OtherPlayer(server);
+				other.Join(game.room.id);
+
+				// the kick button on the other player's label, and YES on the question
+				game.roomPlayerLabels[1].kickButton.GetComponent<PlayerKick>().OnClickButton();
+				GameObject.Find("Scene_Game/root/panel_alert").SendMessage("onOK");
+				Assert.True(Play.RunUntil(() => game.room.troom.players.Count == 1));
+				Assert.NotNull(other.Find(Packet.Type.KickedByRoom));
+			}
+			finally
+			{
+				if (other != null)
+					other.Close();
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheServersEffectShowsAtItsPosition()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Game game = EnterRoom(server);
+				StartGame(game);
+
+				ShowEffect show = new ShowEffect();
+				show.effects.Add(new TEffect { effectID = 1, x = 96, y = 64 });
+				server.World.FindByID(game.player.id).session.Send(Packet.Type.ShowEffect, show);
+				Assert.True(Play.RunUntil(() => GameObject.Find("UnitSkillEffect/effect_attack") != null));
+				Assert.Equal(Utility.ToClientPos(new Vector3(96, 64)).x, GameObject.Find("UnitSkillEffect/effect_attack").transform.position.x);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void ARoomsModeStartsItsModeManager()
+		{
+			GameServer.Server server = Play.StartServer();
+			OtherPlayer other = null;
+			try
+			{
+				// a room of mode 6 from another player; the lobby joins it from its cell
+				other = new OtherPlayer(server);
+				other.Send(Packet.Type.CreateRoom, new CreateSubRoom { name = "mode 6", mode = 6, playerLimit = 8 });
+				Play.LoginAsGuest(server);
+				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab") != null));
+				GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab").SendMessage("onClickCell");
+				Assert.True(Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().currentScene == Scene_Game.Get()));
+
+				Assert.IsType<ModeManager6>(Scene_Game.Get().room.modeManager);
+				Assert.True(Play.RunUntil(() => !string.IsNullOrEmpty(Scene_Game.Get().recordLabel.text)));
 			}
 			finally
 			{
