@@ -70,6 +70,7 @@ namespace Host
 			{ "Scene_Lobby/chattingManager/megaphoneEnable", new[] { "ChattingModeEnableButton" } },
 			{ "Scene_Lobby/Panel_PostBox", new[] { "Panel_PostBox" } },
 			{ "Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", new[] { "PostBoxCell", "UIDragScrollView" } },
+			{ "Scene_Lobby/challengePanel/scrollView/itemTemplate", new[] { "ChallengeCell", "UIDragScrollView" } },
 			{ "Scene_Friend/friendListScrollView/itemTemplate", new[] { "FriendMemberCell", "UIDragScrollView" } },
 			{ "Scene_Friend/friendRequestScrollView/itemTemplate", new[] { "FriendRequestCell", "UIDragScrollView" } },
 			{ "Scene_Clan/clanMemberScrollView/itemTemplate", new[] { "ClanMemberCell", "UIDragScrollView" } },
@@ -114,6 +115,7 @@ namespace Host
 		{
 			"Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", "Scene_Friend/friendListScrollView/itemTemplate",
 			"Scene_Friend/friendRequestScrollView/itemTemplate", "Scene_Clan/clanMemberScrollView/itemTemplate",
+			"Scene_Lobby/challengePanel/scrollView/itemTemplate",
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)

@@ -108,6 +108,9 @@ namespace GameServer
 				case Packet.Type.SellItem:
 					HandleSellItem(session, (SellItem)request);
 					return;
+				case Packet.Type.EquipEmblem:
+					HandleEquipEmblem(session, (EquipEmblem)request);
+					return;
 				case Packet.Type.PetRename:
 					HandlePetRename(session, (PetRename)request);
 					return;

@@ -36,6 +36,7 @@ namespace GameServer
 		public int humanAvatarID;
 		public int oniAvatarID;
 		public List<TPet> pets = new List<TPet>();
+		public TEmblem emblem = new TEmblem { dataID = -1, createdAt = -1 };
 
 		public TPlayer ToTPlayer()
 		{
@@ -55,6 +56,7 @@ namespace GameServer
 			player.@private.oniAvatarID = player.@public.oniAvatarID = oniAvatarID;
 			player.@private.items.AddRange(items);
 			player.@private.pets.AddRange(pets);
+			player.@private.currentEmblem = emblem;
 			player.game = new TPlayerGame();
 			return player;
 		}

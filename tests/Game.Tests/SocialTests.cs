@@ -161,5 +161,30 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+
+		[Fact]
+		public void AnEmblemChosenInTheLobbysChallengePanelIsEquippedAndIsTheCurrentOneOnTheNextLogin()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				string guestID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+				lobby.OnClickChallenge();
+				Assert.Equal("lobby.emblem_grade_info001", Play.TextAt("Scene_Lobby/challengePanel/scrollView/Item_2/challengeNumber"));
+				GameObject.Find("Scene_Lobby/challengePanel/scrollView/Item_2").GetComponent<ChallengeCell>().OnClick();
+				lobby.challengePanel.OnClickEquip();
+				Assert.True(Play.RunUntil(() => server.World.FindByUserID(guestID, (int)Constants.AccountType.GUEST).emblem.dataID == 200));
+
+				LoginAgain(server, guestID);
+				Scene_Lobby.Get().OnClickChallenge();
+				Assert.Equal(200, GameManager.Get().myPlayer.tplayer.@private.currentEmblem.dataID);
+				Assert.Equal("Lobby_emblem_bar_red", GameObject.Find("Scene_Lobby/challengePanel/scrollView/Item_2").GetComponent<ChallengeCell>().background.spriteName);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }

@@ -376,6 +376,13 @@ public class Scene_Lobby : Scene_Base
 		Utility.SetActive(createRoomPanel, false);
 	}
 
+	// the emblem button: the lobby's challenge panel opens with the player's emblems
+	public void OnClickChallenge()
+	{
+		Utility.SetActive(challengePanel, true);
+		challengePanel.Initialize();
+	}
+
 	public void OnCancelChallenge()
 	{
 		Utility.SetActive(challengePanel, false);
