@@ -111,6 +111,18 @@ namespace GameServer
 				case Packet.Type.EquipEmblem:
 					HandleEquipEmblem(session, (EquipEmblem)request);
 					return;
+				case Packet.Type.SendSelectBestFriend:
+					HandleAskPlayer(session, packet.type, ((SendSelectBestFriend)request).playerID);
+					return;
+				case Packet.Type.SendConfession:
+					HandleAskPlayer(session, packet.type, ((SendConfession)request).playerID);
+					return;
+				case Packet.Type.AnswerBestFriend:
+					HandleAnswerPlayer(session, packet.type, ((AnswerBestFriend)request).playerID, ((AnswerBestFriend)request).accept);
+					return;
+				case Packet.Type.AnswerConfession:
+					HandleAnswerPlayer(session, packet.type, ((AnswerConfession)request).playerID, ((AnswerConfession)request).accept);
+					return;
 				case Packet.Type.PetRename:
 					HandlePetRename(session, (PetRename)request);
 					return;

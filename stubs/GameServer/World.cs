@@ -37,6 +37,8 @@ namespace GameServer
 		public int oniAvatarID;
 		public List<TPet> pets = new List<TPet>();
 		public TEmblem emblem = new TEmblem { dataID = -1, createdAt = -1 };
+		public string bestFriendName = string.Empty;
+		public string coupleName = string.Empty;
 
 		public TPlayer ToTPlayer()
 		{
@@ -57,6 +59,8 @@ namespace GameServer
 			player.@private.items.AddRange(items);
 			player.@private.pets.AddRange(pets);
 			player.@private.currentEmblem = emblem;
+			player.@private.bestFriendName = bestFriendName;
+			player.@public.coupleName = coupleName;
 			player.game = new TPlayerGame();
 			return player;
 		}

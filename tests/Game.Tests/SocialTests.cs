@@ -186,5 +186,67 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+
+		// Nothing in the client sends the request (Panel_BestFriend has no holder): the second player's client sends it as its own would.
+		[Fact]
+		public void ABestFriendRequestComesAsAPostWhoseYesMakesTheTwoBestFriends()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server);
+				long firstPlayerID = GameManager.Get().myPlayer.tplayer.id;
+				string firstID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+				Play.LoginAsGuest(server);
+				string secondName = GameManager.Get().myPlayer.tplayer.@public.name;
+				ClientManager.SendPacket(sylefen.Packet.Type.SendSelectBestFriend, new sylefen.SendSelectBestFriend { playerID = firstPlayerID });
+				Play.RunFor(1);
+
+				LoginAgain(server, firstID);
+				Scene_Lobby.Get().OnClickPostBox();
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1/content") == secondName + " asks you to be best friends."));
+				GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1").SendMessage("OnGet");
+				Panel_Alert alert = UnityEngine.Object.FindObjectsOfType<Panel_Alert>().Last(a => a.enabled);
+				Assert.Equal(StrDictionary.str(48060), alert.cancelButton.textLabel.text);
+				alert.onOK();
+				Assert.True(Play.RunUntil(() => Scene_Lobby.Get().bestFriendState == Constants.BestFriendState.Registered));
+				Assert.Equal(secondName, GameManager.Get().myPlayer.tplayer.@private.bestFriendName);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		// Nothing in the client sends a confession: the second player's client sends it as its own would.
+		[Fact]
+		public void AConfessionComesAsAPostWhoseAcceptMakesTheTwoACouple()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server);
+				long firstPlayerID = GameManager.Get().myPlayer.tplayer.id;
+				string firstID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+				Play.LoginAsGuest(server);
+				string secondName = GameManager.Get().myPlayer.tplayer.@public.name;
+				ClientManager.SendPacket(sylefen.Packet.Type.SendConfession, new sylefen.SendConfession { playerID = firstPlayerID });
+				Play.RunFor(1);
+
+				LoginAgain(server, firstID);
+				Scene_Lobby.Get().OnClickPostBox();
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1/coupleContent") == secondName + " confesses to you."));
+				GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1").SendMessage("OnGet");
+				Panel_Confession_UI ui = UnityEngine.Object.FindObjectOfType<Panel_Confession_UI>();
+				Assert.StartsWith(secondName, ui.content.text);
+				Play.RunFor(1);
+				ui.acceptBtn.onClick.Invoke();
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tplayer.@public.coupleName == secondName));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }
