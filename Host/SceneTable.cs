@@ -101,6 +101,7 @@ namespace Host
 			{ "Scene_Lobby/chattingManager/megaphoneEnable._type", 3 },
 			{ "Scene_Lobby/chattingManager/megaphoneEnable._chattingManager", "@Scene_Lobby/chattingManager" },
 			{ "Scene_Collection._centeredScrollView", "@Scene_Collection/_scrollView" },
+			{ "Scene_Clan/clanMemberScrollView/itemTemplate.friendInfo", "@Scene_Clan/friendInfo" },
 		};
 
 		// The objects a scene holds closed until its code opens them (its popups are closed too).

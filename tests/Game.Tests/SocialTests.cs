@@ -248,5 +248,88 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+
+		// A master's clan Knights with a second member; nothing in the client sends AcceptClanInvite: the member's client sends it as its own would.
+		// The master is logged in again, on the clan screen; returns the member's name.
+		static string ClanOfTwo(GameServer.Server server)
+		{
+			server.World.newPlayerLevel = 5;
+			Play.LoginAsGuest(server);
+			string masterID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+			Scene_Clan clan = Open<Scene_Clan>("Clan");
+			clan.OnCreateClan();
+			Alert("다음의 이름으로 클랜을 창설하시겠습니까? Scene_Clan").onOK();
+			Panel_Input_Alert input = (Panel_Input_Alert)Alert("클랜 이름 입력");
+			input.text = "Knights";
+			input.onOK();
+			Alert("다음의 이름으로 클랜을 창설하시겠습니까? Knights").onOK();
+			Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tclan != null));
+			long clanID = GameManager.Get().myPlayer.tclan.id;
+
+			Play.LoginAsGuest(server);
+			string member = GameManager.Get().myPlayer.tplayer.@public.name;
+			ClientManager.SendPacket(sylefen.Packet.Type.AcceptClanInvite, new sylefen.AcceptClanInvite { clanID = clanID });
+			Play.RunFor(1);
+			LoginAgain(server, masterID);
+			Open<Scene_Clan>("Clan");
+			Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tclan != null && GameManager.Get().myPlayer.tclan.players.Count == 2));
+			return member;
+		}
+
+		// The master names the member in Panel_FriendsClans (the sub-master's or the master's) and says yes.
+		static void Nominate(Scene_Clan clan, bool master, string member, string question)
+		{
+			if (master)
+				clan.OnClickSetMemberAsAdmin();
+			else
+				clan.OnClickSetMemberAsSemiAdmin();
+			Panel_FriendsClans panel = clan.GetComponentInChildren<Panel_FriendsClans>();
+			Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tclan.players.Count == 1));
+			panel.transform.Find("_inputUserNickname").GetComponent<UIInput>().value = member;
+			panel.OnSubmitNicknameOnKeyboard();
+			panel.OnClickOK();
+			Alert(question).onOK();
+		}
+
+		[Fact]
+		public void TheMasterMakesAMemberSubMasterThenMaster()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				string member = ClanOfTwo(server);
+				Scene_Clan clan = (Scene_Clan)GameManager.Get().currentScene;
+				Nominate(clan, false, member, "WANT_TO_BE_CLAN_SUBMASTER");
+				Assert.True(Play.RunUntil(() => Shows(member + "'s rank has been changed.") && GameManager.Get().myPlayer.tclan.subOwnerIDs.Count == 1));
+				clan.GetComponentInChildren<Panel_FriendsClans>().OnClickCancel();
+
+				Nominate(clan, true, member, "WANT_CHANGE_CLAN_MASTER");
+				Assert.True(Play.RunUntil(() => Shows(member + " is the clan master now.") && !GameManager.Get().myPlayer.isClanMaster));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheMasterBansAMemberFromItsInfo()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				string member = ClanOfTwo(server);
+				Scene_Clan clan = (Scene_Clan)GameManager.Get().currentScene;
+				GameObject cell = GameObject.Find("Scene_Clan/clanMemberScrollView/Item_" + (Play.TextAt("Scene_Clan/clanMemberScrollView/Item_0/name") == member ? 0 : 1));
+				cell.SendMessage("OnInfo");
+				clan.OnClickBanPlayerFromInfo();
+				Alert(member + " 를(을) 클랜에서 추방하시겠습니까?").onOK();
+				Assert.True(Play.RunUntil(() => Shows(member + " has been banned from the clan.") && GameManager.Get().myPlayer.tclan.players.Count == 1));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }
