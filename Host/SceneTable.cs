@@ -70,6 +70,7 @@ namespace Host
 			{ "Scene_Lobby/chattingManager/megaphoneEnable", new[] { "ChattingModeEnableButton" } },
 			{ "Scene_Lobby/Panel_PostBox", new[] { "Panel_PostBox" } },
 			{ "Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", new[] { "PostBoxCell", "UIDragScrollView" } },
+			{ "Scene_Lobby/challengePanel/scrollView/itemTemplate", new[] { "ChallengeCell", "UIDragScrollView" } },
 			{ "Scene_Friend/friendListScrollView/itemTemplate", new[] { "FriendMemberCell", "UIDragScrollView" } },
 			{ "Scene_Friend/friendRequestScrollView/itemTemplate", new[] { "FriendRequestCell", "UIDragScrollView" } },
 			{ "Scene_Clan/clanMemberScrollView/itemTemplate", new[] { "ClanMemberCell", "UIDragScrollView" } },
@@ -100,6 +101,7 @@ namespace Host
 			{ "Scene_Lobby/chattingManager/megaphoneEnable._type", 3 },
 			{ "Scene_Lobby/chattingManager/megaphoneEnable._chattingManager", "@Scene_Lobby/chattingManager" },
 			{ "Scene_Collection._centeredScrollView", "@Scene_Collection/_scrollView" },
+			{ "Scene_Clan/clanMemberScrollView/itemTemplate.friendInfo", "@Scene_Clan/friendInfo" },
 			// each player label's kick button (PlayerKick) names its label
 			{ "Scene_Game/roomPlayerLabels1/kickButtonSprite.index", 1 },
 			{ "Scene_Game/roomPlayerLabels2/kickButtonSprite.index", 2 },
@@ -122,6 +124,7 @@ namespace Host
 		{
 			"Scene_Lobby/Panel_PostBox/draggablePanel/itemTemplate", "Scene_Friend/friendListScrollView/itemTemplate",
 			"Scene_Friend/friendRequestScrollView/itemTemplate", "Scene_Clan/clanMemberScrollView/itemTemplate",
+			"Scene_Lobby/challengePanel/scrollView/itemTemplate",
 		};
 
 		public static IEnumerable<string> Lookup(string sceneName, LoadSceneMode mode)

@@ -36,6 +36,9 @@ namespace GameServer
 		public int humanAvatarID;
 		public int oniAvatarID;
 		public List<TPet> pets = new List<TPet>();
+		public TEmblem emblem = new TEmblem { dataID = -1, createdAt = -1 };
+		public string bestFriendName = string.Empty;
+		public string coupleName = string.Empty;
 
 		public TPlayer ToTPlayer()
 		{
@@ -55,6 +58,9 @@ namespace GameServer
 			player.@private.oniAvatarID = player.@public.oniAvatarID = oniAvatarID;
 			player.@private.items.AddRange(items);
 			player.@private.pets.AddRange(pets);
+			player.@private.currentEmblem = emblem;
+			player.@private.bestFriendName = bestFriendName;
+			player.@public.coupleName = coupleName;
 			player.game = new TPlayerGame();
 			return player;
 		}

@@ -161,5 +161,175 @@ namespace Game.Tests
 				server.Stop();
 			}
 		}
+
+		[Fact]
+		public void AnEmblemChosenInTheLobbysChallengePanelIsEquippedAndIsTheCurrentOneOnTheNextLogin()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Scene_Lobby lobby = Play.LoginAsGuest(server);
+				string guestID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+				lobby.OnClickChallenge();
+				Assert.Equal("lobby.emblem_grade_info001", Play.TextAt("Scene_Lobby/challengePanel/scrollView/Item_2/challengeNumber"));
+				GameObject.Find("Scene_Lobby/challengePanel/scrollView/Item_2").GetComponent<ChallengeCell>().OnClick();
+				lobby.challengePanel.OnClickEquip();
+				Assert.True(Play.RunUntil(() => server.World.FindByUserID(guestID, (int)Constants.AccountType.GUEST).emblem.dataID == 200));
+
+				LoginAgain(server, guestID);
+				Scene_Lobby.Get().OnClickChallenge();
+				Assert.Equal(200, GameManager.Get().myPlayer.tplayer.@private.currentEmblem.dataID);
+				Assert.Equal("Lobby_emblem_bar_red", GameObject.Find("Scene_Lobby/challengePanel/scrollView/Item_2").GetComponent<ChallengeCell>().background.spriteName);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		// Nothing in the client sends the request (Panel_BestFriend has no holder): the second player's client sends it as its own would.
+		[Fact]
+		public void ABestFriendRequestComesAsAPostWhoseYesMakesTheTwoBestFriends()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server);
+				long firstPlayerID = GameManager.Get().myPlayer.tplayer.id;
+				string firstID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+				Play.LoginAsGuest(server);
+				string secondName = GameManager.Get().myPlayer.tplayer.@public.name;
+				ClientManager.SendPacket(sylefen.Packet.Type.SendSelectBestFriend, new sylefen.SendSelectBestFriend { playerID = firstPlayerID });
+				Play.RunFor(1);
+
+				LoginAgain(server, firstID);
+				Scene_Lobby.Get().OnClickPostBox();
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1/content") == secondName + " asks you to be best friends."));
+				GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1").SendMessage("OnGet");
+				Panel_Alert alert = UnityEngine.Object.FindObjectsOfType<Panel_Alert>().Last(a => a.enabled);
+				Assert.Equal(StrDictionary.str(48060), alert.cancelButton.textLabel.text);
+				alert.onOK();
+				Assert.True(Play.RunUntil(() => Scene_Lobby.Get().bestFriendState == Constants.BestFriendState.Registered));
+				Assert.Equal(secondName, GameManager.Get().myPlayer.tplayer.@private.bestFriendName);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		// Nothing in the client sends a confession: the second player's client sends it as its own would.
+		[Fact]
+		public void AConfessionComesAsAPostWhoseAcceptMakesTheTwoACouple()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				Play.LoginAsGuest(server);
+				long firstPlayerID = GameManager.Get().myPlayer.tplayer.id;
+				string firstID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+				Play.LoginAsGuest(server);
+				string secondName = GameManager.Get().myPlayer.tplayer.@public.name;
+				ClientManager.SendPacket(sylefen.Packet.Type.SendConfession, new sylefen.SendConfession { playerID = firstPlayerID });
+				Play.RunFor(1);
+
+				LoginAgain(server, firstID);
+				Scene_Lobby.Get().OnClickPostBox();
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1/coupleContent") == secondName + " confesses to you."));
+				GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1").SendMessage("OnGet");
+				Panel_Confession_UI ui = UnityEngine.Object.FindObjectOfType<Panel_Confession_UI>();
+				Assert.StartsWith(secondName, ui.content.text);
+				Play.RunFor(1);
+				ui.acceptBtn.onClick.Invoke();
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tplayer.@public.coupleName == secondName));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		// A master's clan Knights with a second member; nothing in the client sends AcceptClanInvite: the member's client sends it as its own would.
+		// The master is logged in again, on the clan screen; returns the member's name.
+		static string ClanOfTwo(GameServer.Server server)
+		{
+			server.World.newPlayerLevel = 5;
+			Play.LoginAsGuest(server);
+			string masterID = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
+			Scene_Clan clan = Open<Scene_Clan>("Clan");
+			clan.OnCreateClan();
+			Alert("다음의 이름으로 클랜을 창설하시겠습니까? Scene_Clan").onOK();
+			Panel_Input_Alert input = (Panel_Input_Alert)Alert("클랜 이름 입력");
+			input.text = "Knights";
+			input.onOK();
+			Alert("다음의 이름으로 클랜을 창설하시겠습니까? Knights").onOK();
+			Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tclan != null));
+			long clanID = GameManager.Get().myPlayer.tclan.id;
+
+			Play.LoginAsGuest(server);
+			string member = GameManager.Get().myPlayer.tplayer.@public.name;
+			ClientManager.SendPacket(sylefen.Packet.Type.AcceptClanInvite, new sylefen.AcceptClanInvite { clanID = clanID });
+			Play.RunFor(1);
+			LoginAgain(server, masterID);
+			Open<Scene_Clan>("Clan");
+			Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tclan != null && GameManager.Get().myPlayer.tclan.players.Count == 2));
+			return member;
+		}
+
+		// The master names the member in Panel_FriendsClans (the sub-master's or the master's) and says yes.
+		static void Nominate(Scene_Clan clan, bool master, string member, string question)
+		{
+			if (master)
+				clan.OnClickSetMemberAsAdmin();
+			else
+				clan.OnClickSetMemberAsSemiAdmin();
+			Panel_FriendsClans panel = clan.GetComponentInChildren<Panel_FriendsClans>();
+			Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tclan.players.Count == 1));
+			panel.transform.Find("_inputUserNickname").GetComponent<UIInput>().value = member;
+			panel.OnSubmitNicknameOnKeyboard();
+			panel.OnClickOK();
+			Alert(question).onOK();
+		}
+
+		[Fact]
+		public void TheMasterMakesAMemberSubMasterThenMaster()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				string member = ClanOfTwo(server);
+				Scene_Clan clan = (Scene_Clan)GameManager.Get().currentScene;
+				Nominate(clan, false, member, "WANT_TO_BE_CLAN_SUBMASTER");
+				Assert.True(Play.RunUntil(() => Shows(member + "'s rank has been changed.") && GameManager.Get().myPlayer.tclan.subOwnerIDs.Count == 1));
+				clan.GetComponentInChildren<Panel_FriendsClans>().OnClickCancel();
+
+				Nominate(clan, true, member, "WANT_CHANGE_CLAN_MASTER");
+				Assert.True(Play.RunUntil(() => Shows(member + " is the clan master now.") && !GameManager.Get().myPlayer.isClanMaster));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void TheMasterBansAMemberFromItsInfo()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				string member = ClanOfTwo(server);
+				Scene_Clan clan = (Scene_Clan)GameManager.Get().currentScene;
+				GameObject cell = GameObject.Find("Scene_Clan/clanMemberScrollView/Item_" + (Play.TextAt("Scene_Clan/clanMemberScrollView/Item_0/name") == member ? 0 : 1));
+				cell.SendMessage("OnInfo");
+				clan.OnClickBanPlayerFromInfo();
+				Alert(member + " 를(을) 클랜에서 추방하시겠습니까?").onOK();
+				Assert.True(Play.RunUntil(() => Shows(member + " has been banned from the clan.") && GameManager.Get().myPlayer.tclan.players.Count == 1));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
 	}
 }
