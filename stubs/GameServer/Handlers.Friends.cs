@@ -26,6 +26,19 @@ namespace GameServer
 		}
 
 		// By user id, by name, or by player id (accepting a request): a request, or a friendship when the other has asked already.
+		// Following a friend into the room they are in; one who is in none is refused.
+		void HandleFollowFriend(Session session, FollowFriend follow)
+		{
+			Player player = session.player;
+			Player friend = world.FindByID(follow.playerID);
+			if (player == null || friend == null || friend.session == null || friend.room == null)
+			{
+				session.Send(Packet.Type.FollowFriendResult, new FollowFriendResult { status = FAILED, message = "Your friend is not in a room." });
+				return;
+			}
+			HandleJoinRoom(session, friend.room.id, friend.room.secret);
+		}
+
 		void HandleAddFriend(Session session, AddFriend add)
 		{
 			Player player = session.player;

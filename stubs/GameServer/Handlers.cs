@@ -202,6 +202,9 @@ namespace GameServer
 				case Packet.Type.GetFriends:
 					HandleGetFriends(session);
 					return;
+				case Packet.Type.FollowFriend:
+					HandleFollowFriend(session, (FollowFriend)request);
+					return;
 				case Packet.Type.AddFriend:
 					HandleAddFriend(session, (AddFriend)request);
 					return;

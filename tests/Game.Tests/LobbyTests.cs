@@ -88,6 +88,40 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void FollowingAFriendFromTheFriendsScreenEntersTheirRoomAndAFriendInNoneIsRefused()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				using (OtherPlayer other = new OtherPlayer(server, "friend"))
+				{
+					Play.LoginAsGuest(server);
+					GameServer.Player me = server.World.FindByID(GameManager.Get().myPlayer.id);
+					GameServer.Player friend = server.World.FindByUserID("friend", (int)Constants.AccountType.GUEST);
+					me.friends.Add(friend);
+					friend.friends.Add(me);
+
+					AwesomeSceneManager.Get().Load("Friend");
+					Assert.True(Play.RunUntil(() => UnityEngine.GameObject.Find("Scene_Friend/friendListScrollView/Item_0") != null));
+					UnityEngine.GameObject.Find("Scene_Friend/friendListScrollView/Item_0").SendMessage("OnInfo");
+					Scene_Friend friends = (Scene_Friend)GameManager.Get().currentScene;
+					friends.OnClickFollowFriend();
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Friend/root/panel_alert/messageLabel") == "Your friend is not in a room."));
+
+					other.Send(Packet.Type.CreateSubRoom, new CreateSubRoom { name = "Their room", playerLimit = 4 });
+					long roomID = other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom).room.id;
+					friends.OnClickFollowFriend();
+					Assert.True(Play.RunUntil(() => SceneManager.GetActiveScene().name == "TestingGround" && GameManager.Get().room != null));
+					Assert.Equal(roomID, GameManager.Get().room.id);
+				}
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
 		public void TheRoomListShowsAnotherPlayersRoomAndItsCellJoinsIt()
 		{
 			GameServer.Server server = Play.StartServer();

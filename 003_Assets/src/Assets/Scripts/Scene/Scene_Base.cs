@@ -98,6 +98,20 @@ public abstract class Scene_Base : MonoBehaviour, EventListener
 				LoginManager.Get().RecvLoginResult(loginResult);
 			}
 		}
+		else if (packet.type == Packet.Type.WelcomeRoom)
+		{
+			// a room entered from any scene (a lobby's cell, a friend or a clan member followed, the clan's room) loads it;
+			// what the room sends while its scene loads is the room scene's
+			hideLoadingAlert();
+			gatheringPackets = true;
+			GameManager.Get().handleJoinRoom(Utility.GetExtensible<WelcomeRoom>(packet).room);
+			AwesomeSceneManager.Get().Load("PlayGame");
+		}
+		else if (packet.type == Packet.Type.FollowFriendResult)
+		{
+			hideLoadingAlert();
+			GameManager.Get().showAlert(Utility.GetExtensible<FollowFriendResult>(packet).message, Panel_Alert.ButtonType.OKAY, null);
+		}
 		else if (packet.type == Packet.Type.RequestPostboxResult || packet.type == Packet.Type.RequestGetPostResult)
 		{
 			// the post box's answers go to the open post box panel

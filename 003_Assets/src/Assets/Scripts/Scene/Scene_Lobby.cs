@@ -127,14 +127,6 @@ public class Scene_Lobby : Scene_Base
 				RefreshRooms(Utility.GetExtensible<GetRoomsResult>(packet).rooms);
 				break;
 
-			case Packet.Type.WelcomeRoom:
-				hideLoadingAlert();
-				// what the room sends while its scene loads is the room scene's
-				gatheringPackets = true;
-				GameManager.Get().handleJoinRoom(Utility.GetExtensible<WelcomeRoom>(packet).room);
-				AwesomeSceneManager.Get().Load("PlayGame");
-				break;
-
 			case Packet.Type.JoinRoomResult:
 				hideLoadingAlert();
 				SendGetRoomsPacket();
