@@ -113,20 +113,8 @@ namespace UnityEngine
 			chain.Add(owner);
 			try
 			{
-				// a line "tag NAME" is the object's tag (the scene's main camera); "child NAME CLASS" a child carrying CLASS (a button's label)
 				if (prefabFile != null)
-					foreach (string component in System.IO.File.ReadAllLines(prefabFile))
-						if (component.StartsWith("tag "))
-							go.tag = component.Substring(4).Trim();
-						else if (component.StartsWith("child "))
-						{
-							string[] child = component.Split(' ');
-							GameObject childObject = new GameObject(child[1]);
-							childObject.transform.SetParent(go.transform, false);
-							childObject.AddComponent(TypeFinder.Find(child[2], typeof(Component)));
-						}
-						else if (component.Trim().Length > 0)
-							go.AddComponent(TypeFinder.Find(component.Trim(), typeof(Component)));
+					Resources.Placeholder(go, System.IO.File.ReadAllLines(prefabFile));
 				return go.AddComponent(ft);
 			}
 			catch (Exception e)

@@ -100,7 +100,7 @@ namespace UnityEngine
 		}
 
 		// A prefab that is not there: a blank GameObject carrying the MonoBehaviour of the same name where one exists,
-		// and the components that a placeholder NAME.prefab file lists, one class name a line (a blank atlas carries its UIAtlas).
+		// and what a placeholder NAME.prefab file lists (a blank atlas carries its UIAtlas).
 		static Object BlankPrefab(string name, Type type, string[] components)
 		{
 			GameObject go = new GameObject(name);
@@ -109,15 +109,31 @@ namespace UnityEngine
 			Type script = TypeFinder.Find(name, typeof(MonoBehaviour));
 			if (script != null)
 				go.AddComponent(script);
-			foreach (string component in components)
-				if (component.Trim().Length > 0)
-					go.AddComponent(TypeFinder.Find(component.Trim(), typeof(Component)));
+			Placeholder(go, components);
 			if (!typeof(Component).IsAssignableFrom(type))
 				return go;
 			Component c = go.GetComponent(type);
 			if (c == null && !type.IsAbstract)
 				c = go.AddComponent(type);
 			return c;
+		}
+
+		// A placeholder NAME.prefab's lines on the object: a component's class name a line; "tag NAME" is the object's tag
+		// (the scene's main camera); "child NAME CLASS" a child carrying CLASS (a button's label).
+		internal static void Placeholder(GameObject go, string[] lines)
+		{
+			foreach (string line in lines)
+				if (line.StartsWith("tag "))
+					go.tag = line.Substring(4).Trim();
+				else if (line.StartsWith("child "))
+				{
+					string[] child = line.Split(' ');
+					GameObject childObject = new GameObject(child[1]);
+					childObject.transform.SetParent(go.transform, false);
+					childObject.AddComponent(TypeFinder.Find(child[2], typeof(Component)));
+				}
+				else if (line.Trim().Length > 0)
+					go.AddComponent(TypeFinder.Find(line.Trim(), typeof(Component)));
 		}
 
 		public static Object[] FindObjectsOfTypeAll(Type type)
