@@ -22,17 +22,6 @@ namespace Game.Tests
 			return Scene_Setting.Get();
 		}
 
-		static void AgainAsTheSameGuest(GameServer.Server server)
-		{
-			string id = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
-			int accountType = PlayerPrefs.GetInt(Constants.KEY_LATEST_LOGIN_TYPE, -1);
-			Play.ToLoginScreen(server);
-			PlayerPrefs.SetString(Constants.KEY_ID, id);
-			PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, accountType);
-			Scene_Login.Get().OnLoginGuest();
-			Play.InLobby();
-		}
-
 		[Fact]
 		public void TheSettingsOptionsAreKeptInPlayerPrefsAndByTheServerForTheNextLogin()
 		{
@@ -46,7 +35,7 @@ namespace Game.Tests
 				Assert.Equal(0, PlayerPrefs.GetInt("InviteRoomEnabled", 1));
 				Assert.Equal(0, PlayerPrefs.GetInt("AudioBGMEnabled", 1));
 
-				AgainAsTheSameGuest(server);
+				Play.LoginAgain(server, PlayerPrefs.GetString(Constants.KEY_ID, string.Empty));
 				Assert.False(GameManager.Get().inviteRoomEnabled);
 				Assert.False(GameManager.Get().friendRequestEnabled);
 			}

@@ -21,13 +21,8 @@ namespace Game.Tests
 				Assert.StartsWith("guest", guestID);
 
 				// a second start with the same PlayerPrefs
-				string prefs = PlayerPrefs.GetString(Constants.KEY_ID, string.Empty);
-				int accountType = PlayerPrefs.GetInt(Constants.KEY_LATEST_LOGIN_TYPE, -1);
-				Play.ToLoginScreen(server);
-				PlayerPrefs.SetString(Constants.KEY_ID, prefs);
-				PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, accountType);
-				Scene_Login.Get().OnLoginGuest();
-				Assert.NotNull(Play.InLobby(lobby));
+				Assert.Equal((int)Constants.AccountType.GUEST, PlayerPrefs.GetInt(Constants.KEY_LATEST_LOGIN_TYPE, -1));
+				Assert.NotNull(Play.LoginAgain(server, guestID));
 				Assert.Equal(playerID, GameManager.Get().myPlayer.id);
 			}
 			finally

@@ -62,6 +62,17 @@ namespace Game.Tests
 			return InLobby(old);
 		}
 
+		// The guest of the given id logs in again from the login screen, as a new start with the same PlayerPrefs does.
+		public static Scene_Lobby LoginAgain(GameServer.Server server, string guestID)
+		{
+			ToLoginScreen(server);
+			PlayerPrefs.SetString(Constants.KEY_ID, guestID);
+			PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, (int)Constants.AccountType.GUEST);
+			Scene_Lobby old = Scene_Lobby.Get();
+			Scene_Login.Get().OnLoginGuest();
+			return InLobby(old);
+		}
+
 		// Runs until a lobby other than the old one is the scene and has stayed so for half a second: the login loads the
 		// lobby again when its second LoginResult (after RequestValidateApk) comes.
 		public static Scene_Lobby InLobby(Scene_Lobby old = null)

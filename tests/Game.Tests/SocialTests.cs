@@ -27,17 +27,6 @@ namespace Game.Tests
 			return (T)GameManager.Get().currentScene;
 		}
 
-		// A guest of the given PlayerPrefs logs in again.
-		static void LoginAgain(GameServer.Server server, string guestID)
-		{
-			Play.ToLoginScreen(server);
-			PlayerPrefs.SetString(Constants.KEY_ID, guestID);
-			PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, (int)Constants.AccountType.GUEST);
-			Scene_Lobby old = Scene_Lobby.Get();
-			Scene_Login.Get().OnLoginGuest();
-			Assert.NotNull(Play.InLobby(old));
-		}
-
 		[Fact]
 		public void AFriendRequestByNameIsAcceptedListedAndRemoved()
 		{
@@ -56,7 +45,7 @@ namespace Game.Tests
 				friends.PostAddFriend(1, firstName);
 				Assert.True(Play.RunUntil(() => Shows("A friend request was sent to " + firstName + ".")));
 
-				LoginAgain(server, firstID);
+				Play.LoginAgain(server, firstID);
 				friends = Open<Scene_Friend>("Friend");
 				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tfriends != null));
 				friends.OnFriendRequestListMenu();
@@ -114,7 +103,7 @@ namespace Game.Tests
 				Assert.True(Play.RunUntil(() => Shows("You got what the post held: Welcome! 1000 minerals.") && Shows("This post has been taken already.")));
 				Assert.Equal("0", Play.TextAt("Scene_Lobby/Panel_PostBox/postBoxBadgeLabel"));
 
-				LoginAgain(server, guestID);
+				Play.LoginAgain(server, guestID);
 				Assert.Equal(GameServer.World.NEW_PLAYER_MINERALS + 1000, GameManager.Get().myPlayer.tplayer.@private.gameMoney);
 			}
 			finally
@@ -176,7 +165,7 @@ namespace Game.Tests
 				lobby.challengePanel.OnClickEquip();
 				Assert.True(Play.RunUntil(() => server.World.FindByUserID(guestID, (int)Constants.AccountType.GUEST).emblem.dataID == 200));
 
-				LoginAgain(server, guestID);
+				Play.LoginAgain(server, guestID);
 				Scene_Lobby.Get().OnClickChallenge();
 				Assert.Equal(200, GameManager.Get().myPlayer.tplayer.@private.currentEmblem.dataID);
 				Assert.Equal("Lobby_emblem_bar_red", GameObject.Find("Scene_Lobby/challengePanel/scrollView/Item_2").GetComponent<ChallengeCell>().background.spriteName);
@@ -202,7 +191,7 @@ namespace Game.Tests
 				ClientManager.SendPacket(sylefen.Packet.Type.SendSelectBestFriend, new sylefen.SendSelectBestFriend { playerID = firstPlayerID });
 				Play.RunFor(1);
 
-				LoginAgain(server, firstID);
+				Play.LoginAgain(server, firstID);
 				Scene_Lobby.Get().OnClickPostBox();
 				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1/content") == secondName + " asks you to be best friends."));
 				GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1").SendMessage("OnGet");
@@ -233,7 +222,7 @@ namespace Game.Tests
 				ClientManager.SendPacket(sylefen.Packet.Type.SendConfession, new sylefen.SendConfession { playerID = firstPlayerID });
 				Play.RunFor(1);
 
-				LoginAgain(server, firstID);
+				Play.LoginAgain(server, firstID);
 				Scene_Lobby.Get().OnClickPostBox();
 				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1/coupleContent") == secondName + " confesses to you."));
 				GameObject.Find("Scene_Lobby/Panel_PostBox/draggablePanel/Item_1").SendMessage("OnGet");
@@ -270,7 +259,7 @@ namespace Game.Tests
 			string member = GameManager.Get().myPlayer.tplayer.@public.name;
 			ClientManager.SendPacket(sylefen.Packet.Type.AcceptClanInvite, new sylefen.AcceptClanInvite { clanID = clanID });
 			Play.RunFor(1);
-			LoginAgain(server, masterID);
+			Play.LoginAgain(server, masterID);
 			Open<Scene_Clan>("Clan");
 			Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tclan != null && GameManager.Get().myPlayer.tclan.players.Count == 2));
 			return member;
