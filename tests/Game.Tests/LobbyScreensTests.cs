@@ -222,7 +222,11 @@ namespace Game.Tests
 				notice.SendMessage("OnContinue");
 				Play.RunFor(0.1f);
 				Assert.Null(GameObject.Find("Scene_Notice"));
-				Assert.NotNull(Scene_Lobby.Get());
+				// the lobby under the notices has its alerts and its back again: the back closes its tutorial dialog, then asks to quit
+				Topbar.Get().OnClickBackBtn();
+				Play.RunFor(0.1f);
+				Topbar.Get().OnClickBackBtn();
+				Assert.Equal(LocalizerUtility.Localized("Popup_GameEnd"), Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel"));
 			}
 			finally
 			{

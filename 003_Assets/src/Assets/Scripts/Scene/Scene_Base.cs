@@ -21,8 +21,12 @@ public abstract class Scene_Base : MonoBehaviour, EventListener
 
 	protected Panel_Alert loadingAlert;
 
+	// the scene under this one when it is loaded over it (the notices over the lobby)
+	Scene_Base below;
+
 	public virtual void Awake()
 	{
+		below = GameManager.Get().currentScene;
 		GameManager.Get().currentScene = this;
 		GameManager.Get().root = root;
 
@@ -61,6 +65,12 @@ public abstract class Scene_Base : MonoBehaviour, EventListener
 		if (GameManager.Get().currentScene == this)
 		{
 			GameManager.Get().currentScene = null;
+			// an overlay that goes gives the scene under it back its place and its alerts' root
+			if (below != null)
+			{
+				GameManager.Get().currentScene = below;
+				GameManager.Get().root = below.root;
+			}
 		}
 
 		if (needToUnload.Count > 0)
