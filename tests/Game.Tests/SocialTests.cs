@@ -101,6 +101,7 @@ namespace Game.Tests
 				cell.SendMessage("OnGet");
 				cell.SendMessage("OnGet");
 				Assert.True(Play.RunUntil(() => Shows("You got what the post held: Welcome! 1000 minerals.") && Shows("This post has been taken already.")));
+				Assert.True(Play.RunUntil(() => Play.TextAt("Topbar/_mineral") == (GameServer.World.NEW_PLAYER_MINERALS + 1000).ToString()));
 				Assert.Equal("0", Play.TextAt("Scene_Lobby/Panel_PostBox/postBoxBadgeLabel"));
 
 				Play.LoginAgain(server, guestID);

@@ -108,6 +108,11 @@ public abstract class Scene_Base : MonoBehaviour, EventListener
 				LoginManager.Get().RecvLoginResult(loginResult);
 			}
 		}
+		else if (packet.type == Packet.Type.PlayerUpdated)
+		{
+			// the player's new money and items, which a scene's top bar shows after this (the lab, the settings, the lobby)
+			GameManager.Get().myPlayer.tplayer = Utility.GetExtensible<PlayerUpdated>(packet).player;
+		}
 		else if (packet.type == Packet.Type.WelcomeRoom)
 		{
 			// a room entered from any scene (a lobby's cell, a friend or a clan member followed, the clan's room) loads it;

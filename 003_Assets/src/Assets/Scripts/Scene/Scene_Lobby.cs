@@ -146,6 +146,10 @@ public class Scene_Lobby : Scene_Base
 			case Packet.Type.Alert:
 				GameManager.Get().showAlert(Utility.GetExtensible<Alert>(packet).text, Panel_Alert.ButtonType.OKAY, null);
 				break;
+
+			case Packet.Type.PLAYER_INFO_UPDATE:
+				RefreshTopbar();
+				break;
 			}
 		}
 		else if (e.type == GameEventType.SOCKET_CONNECTED)
