@@ -116,7 +116,12 @@ namespace GameServer
 			case Packet.Type.UnregisterClan: session.Send(Packet.Type.UnregisterClanResult, new UnregisterClanResult { status = status, message = message }); break;
 			case Packet.Type.DestroyClan: session.Send(Packet.Type.DestroyClanResult, new DestroyClanResult { status = status, message = message }); break;
 			case Packet.Type.SetClanComment: session.Send(Packet.Type.SetClanCommentResult, new SetClanCommentResult { status = status, message = message }); break;
-			case Packet.Type.DepositClanGameMoney: session.Send(Packet.Type.DepositClanGameMoneyResult, new DepositClanGameMoneyResult { status = status, message = message }); break;
+			case Packet.Type.DepositClanGameMoney:
+				session.Send(Packet.Type.DepositClanGameMoneyResult, new DepositClanGameMoneyResult { status = status, message = message });
+				// the minerals taken, as the post box and the lab send them
+				if (refusal == null)
+					session.Send(Packet.Type.PlayerUpdated, new PlayerUpdated { player = player.ToTPlayer() });
+				break;
 			case Packet.Type.BanClanMember: session.Send(Packet.Type.BanClanMemberResult, new BanClanMemberResult { status = status, message = message }); break;
 			case Packet.Type.SetClanMemberAs: session.Send(Packet.Type.SetClanMemberAsResult, new SetClanMemberAsResult { status = status, message = message }); break;
 			case Packet.Type.ChangeClanMaster: session.Send(Packet.Type.ChangeClanMasterResult, new ChangeClanMasterResult { status = status, message = message }); break;

@@ -142,6 +142,12 @@ namespace Game.Tests
 				Alert("클랜 마크를 변경하시겠습니까? 클랜 미네랄 0 차감됩니다.").onOK();
 				Assert.True(Play.RunUntil(() => Shows("The clan mark has been changed.")));
 
+				clan.OnClickDonate();
+				Panel_Input_Alert deposit = (Panel_Input_Alert)Alert("Enter deposit gp to stage item shop screen clan depositories.");
+				deposit.text = "300";
+				deposit.onOK();
+				Assert.True(Play.RunUntil(() => Shows("300 minerals have been deposited.") && Play.TextAt("Scene_Clan/topBar/mineralLabel") == (GameServer.World.NEW_PLAYER_MINERALS - 300).ToString()));
+
 				clan.OnClickLeaveClan();
 				Alert("클랜을 탈퇴하시겠습니까?").onOK();
 				Assert.True(Play.RunUntil(() => Shows("You left the clan Knights.") && GameManager.Get().myPlayer.tclan == null));
