@@ -101,6 +101,8 @@ namespace Host
 			{ "Scene_Lobby/chattingManager/megaphoneEnable._type", 3 },
 			{ "Scene_Lobby/chattingManager/megaphoneEnable._chattingManager", "@Scene_Lobby/chattingManager" },
 			{ "Scene_Collection._centeredScrollView", "@Scene_Collection/_scrollView" },
+			// the collections in a row, 400 apart, that Scene_Collection's own moves step along (+400 from the head's placeholder)
+			{ "Scene_Collection/_scrollView.cellOffset", new Vector3(-400f, 0f, 0f) },
 			{ "Scene_Clan/clanMemberScrollView/itemTemplate.friendInfo", "@Scene_Clan/friendInfo" },
 			// each player label's kick button (PlayerKick) names its label
 			{ "Scene_Game/roomPlayerLabels1/kickButtonSprite.index", 1 },

@@ -190,8 +190,10 @@ namespace Game.Tests
 				// its skins, 200 and 201, are the default ones every player holds: the collection is complete
 				Assert.True(GameObject.Find("Scene_Collection/_scrollView/Item_1").GetComponent<CollectionCell>().completeMark.gameObject.activeSelf);
 
-				Scene_Collection collection = (Scene_Collection)GameManager.Get().currentScene;
-				collection.ShowInfoPost(1);
+				// a drag's end centres the first collection (past the head's placeholder); a click on it opens its info
+				GameObject cell = GameObject.Find("Scene_Collection/_scrollView/Item_1");
+				cell.SendMessage("OnDragEnd");
+				cell.SendMessage("OnClickCell");
 				Assert.Equal("기본 수집", Play.TextAt("Scene_Collection/_infoPanel/_collectionTitle"));
 				GameObject.Find("Scene_Collection/_infoPanel").SendMessage("GoLab");
 				Assert.True(Play.RunUntil(() => GameManager.Get().currentScene is Scene_Lab));

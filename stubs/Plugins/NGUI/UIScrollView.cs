@@ -57,6 +57,13 @@ public class UIScrollView : MonoBehaviour
 public class UIDragScrollView : MonoBehaviour
 {
 	public UIScrollView scrollView;
+
+	// Sent by the input (UICamera) when a drag on this object ends: the scroll view's drag is over.
+	void OnDragEnd()
+	{
+		if (scrollView != null && scrollView.onDragFinished != null)
+			scrollView.onDragFinished();
+	}
 }
 
 public class UICenterOnChild : MonoBehaviour

@@ -18,15 +18,15 @@ public class UIDraggablePanel2 : UIScrollView
 	public delegate void ChangeIndexDelegate(UIListItem item, int index);
 
 	public GameObject itemTemplate;
-	public float cellSize = 100f;
+	// From one cell to the next, as the scene places them: a column, top to bottom, unless the scene gives another.
+	public Vector3 cellOffset = new Vector3(0f, -100f, 0f);
 
 	readonly List<UIListItem> mItems = new List<UIListItem>();
-	bool mHorizontal;
 
-	public void Init(int count, ChangeIndexDelegate onChangeIndex, bool horizontal)
+	// Every caller passes false as the third argument.
+	public void Init(int count, ChangeIndexDelegate onChangeIndex, bool option)
 	{
 		RemoveAll();
-		mHorizontal = horizontal;
 		for (int i = 0; i < count; i++)
 		{
 			UIListItem item = new UIListItem();
@@ -45,14 +45,14 @@ public class UIDraggablePanel2 : UIScrollView
 		mItems.Clear();
 	}
 
-	// Lays the items out one after another, top to bottom (or left to right).
+	// Lays the items out one after another, each the cell offset from the one before.
 	public override void UpdatePosition()
 	{
 		for (int i = 0; i < mItems.Count; i++)
 		{
 			if (mItems[i].Target == null) continue;
 			Transform t = mItems[i].Target.transform;
-			t.localPosition = mHorizontal ? new Vector3(cellSize * i, 0f, t.localPosition.z) : new Vector3(0f, -cellSize * i, t.localPosition.z);
+			t.localPosition = new Vector3(cellOffset.x * i, cellOffset.y * i, t.localPosition.z);
 		}
 	}
 
