@@ -95,7 +95,7 @@ namespace Host
 					string[] call = parts[2].Split(new[] { ' ' }, 2);
 					GameObject target = Find(parts[1]);
 					if (target != null)
-						target.SendMessage(call[0], call.Length > 1 ? call[1] : null, SendMessageOptions.RequireReceiver);
+						target.SendMessage(call[0], call.Length > 1 ? call[1].Replace("\\n", "\n") : null, SendMessageOptions.RequireReceiver);
 					return;
 				case "set":
 					if (parts.Length < 2)

@@ -12,8 +12,8 @@ namespace Host
 		static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>
 		{
 			{ "Scene_Init", new[] { "Scene_Init" } },
-			// Scene_Init loads it; it holds what nothing else creates and the logo.
-			{ "Scene_Start", new[] { "ServerManager", "AwesomeSceneManager", "Scene_Logo" } },
+			// Scene_Init loads it; it holds what nothing else creates (AndroidManager receives the device's native messages) and the logo.
+			{ "Scene_Start", new[] { "ServerManager", "AwesomeSceneManager", "AndroidManager", "Scene_Logo" } },
 			{ "Logo", new[] { "Scene_Logo" } },
 			{ "Scene_Loading", new[] { "Scene_Loading" } },
 			// The login screen: Scene_Loading falls back to "00_Intro", Scene_Setting restarts at "Title".

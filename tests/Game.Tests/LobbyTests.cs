@@ -332,7 +332,8 @@ namespace Game.Tests
 
 					Play.LoginAsGuest(server);
 					Play.RunUntil(() => ChangeChannelManager.channelMoveCoolTime < 0f);
-					GameManager.Get().dispatchEvent(new GameEvent(GameEventType.FOLLOW_ROOM, new FollowRoom(2, roomID, true), null));
+					// the device's invitation: SERVERID, a line break, ROOMID
+					UnityEngine.GameObject.Find("AndroidManager").SendMessage("nativeHandleInvitedRoom", "2\n" + roomID);
 
 					Assert.True(Play.RunUntil(() => SceneManager.GetActiveScene().name == "TestingGround" && GameManager.Get().room != null));
 					Assert.Equal(2, GameManager.Get().channel.serverID);
