@@ -312,10 +312,10 @@ namespace GameServer
 				Player player = world.FindByUserID(login.userID, login.accountType);
 				if (player == null)
 				{
-					player = world.AddAccount(login.userID, login.password, login.userID, login.email, login.accountType);
+					result.status = FAILED;
+					result.message = "There is no account with this ID.";
 				}
-
-				if (!string.IsNullOrEmpty(player.password) && player.password != login.password)
+				else if (!string.IsNullOrEmpty(player.password) && player.password != login.password)
 				{
 					result.status = FAILED;
 					result.message = "The ID or password is wrong.";

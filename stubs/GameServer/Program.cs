@@ -22,7 +22,10 @@ namespace GameServer
 			server.World.newPlayerLevel = Setting(args, "--player-level", "GAME_SERVER_PLAYER_LEVEL", 1);
 			server.RoundSeconds = roundSeconds;
 			server.Start(port, httpPort, clientVersion, patchVersion);
-			Console.WriteLine("GameServer listening on 127.0.0.1:" + server.Port + " (game)");
+			for (int i = 0; i < server.ChannelPorts.Length; i++)
+			{
+				Console.WriteLine("GameServer listening on " + Server.ChannelAddress(i + 1) + ":" + server.ChannelPorts[i] + " (game, channel " + World.ChannelNames[i] + ")");
+			}
 			Console.WriteLine("GameServer listening on http://127.0.0.1:" + server.HttpPort + "/ (server list; GAME_HOST=127.0.0.1:" + server.HttpPort + ")");
 
 			ManualResetEvent stop = new ManualResetEvent(false);

@@ -17,7 +17,7 @@ namespace GameServer
 		readonly ServerListHttp http;
 		readonly List<Session> sessions = new List<Session>();
 		TcpListener listener;
-		// The other channels' game ports (the first channel's is Port).
+		// The other channels' game ports (the first channel's is Port), each on its own loopback address.
 		TcpListener[] channelListeners;
 		Thread acceptThread;
 		volatile bool running;
@@ -25,7 +25,7 @@ namespace GameServer
 		public int Port { get; private set; }
 		public int HttpPort { get { return http.Port; } }
 		public World World { get { return world; } }
-		// Each channel's game port, by server id - 1.
+		// Each channel's game port, by server id - 1; channel N listens on 127.0.0.N.
 		public int[] ChannelPorts { get; private set; }
 		public int RoundSeconds { get { return handlers.roundSeconds; } set { handlers.roundSeconds = value; } }
 
@@ -51,7 +51,7 @@ namespace GameServer
 			ChannelPorts[0] = Port;
 			for (int i = 1; i < ChannelPorts.Length; i++)
 			{
-				channelListeners[i - 1] = new TcpListener(IPAddress.Loopback, port == 0 ? 0 : port + i);
+				channelListeners[i - 1] = new TcpListener(ChannelAddress(i + 1), port == 0 ? 0 : port + i);
 				channelListeners[i - 1].Start();
 				ChannelPorts[i] = ((IPEndPoint)channelListeners[i - 1].LocalEndpoint).Port;
 			}
@@ -69,6 +69,12 @@ namespace GameServer
 				int channel = i + 1;
 				new Thread(() => AcceptLoop(channelListener, channel)) { IsBackground = true, Name = "GameServer.Accept" + channel }.Start();
 			}
+		}
+
+		// Channel N's address, 127.0.0.N, as separate channel servers have their own.
+		public static IPAddress ChannelAddress(int channel)
+		{
+			return new IPAddress(new byte[] { 127, 0, 0, (byte)channel });
 		}
 
 		public void Stop()

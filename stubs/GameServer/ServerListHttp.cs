@@ -149,7 +149,7 @@ namespace GameServer
 			server[KEY_NATION] = Nation;
 			server[KEY_SERVER_ID] = id;
 			server[KEY_NAME] = World.ChannelNames[id - 1];
-			server[KEY_ADDRESS] = "127.0.0.1";
+			server[KEY_ADDRESS] = Server.ChannelAddress(id).ToString();
 			server[KEY_DOMAIN] = "";
 			server[KEY_PORT] = port;
 			server[KEY_USER_COUNT] = world.PlayerCount;

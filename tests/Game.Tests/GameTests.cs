@@ -33,6 +33,8 @@ namespace Game.Tests
 					{
 					}
 				}) { IsBackground = true }.Start();
+				Send(Packet.Type.CreateAccount, new CreateAccount { userID = "other", name = "other", accountType = 4 });
+				Play.RunUntil(() => Find(Packet.Type.CreateAccountResult) != null);
 				Send(Packet.Type.Login, new Login { userID = "other", accountType = 4 });
 				Play.RunUntil(() => Find(Packet.Type.LoginResult) != null);
 				id = GameServer.PacketCodec.GetMessage<LoginResult>(Find(Packet.Type.LoginResult)).player.id;

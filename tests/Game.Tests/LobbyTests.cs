@@ -17,9 +17,9 @@ namespace Game.Tests
 			readonly TcpClient client;
 			readonly BlockingCollection<Packet> received = new BlockingCollection<Packet>();
 
-			public OtherPlayer(GameServer.Server server, string userID, int port = 0)
+			public OtherPlayer(GameServer.Server server, string userID, int channel = 1)
 			{
-				client = new TcpClient("127.0.0.1", port != 0 ? port : server.Port);
+				client = new TcpClient(GameServer.Server.ChannelAddress(channel).ToString(), server.ChannelPorts[channel - 1]);
 				new Thread(() =>
 				{
 					try
@@ -30,6 +30,8 @@ namespace Game.Tests
 					}
 					catch (System.Exception) { }
 				}) { IsBackground = true }.Start();
+				Send(Packet.Type.CreateAccount, new CreateAccount { userID = userID, name = userID, accountType = (int)Constants.AccountType.GUEST });
+				Receive<CreateAccountResult>(Packet.Type.CreateAccountResult);
 				Send(Packet.Type.Login, new Login { userID = userID, accountType = (int)Constants.AccountType.GUEST });
 				Receive<LoginResult>(Packet.Type.LoginResult);
 			}
@@ -325,7 +327,7 @@ namespace Game.Tests
 			GameServer.Server server = Play.StartServer();
 			try
 			{
-				using (OtherPlayer other = new OtherPlayer(server, "owner", server.ChannelPorts[1]))
+				using (OtherPlayer other = new OtherPlayer(server, "owner", 2))
 				{
 					other.Send(Packet.Type.CreateSubRoom, new CreateSubRoom { name = "Over there", playerLimit = 4 });
 					long roomID = other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom).room.id;
