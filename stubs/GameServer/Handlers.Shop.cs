@@ -68,6 +68,10 @@ namespace GameServer
 			{
 				result.message = "This item is not for sale.";
 			}
+			else if ((buy.dataID == RENAME || item.type == "pet") && NameRefusal(buy.param2) != null)
+			{
+				result.message = NameRefusal(buy.param2);
+			}
 			else if (item.cashPrice > 0 ? player.cashMoney < item.cashPrice : player.gameMoney < item.price)
 			{
 				result.message = PurchaseRefusal(null);
@@ -168,8 +172,23 @@ namespace GameServer
 				session.Send(Packet.Type.PetRenameResult, new PetRenameResult { status = FAILED, message = "You do not have this pet." });
 				return;
 			}
+			if (NameRefusal(rename.name) != null)
+			{
+				session.Send(Packet.Type.PetRenameResult, new PetRenameResult { status = FAILED, message = NameRefusal(rename.name) });
+				return;
+			}
 			pet.name = rename.name;
 			session.Send(Packet.Type.PetRenameResult, new PetRenameResult { status = SUCCESS, message = string.Empty, player = MyTPlayer(session) });
+		}
+
+		// A new name (the player's or a pet's) is refused as at sign-up: one that a player holds, or one holding a bad word.
+		string NameRefusal(string name)
+		{
+			if (world.FindByName(name) != null)
+			{
+				return "This nickname is already in use.";
+			}
+			return World.IsBadName(name) ? "This nickname cannot be used." : null;
 		}
 
 		void HandleSellItem(Session session, SellItem sell)

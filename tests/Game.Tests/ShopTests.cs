@@ -214,6 +214,68 @@ namespace Game.Tests
 			}
 		}
 
+		// Answers the shop's alert (or its input alert) and waits for the server's answer in the next one, then closes it.
+		static void AnswerAndAwait(string message, string alert = "panel_alert")
+		{
+			GameObject.Find("Scene_Shop/root/" + alert).SendMessage("onOK");
+			Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Shop/root/panel_alert/messageLabel") == message));
+			GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+			Play.RunFor(0.5f);
+		}
+
+		static void NamePet(string cell, string name)
+		{
+			Click(cell, "OnClickBuy");
+			GameObject.Find("Scene_Shop/petNicknameCheck/_input").GetComponent<UIInput>().value = name;
+			GameObject.Find("Scene_Shop/petNicknameCheck").SendMessage("OnClickCheckNickname");
+		}
+
+		[Fact]
+		public void ThePetTabsRenameCellsAskForAPetAndANameThatAPlayerHoldsOrThatHoldsABadWordIsRefusedUncharged()
+		{
+			GameServer.Server server = Play.StartServer();
+			try
+			{
+				GameServer.Player player = OpenShop(server);
+				lock (server.World.sync)
+					server.World.AddAccount("other", string.Empty, "Other", string.Empty, 4);
+
+				Scene_Shop.Get().OnClickRename();
+				GameObject.Find("Scene_Shop/root/panel_alert_input").GetComponent<Panel_Input_Alert>().text = "Other";
+				AnswerAndAwait("This nickname is already in use.", "panel_alert_input");
+				Scene_Shop.Get().OnClickRename();
+				GameObject.Find("Scene_Shop/root/panel_alert_input").GetComponent<Panel_Input_Alert>().text = "bigadmin";
+				AnswerAndAwait("This nickname cannot be used.", "panel_alert_input");
+				Assert.Equal(1000, player.gameMoney);
+				Assert.NotEqual("Other", player.name);
+
+				Click("1103", "OnClickBuy");
+				Assert.NotNull(GameObject.Find("Scene_Shop/shopScrollView/5202"));
+				Click("5201", "OnClickBuy");
+				Assert.Equal(LocalizerUtility.Localized("patnotsummonederr"), Play.TextAt("Scene_Shop/root/panel_alert/messageLabel"));
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+				Play.RunFor(0.5f);
+
+				NamePet("5001", "Other");
+				AnswerAndAwait("This nickname is already in use.");
+				Assert.Equal(1000, player.gameMoney);
+				NamePet("5001", "Rex");
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tplayer.@private.pets.Count == 1));
+				Play.RunFor(0.5f);
+
+				NamePet("5201", "shithead");
+				AnswerAndAwait("This nickname cannot be used.");
+				NamePet("5201", "Max");
+				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+				Assert.True(Play.RunUntil(() => GameManager.Get().myPlayer.tplayer.@private.pets[0].name == "Max"));
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
 		[Fact]
 		public void ASkinsActionListShowsItsActionsWithPricesAndBuysOne()
 		{
