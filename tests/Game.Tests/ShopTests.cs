@@ -67,17 +67,25 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheServerRefusesAMineralChargeThatThePlayersGasCannotPayAndTheShopShowsItsMessage()
+		public void TheTopBarsMineralListShowsItsFourCellsAndTheServerRefusesMineralsThatThePlayersGasCannotPay()
 		{
 			GameServer.Server server = Play.StartServer();
 			try
 			{
 				GameServer.Player player = OpenShop(server);
+				Topbar.Get().OnClickMineralCharge();
+				Play.RunFor(0.2f);
+				string[] minerals = { "3000", "17000", "35000", "110000" }, prices = { "10", "50", "100", "300" };
+				for (int i = 0; i < 4; i++)
+				{
+					Assert.Equal(minerals[i], Play.TextAt("Scene_Shop/canvas/Popup_Mineral(Clone)/cells" + i + "/_totalMineral"));
+					Assert.Equal(prices[i], Play.TextAt("Scene_Shop/canvas/Popup_Mineral(Clone)/cells" + i + "/_priceText"));
+				}
 
-				Scene_Shop.Get().mineralChargePanel.buyItem(Constants.ItemID.MINERAL_3000);
-				GameObject.Find("Scene_Shop/root/panel_alert").SendMessage("onOK");
+				GameObject.Find("Scene_Shop/canvas/Popup_Mineral(Clone)/cells0").SendMessage("OnClickBuy");
+				GameObject.Find("Scene_Shop/canvas/Popup_TwoBtn(Clone)").SendMessage("OnClickLeftButton");
 
-				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Shop/root/panel_alert/messageLabel") == "Not enough money."));
+				Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Shop/canvas/Popup_OneBtn(Clone)/_message") == "Not enough money."));
 				Assert.Equal(1000, player.gameMoney);
 				Assert.Equal("1000", Play.TextAt("Topbar/_mineral"));
 			}
@@ -198,6 +206,13 @@ namespace Game.Tests
 				GameServer.Player player = OpenShop(server);
 				Topbar.Get().OnClickCashCharge();
 				Play.RunFor(0.2f);
+				string[] gas = { "60", "180", "390", "700", "1500" }, prices = { "₩3,300", "₩9,900", "₩19,900", "₩33,000", "₩66,000", "₩9,900" };
+				for (int i = 0; i < 6; i++)
+				{
+					if (i < 5)
+						Assert.Equal(gas[i], Play.TextAt("Scene_Shop/canvas/Popup_Gas(Clone)/cells" + i + "/_gasText"));
+					Assert.Equal(prices[i], Play.TextAt("Scene_Shop/canvas/Popup_Gas(Clone)/cells" + i + "/_platformLabel"));
+				}
 
 				GameObject.Find("Scene_Shop/canvas/Popup_Gas(Clone)/cells5").SendMessage("OnClickBuy");
 

@@ -95,7 +95,8 @@ namespace UnityEngine
 						return root.GetComponent(ft);
 			}
 			// The placeholder Resources/Scene/CLASS/FIELD.prefab where there is one: the prefab that the scene hands to a
-			// GameObject field; for a component field, the other components that its object carries, one a line.
+			// GameObject field; for a component field, the other components that its object carries, one a line, and the
+			// values that the scene gives the component's own fields ("set FIELD VALUE").
 			string prefab = "Scene/" + owner.GetType().Name + "/" + fieldName;
 			string prefabFile = Resources.FindFile(prefab);
 			if (ft == typeof(GameObject) && prefabFile != null)
@@ -113,9 +114,11 @@ namespace UnityEngine
 			chain.Add(owner);
 			try
 			{
-				if (prefabFile != null)
-					Resources.Placeholder(go, System.IO.File.ReadAllLines(prefabFile));
-				return go.AddComponent(ft);
+				string[] lines = prefabFile != null ? System.IO.File.ReadAllLines(prefabFile) : new string[0];
+				Resources.Placeholder(go, lines);
+				Component made = go.AddComponent(ft);
+				Resources.SetValues(made, lines);
+				return made;
 			}
 			catch (Exception e)
 			{

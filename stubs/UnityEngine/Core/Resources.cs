@@ -132,8 +132,20 @@ namespace UnityEngine
 					childObject.transform.SetParent(go.transform, false);
 					childObject.AddComponent(TypeFinder.Find(child[2], typeof(Component)));
 				}
-				else if (line.Trim().Length > 0)
+				else if (line.Trim().Length > 0 && !line.StartsWith("set "))
 					go.AddComponent(TypeFinder.Find(line.Trim(), typeof(Component)));
+		}
+
+		// A placeholder's "set FIELD VALUE" lines: the values that the scene gives the component's fields (a cell's item id).
+		internal static void SetValues(Component component, string[] lines)
+		{
+			foreach (string line in lines)
+				if (line.StartsWith("set "))
+				{
+					string[] set = line.Split(' ');
+					System.Reflection.FieldInfo field = component.GetType().GetField(set[1], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+					field.SetValue(component, Convert.ChangeType(set[2], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+				}
 		}
 
 		public static Object[] FindObjectsOfTypeAll(Type type)
