@@ -26,7 +26,8 @@ namespace PathologicalGames
 			}
 		}
 		public bool ContainsKey(string key) { return pools.ContainsKey(key); }
-		public bool TryGetValue(string key, out SpawnPool pool) { return pools.TryGetValue(key, out pool); }
+		// the pool a scene holds, asked for by name (the game scene's item tile pool): the blank one, as above
+		public bool TryGetValue(string key, out SpawnPool pool) { pool = this[key]; return true; }
 
 		public bool Remove(string key)
 		{

@@ -42,9 +42,12 @@ namespace UnityEngine
 		{
 			if (chain == null)
 				chain = new List<Component>();
+			// The fields that the scene leaves empty: the ones that Resources/Scene/CLASS/empty.txt lists, one a line.
+			string emptyFile = Resources.FindFile("Scene/" + owner.GetType().Name + "/empty");
+			string[] empty = emptyFile != null ? System.IO.File.ReadAllLines(emptyFile) : new string[0];
 			foreach (FieldInfo f in SerializedFields(owner.GetType()))
 			{
-				if (f.GetValue(owner) != null)
+				if (f.GetValue(owner) != null || Array.IndexOf(empty, f.Name) >= 0)
 					continue;
 				Type ft = f.FieldType;
 				object value = null;

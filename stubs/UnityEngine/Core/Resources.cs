@@ -47,6 +47,14 @@ namespace UnityEngine
 				return null;
 			if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
 				return BlankPrefab(name, type, file != null && Path.GetExtension(file) == ".prefab" ? File.ReadAllLines(file) : new string[0]);
+			// A placeholder image: a blank texture of the image's size.
+			if (type == typeof(Texture2D) && file != null)
+			{
+				Texture2D texture = new Texture2D(0, 0);
+				texture.LoadImage(File.ReadAllBytes(file));
+				texture.name = name;
+				return texture;
+			}
 			// Missing art and other assets: a blank object of the type asked for.
 			try
 			{

@@ -58,6 +58,12 @@ namespace UnityEngine
 
 	public class SpriteRenderer : Renderer
 	{
+		// As in Unity, a sprite renderer starts with the default sprite material.
+		public SpriteRenderer()
+		{
+			sharedMaterial = new Material(Shader.Find("Sprites/Default")) { name = "Sprites-Default" };
+		}
+
 		public Sprite sprite { get; set; }
 		public Color color { get; set; } = Color.white;
 	}

@@ -93,6 +93,11 @@ public class MyPlayerUnit : PlayerUnit {
             return;
         }
 
+        if (unitInfo == null)
+        {
+            return;
+        }
+
         CheckColliders();
         CheckItemTiles();
 
@@ -742,7 +747,7 @@ public class MyPlayerUnit : PlayerUnit {
     {
         _arrowSkinId = arrowSkinId;
         ResourceItem item = ResourceManager.get().getItemByID(_arrowSkinId);
-        _specialArrowSkin = item.sprite.hasAction(ActionName.SPECIAL_ACTION);
+        _specialArrowSkin = item != null && item.sprite.hasAction(ActionName.SPECIAL_ACTION);
     }
 
     public void OnExitCameraArea()
