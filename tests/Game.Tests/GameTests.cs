@@ -80,7 +80,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheStartedGameHasBothPlayersUnitsAndEachMoveReachesTheOther()
+		public void TheStartedGameHasBothPlayersUnitsEachMoveReachesTheOtherAndTheirChatLineShows()
 		{
 			GameServer.Server server = Play.StartServer();
 			OtherPlayer other = null;
@@ -105,6 +105,11 @@ namespace Game.Tests
 				Assert.True(Play.RunUntil(() => game.player.gamePosition.x == from.x + 32, 3));
 				Assert.True(Play.RunUntil(() => other.received.Any(p => p.type == Packet.Type.UnitMove
 					&& GameServer.PacketCodec.GetMessage<UnitMove>(p).unit.id == game.player.id && GameServer.PacketCodec.GetMessage<UnitMove>(p).unit.position[0] == from.x + 32)));
+
+				// the other player's line in the room, in my chat
+				other.Send(Packet.Type.Say, new Say { text = "Hello room", type = (int)ChattingManager.Type.Room });
+				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Game/chattingManager/_ingameChatDefault/_scrollView/_table").GetComponentsInChildren<UILabel>()
+					.Any(line => line.text == "[FFFFFF][c] other : Hello room[/c][-]")));
 			}
 			finally
 			{

@@ -165,6 +165,13 @@ public partial class Scene_Game : Scene_Base
 			FireCustomEvent fireCustomEvent = Utility.GetExtensible<FireCustomEvent>(p);
 			HandleFireCustomEvent(fireCustomEvent.type, fireCustomEvent.@params);
 		}
+		else if (p.type == Packet.Type.Say)
+		{
+			Say say = Utility.GetExtensible<Say>(p);
+			ChattingManager.Type chatType = (ChattingManager.Type)say.type;
+			chattingManager.AddChat(new ChatObject(string.Format("{0} : {1}", say.unitName, say.text), ChattingManager.GetChatColor(chatType), chatType));
+			chattingManager.AddReportChat(new ReportChat(say.unitName, say.text, say.playerID, chatType, p.time));
+		}
 	}
 
 	public void refreshPlayerList(bool inGame)
