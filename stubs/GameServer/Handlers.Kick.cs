@@ -9,6 +9,8 @@ namespace GameServer
 		// 15 answers the room's open vote (0: yes).
 		const int CUSTOM_KICK_VOTE_ANSWER = 15;
 		const int CUSTOM_KICK_PLAYER = 16;
+		// sent to the room when its players change (join, leave, kick): the game scene refreshes its player labels
+		const int CUSTOM_PLAYERS_CHANGED = 33;
 
 		// A kick request or vote answer; false for other custom events, which go on to the room.
 		bool HandleKickEvent(Session session, FireCustomEvent custom)

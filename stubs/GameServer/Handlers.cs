@@ -463,6 +463,7 @@ namespace GameServer
 			SendToRoom(player, Packet.Type.PlayerJoinedRoom, new PlayerJoinedRoom { player = player.ToTPlayer() }, false);
 			player.session.Send(Packet.Type.WelcomeRoom, new WelcomeRoom { room = room.ToTRoom() });
 			SendToRoom(player, Packet.Type.RoomStateChanged, new RoomStateChanged { room = room.ToTRoom() }, true);
+			SendToRoom(player, Packet.Type.FireCustomEvent, new FireCustomEvent { type = CUSTOM_PLAYERS_CHANGED }, true);
 			JoinField(player);
 		}
 
@@ -487,6 +488,7 @@ namespace GameServer
 				room.masterPlayerID = room.players[0].id;
 			}
 			SendToRoom(room.players[0], Packet.Type.RoomStateChanged, new RoomStateChanged { room = room.ToTRoom() }, true);
+			SendToRoom(room.players[0], Packet.Type.FireCustomEvent, new FireCustomEvent { type = CUSTOM_PLAYERS_CHANGED }, true);
 		}
 
 		void HandleSay(Session session, Say say)

@@ -57,7 +57,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheOwnerCreatesARoomASecondPlayerJoinsAndTheOwnerStartsTheGame()
+		public void TheOwnerCreatesARoomSeesTheSecondPlayerJoinAndStartsTheGame()
 		{
 			GameServer.Server server = Play.StartServer();
 			try
@@ -75,6 +75,7 @@ namespace Game.Tests
 					Assert.NotNull(other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom));
 					Assert.Equal(Room.State.WAITING, other.Receive<RoomStateChanged>(Packet.Type.RoomStateChanged).room.state);
 					Assert.True(Play.RunUntil(() => GameManager.Get().room.troom.players.Count == 2));
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Game/roomPlayerLabels1/label") == GameManager.Get().room.troom.players[1].@public.name));
 
 					Scene_Game.Get().OnClickStartGame();
 					Assert.Equal(Room.State.START, other.Receive<RoomStateChanged>(Packet.Type.RoomStateChanged).room.state);
