@@ -145,7 +145,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheOwnersKickVoteIsTheMajorityAndTheOtherPlayerLeavesTheRoom()
+		public void TheOwnersKickVoteTakesTheOtherPlayerOutAndTheirVoteSendsTheOwnerBackToTheLobby()
 		{
 			GameServer.Server server = Play.StartServer();
 			OtherPlayer other = null;
@@ -160,6 +160,14 @@ namespace Game.Tests
 				GameObject.Find("Scene_Game/root/panel_alert").SendMessage("onOK");
 				Assert.True(Play.RunUntil(() => game.room.troom.players.Count == 1));
 				Assert.NotNull(other.Find(Packet.Type.KickedByRoom));
+
+				// back in the room, the other player's vote is the majority against the owner, who goes back to the lobby
+				other.Join(game.room.id);
+				FireCustomEvent vote = new FireCustomEvent { type = 16 };
+				vote.@params.Add((int)GameManager.Get().myPlayer.id);
+				other.Send(Packet.Type.FireCustomEvent, vote);
+				Assert.True(Play.RunUntil(() => Scene_Lobby.Get() != null && GameManager.Get().currentScene == Scene_Lobby.Get()));
+				Assert.True(GameManager.Get().playerKicked);
 			}
 			finally
 			{

@@ -172,6 +172,11 @@ public partial class Scene_Game : Scene_Base
 			chattingManager.AddChat(new ChatObject(string.Format("{0} : {1}", say.unitName, say.text), ChattingManager.GetChatColor(chatType), chatType));
 			chattingManager.AddReportChat(new ReportChat(say.unitName, say.text, say.playerID, chatType, p.time));
 		}
+		else if (p.type == Packet.Type.KickedByRoom)
+		{
+			GameManager.Get().playerKicked = true;
+			OnClickLeaveRoom();
+		}
 	}
 
 	public void refreshPlayerList(bool inGame)
