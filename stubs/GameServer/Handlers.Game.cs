@@ -33,7 +33,7 @@ namespace GameServer
 			}
 			Room room = player.room;
 			room.state = ROOM_STATE_START;
-			room.timer = roundSeconds;
+			room.roundEndsAt = System.DateTime.UtcNow.AddSeconds(roundSeconds);
 			StopRoundTimer(room);
 			roundTimers[room] = new Timer(_ => EndRound(room), null, roundSeconds * 1000, Timeout.Infinite);
 			SendToRoom(player, Packet.Type.RoomStateChanged, new RoomStateChanged { room = room.ToTRoom() }, true);
@@ -111,7 +111,7 @@ namespace GameServer
 					return;
 				}
 				room.state = ROOM_STATE_GAME_END;
-				room.timer = 0;
+				room.roundEndsAt = System.DateTime.UtcNow;
 				// each player's result: the rank in the room's order, nothing won
 				TRoom ended = room.ToTRoom();
 				for (int i = 0; i < ended.players.Count; i++)

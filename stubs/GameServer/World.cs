@@ -74,7 +74,8 @@ namespace GameServer
 		public int mode;
 		public int maxPlayers;
 		public int state;
-		public int timer;
+		// when the running round ends: RoomStateChanged carries what is left of it
+		public DateTime roundEndsAt;
 		public long masterPlayerID;
 		public bool isSubRoom;
 		public List<Player> players = new List<Player>();
@@ -91,7 +92,7 @@ namespace GameServer
 			room.mode = mode;
 			room.maxPlayers = maxPlayers;
 			room.state = state;
-			room.timer = timer;
+			room.timer = (int)Math.Ceiling(Math.Max(0, (roundEndsAt - DateTime.UtcNow).TotalSeconds));
 			room.masterPlayerID = masterPlayerID;
 			room.creatorID = masterPlayerID;
 			room.isSubRoom = isSubRoom;

@@ -57,7 +57,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheOwnerCreatesARoomSeesTheSecondPlayerJoinAndStartsTheGame()
+		public void TheOwnerCreatesARoomSeesTheSecondPlayerJoinAndStartsTheGameWhoseClockGoesOnWhenTheyLeave()
 		{
 			GameServer.Server server = Play.StartServer();
 			try
@@ -80,7 +80,11 @@ namespace Game.Tests
 					Scene_Game.Get().OnClickStartGame();
 					Assert.Equal(Room.State.START, other.Receive<RoomStateChanged>(Packet.Type.RoomStateChanged).room.state);
 					Assert.True(Play.RunUntil(() => GameManager.Get().room.state == Room.State.START));
+					Thread.Sleep(1500);
 				}
+				// the room's state after the second player left carries what is left of the round, not the whole round
+				Assert.True(Play.RunUntil(() => GameManager.Get().room.troom.players.Count == 1));
+				Assert.True(GameManager.Get().room.timer < 59.5f);
 			}
 			finally
 			{
