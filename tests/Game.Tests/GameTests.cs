@@ -82,7 +82,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheStartedGameHasBothPlayersUnitsAndEachMoveReachesTheOther()
+		public void TheStartedGameHasBothPlayersUnitsEachMoveReachesTheOtherAndTheirChatLineShows()
 		{
 			GameServer.Server server = Play.StartServer();
 			OtherPlayer other = null;
@@ -107,6 +107,11 @@ namespace Game.Tests
 				Assert.True(Play.RunUntil(() => game.player.gamePosition.x == from.x + 32, 3));
 				Assert.True(Play.RunUntil(() => other.received.Any(p => p.type == Packet.Type.UnitMove
 					&& GameServer.PacketCodec.GetMessage<UnitMove>(p).unit.id == game.player.id && GameServer.PacketCodec.GetMessage<UnitMove>(p).unit.position[0] == from.x + 32)));
+
+				// the other player's line in the room, in my chat
+				other.Send(Packet.Type.Say, new Say { text = "Hello room", type = (int)ChattingManager.Type.Room });
+				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Game/chattingManager/_ingameChatDefault/_scrollView/_table").GetComponentsInChildren<UILabel>()
+					.Any(line => line.text == "[FFFFFF][c] other : Hello room[/c][-]")));
 			}
 			finally
 			{
@@ -142,7 +147,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheOwnersKickVoteIsTheMajorityAndTheOtherPlayerLeavesTheRoom()
+		public void TheOwnersKickVoteTakesTheOtherPlayerOutAndTheirVoteSendsTheOwnerBackToTheLobby()
 		{
 			GameServer.Server server = Play.StartServer();
 			OtherPlayer other = null;
@@ -157,6 +162,14 @@ namespace Game.Tests
 				GameObject.Find("Scene_Game/root/panel_alert").SendMessage("onOK");
 				Assert.True(Play.RunUntil(() => game.room.troom.players.Count == 1));
 				Assert.NotNull(other.Find(Packet.Type.KickedByRoom));
+
+				// back in the room, the other player's vote is the majority against the owner, who goes back to the lobby
+				other.Join(game.room.id);
+				FireCustomEvent vote = new FireCustomEvent { type = 16 };
+				vote.@params.Add((int)GameManager.Get().myPlayer.id);
+				other.Send(Packet.Type.FireCustomEvent, vote);
+				Assert.True(Play.RunUntil(() => Scene_Lobby.Get() != null && GameManager.Get().currentScene == Scene_Lobby.Get()));
+				Assert.True(GameManager.Get().playerKicked);
 			}
 			finally
 			{

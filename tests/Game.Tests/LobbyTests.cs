@@ -59,7 +59,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheOwnerCreatesARoomASecondPlayerJoinsAndTheOwnerStartsTheGame()
+		public void TheOwnerCreatesARoomSeesTheSecondPlayerJoinAndStartsTheGameWhoseClockGoesOnWhenTheyLeave()
 		{
 			GameServer.Server server = Play.StartServer();
 			try
@@ -77,11 +77,16 @@ namespace Game.Tests
 					Assert.NotNull(other.Receive<WelcomeRoom>(Packet.Type.WelcomeRoom));
 					Assert.Equal(Room.State.WAITING, other.Receive<RoomStateChanged>(Packet.Type.RoomStateChanged).room.state);
 					Assert.True(Play.RunUntil(() => GameManager.Get().room.troom.players.Count == 2));
+					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Game/roomPlayerLabels1/label") == GameManager.Get().room.troom.players[1].@public.name));
 
 					Scene_Game.Get().OnClickStartGame();
 					Assert.Equal(Room.State.START, other.Receive<RoomStateChanged>(Packet.Type.RoomStateChanged).room.state);
 					Assert.True(Play.RunUntil(() => GameManager.Get().room.state == Room.State.START));
+					Thread.Sleep(1500);
 				}
+				// the room's state after the second player left carries what is left of the round, not the whole round
+				Assert.True(Play.RunUntil(() => GameManager.Get().room.troom.players.Count == 1));
+				Assert.True(GameManager.Get().room.timer < 59.5f);
 			}
 			finally
 			{
