@@ -93,11 +93,6 @@ public class MyPlayerUnit : PlayerUnit {
             return;
         }
 
-        if (unitInfo == null)
-        {
-            return;
-        }
-
         CheckColliders();
         CheckItemTiles();
 
