@@ -172,9 +172,10 @@ namespace GameServer
 				session.Send(Packet.Type.PetRenameResult, new PetRenameResult { status = FAILED, message = "You do not have this pet." });
 				return;
 			}
-			if (NameRefusal(rename.name) != null)
+			string refusal = NameRefusal(rename.name);
+			if (refusal != null)
 			{
-				session.Send(Packet.Type.PetRenameResult, new PetRenameResult { status = FAILED, message = NameRefusal(rename.name) });
+				session.Send(Packet.Type.PetRenameResult, new PetRenameResult { status = FAILED, message = refusal });
 				return;
 			}
 			pet.name = rename.name;
