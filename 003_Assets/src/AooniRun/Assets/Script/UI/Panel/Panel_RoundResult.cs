@@ -41,13 +41,13 @@ public class Panel_RoundResult : MonoBehaviour
 
             resultImage.MakePixelPerfect();
 
-            roundLabel.text = string.Format("STR_ROUND_N", round);
+            roundLabel.text = string.Format(LocalizerUtility.L("STR_ROUND_N"), round);
 
             Utility.SetActive(infoImage, destroy >= 0);
             if (destroy >= 0)
             {
                 infoImage.spriteName = (winner == team) ? "ui_icon_point_s" : "ui_icon_point_d";
-                infoLabel.text = string.Format("STR_ROUNDRESULT_1", LocalizerUtility.L("STR_STOVE"), destroy);
+                infoLabel.text = string.Format(LocalizerUtility.L("STR_ROUNDRESULT_1"), LocalizerUtility.L("STR_STOVE"), destroy);
             }
         }
     }
