@@ -187,7 +187,7 @@ public class Popup_ChooseUser : PopupBase, EventListener
 			RefreshDesc();
 			return;
 		}
-		List<TPlayer> list = myClan.players;
+		List<TPlayer> list = new List<TPlayer>(myClan.players);
 		list.RemoveAll((TPlayer tPlayer) => tPlayer.id == GameManager.Get().myPlayer.id);
 		if (_type == Type.CLAN_MASTER)
 		{
@@ -423,13 +423,23 @@ public class Popup_ChooseUser : PopupBase, EventListener
 				{
 					GetClanResult extensible3 = Utility.GetExtensible<GetClanResult>(packet);
 					GameManager.Get().myPlayer.tclan = extensible3.clan;
-					ShowClanUsersList();
+					if (_currentTab == Tabs.CLAN)
+					{
+						_selected = null;
+						ClearScrollRect();
+						ShowClanUsersList();
+					}
 				}
 				if (packet.type == Packet.Type.GET_FRIENDS_RS)
 				{
 					GetFriendsResult extensible2 = Utility.GetExtensible<GetFriendsResult>(packet);
 					GameManager.Get().myPlayer.handleGetFriendsResult(extensible2);
-					ShowFriendsList();
+					if (_currentTab == Tabs.FRIENDS)
+					{
+						_selected = null;
+						ClearScrollRect();
+						ShowFriendsList();
+					}
 				}
 				if (packet.type == Packet.Type.QUERY_PLAYER_RS)
 				{
@@ -467,7 +477,7 @@ public class Popup_ChooseUser : PopupBase, EventListener
 	public void OnClickOK()
 	{
 		TPlayer tPlayer = null;
-		if (_selected != null)
+		if (_selected != null && _currentTab != Tabs.NICKNAME)
 		{
 			tPlayer = _selected.tPlayer;
 		}
