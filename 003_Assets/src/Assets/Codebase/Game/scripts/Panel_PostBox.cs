@@ -147,7 +147,7 @@ public class Panel_PostBox : PopupPanel
             _posts.RemoveAt(index);
         }
 
-        if (gachaSkinID > 0)
+        if (post != null && gachaSkinID > 0)
         {
             post.itemID = gachaSkinID;
             post.itemCount = gachaSkinDayCount;
@@ -156,6 +156,11 @@ public class Panel_PostBox : PopupPanel
         Refresh();
 
         RefreshBadge();
+
+        if (post == null)
+        {
+            return;
+        }
 
         // 광고 보상은 별도의 연출을 진행한다
         if (post.type == (byte)POSTTYPE.VIDEO_AD ||
