@@ -98,19 +98,19 @@ public class BannerShopCell : ShopCellBase
         else if (resItem.id == 2001)
         {
             int levelNum = myPlayer.tplayer.@private.expBonusLevel;
-            countStr = string.Format(Locale.PLAYER_BUTTON_LEVEL, levelNum);
+            countStr = string.Format(LocalizerUtility.Localized(Locale.PLAYER_BUTTON_LEVEL), levelNum);
             _status.text = countStr;
         }
         else if (resItem.id == 2002)
         {
             int levelNum = myPlayer.tplayer.@private.mineralBonusLevel;
-            countStr = string.Format(Locale.PLAYER_BUTTON_LEVEL, levelNum);
+            countStr = string.Format(LocalizerUtility.Localized(Locale.PLAYER_BUTTON_LEVEL), levelNum);
             _status.text = countStr;
         }
         else if (resItem.id == 2003)
         {
             int levelNum = myPlayer.tplayer.@private.criticalBonusLevel;
-            countStr = string.Format(Locale.PLAYER_BUTTON_LEVEL, levelNum);
+            countStr = string.Format(LocalizerUtility.Localized(Locale.PLAYER_BUTTON_LEVEL), levelNum);
             _status.text = countStr;
         }
         else if (resItem.id == 2004)
