@@ -97,6 +97,7 @@ public class Panel_CollectionInfo : PopupPanel {
 			Utility.SetActive(_progressBar, false);
 		}
 		else {
+			Utility.SetActive(_progressBar, true);
 			_progressBar.value = (float)completeCount / (float)count;
 		}
 	}
