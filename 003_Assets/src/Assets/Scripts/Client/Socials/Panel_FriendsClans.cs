@@ -415,7 +415,7 @@ public class Panel_FriendsClans : PopupPanel, EventListener
 		}
 		
 		TClan myClan = GameManager.Get().myPlayer.tclan;
-		List<TPlayer> clanUsers = myClan.players;
+		List<TPlayer> clanUsers = myClan != null ? myClan.players : new List<TPlayer>();
 		
 		if (_type == Type.GIFT)
 		{
