@@ -92,6 +92,8 @@ public class DigitalTimer : MonoBehaviour
             _L_L.spriteName = SPRITE_NAMES[min % 10];
             _R_H.spriteName = SPRITE_NAMES[sec / 10];
             _R_L.spriteName = SPRITE_NAMES[sec % 10];
+
+            Utility.SetActive(_day, false);
         }
         else
         {
