@@ -23,7 +23,6 @@ public class MacroManager : MonoBehaviour
                 continue;
 
             string name = Utility.DecodeBase64(PlayerPrefs.GetString(slotKey));
-            PlayerPrefs.DeleteKey(slotKey);
             string macro;
             List<string> macros = new List<string>();
             for (int j = 0; j < MacroKeys.Length; j++)
@@ -36,6 +35,9 @@ public class MacroManager : MonoBehaviour
                     PlayerPrefs.DeleteKey(macroKey);
                 }
             }
+
+            if (macros.Count > 0)
+                PlayerPrefs.DeleteKey(slotKey);
 
             if (macros.Count >= MACRO_COUNT)
                 SaveMacro(i, name, macros);
