@@ -24,7 +24,7 @@ public class FriendInviteCell : MonoBehaviour
 		this.panel = panel;
 
 		name.text = tplayer.@public.name;
-		level.text = string.Format("MNU0010", tplayer.@public.level);
+		level.text = string.Format(LocalizerUtility.Localized("MNU0010"), tplayer.@public.level);
 		medal.atlas = DataManager.get ().medalAtlas;
 		medal.spriteName = Mathf.Min(100, Mathf.Max(1, tplayer.@public.level)).ToString ();
 		medal.MarkAsChanged ();
