@@ -112,7 +112,7 @@ public class Panel_ChangeChannel : PopupPanel {
 	}
 
 	public void OnClickLogin() {
-		if (_selectedServer.id == GameManager.Get().channel.serverID) {
+		if (_selectedServer.id == 0 || _selectedServer.id == GameManager.Get().channel.serverID) {
 			return;
 		}
 		
