@@ -43,7 +43,7 @@ public class Panel_ZombieTrigger : MonoBehaviour
 			yield return new WaitForSeconds(0.1f);
 			_playTime += 0.1f;
 
-			if (_playTime > PLAY_TIME + 0.1f)
+			if (_playTime > PLAY_TIME)
 			{
 				Stop();
 				yield break;
