@@ -207,7 +207,10 @@ public class Room
                 TPlayer theMyTPlayer = roomPlayerUpdated.player;
                 myTPlayer = theMyTPlayer;
                 
-                Scene_Game.Get().player.updateLayout(false ,false);
+                if (Scene_Game.Get().player != null)
+                {
+                    Scene_Game.Get().player.updateLayout(false ,false);
+                }
 
             } else if (p.type == Packet.Type.PLAYER_PING_UPDATED) {
                 PlayerPingUpdated playerPingUpdated = Utility.GetExtensible<PlayerPingUpdated>(p);
