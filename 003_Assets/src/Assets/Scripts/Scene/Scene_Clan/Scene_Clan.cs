@@ -187,6 +187,7 @@ public class Scene_Clan : Scene_Base
 
 			case Packet.Type.BUY_ITEM_RESULT:
 				BuyItemResult buyItemRestult = Utility.GetExtensible<BuyItemResult>(packet);
+				hideLoadingAlert();
 				GameManager.Get ().showAlert(buyItemRestult.message, Panel_Alert.ButtonType.OKAY, null);
 				if (LMPacketResult.isSuccess( buyItemRestult.status )) {
 					GameManager.Get ().showAlert(LocalizerUtility.Localized("스테이지 2015년 12월호 클랜전의 메달로 구입한 상품은 다음 30일 신서비스 자정 지급됩니다."), Panel_Alert.ButtonType.OKAY, null);
