@@ -214,7 +214,7 @@ public class Scene_Notice : Scene_Base {
 		cell.SetImage(www.texture);
 		_grid.repositionNow = true;
 
-		if(!isExist) {
+		if(!isExist && string.IsNullOrEmpty(www.error)) {
 			Utility.SaveImage(path, www.bytes);
 
 			PlayerPrefs.SetInt(string.Format("notice|{0}", index), notice.imageSeq);
