@@ -21,7 +21,7 @@ public class Panel_MineralCharge : PopupPanel
 	{
 		for (int i=0; i<cells.Length; ++i) {
 			ResourceItem item = ResourceManager.get().getItemByID(itemIDs[i]);
-			cells[i].init(this, item.id);
+			cells[i].init(this, itemIDs[i]);
 
 			UILabel price = cells[i].price;
 			UI2DSprite image = cells[i].productText;
