@@ -308,7 +308,10 @@ public partial class Scene_Game : Scene_Base
         {
             Utility.SetActive(_roundText, false);
             Utility.SetActive(_mapDifficulty, true);
-            this._mapDifficulty.spriteName = LocalizerUtility.Localized(string.Format("{0}DifficultyIcon", mapByID.df2Difficulty));
+            if (mapByID != null)
+            {
+                this._mapDifficulty.spriteName = LocalizerUtility.Localized(string.Format("{0}DifficultyIcon", mapByID.df2Difficulty));
+            }
         }
         else
         {
