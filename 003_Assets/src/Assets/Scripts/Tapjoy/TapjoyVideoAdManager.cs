@@ -48,6 +48,7 @@ public class TapjoyVideoAdManager : Singleton<TapjoyVideoAdManager> {
 
 			_tapjoyVideoAdPlacement.ShowContent();
 			_isReady = false;
+			_failCallback = null;
 			RequestContent();
 		} else {
 			Utility.Log("need to request ad about to show");
