@@ -173,7 +173,7 @@ public class Panel_TicketBoxOpening : MonoBehaviour
         }
 
         int count = _itemCounts[0];
-        int ticketType = 4 - _itemCounts.Count;
+        int ticketType = ticketIDs.Length - _itemCounts.Count;
         ResourceItem ri = ResourceManager.get().getItemByID(ticketIDs[ticketType]);
 
         _itemCounts.RemoveAt(0);
