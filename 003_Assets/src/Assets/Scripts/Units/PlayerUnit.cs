@@ -324,6 +324,7 @@ public class PlayerUnit : MovableUnit
 				}
 				AudioController.Play( Module1.ns<string>( 2827289835u ) );
 				Scene_Game.Get().ShowInjuryUI(true);
+				yield break;
 			}
 			
 			
