@@ -6,12 +6,14 @@ using CodeStage.AntiCheat.ObscuredTypes;
 public class Buff11 : BuffBase
 {
     public ObscuredBool isValid = true;
+    private bool ownsZombieLight = false;
     public Buff11(MovableUnit unit, int dataID, float time)
         : base(unit, dataID, time)
     {
         var player = GameManager.Get().myPlayerUnit;
         if (unit == player && Constants.EnemyTag.IsHuman(player.unitInfo.enemyTag))
         {
+            ownsZombieLight = true;
             Scene_Game.Get().circleMask.flicker();
             unit.StartCoroutine(WaitAndZombieLight());
         }
@@ -26,6 +28,7 @@ public class Buff11 : BuffBase
     {
         base.destroy();
         isValid = false;
-        Scene_Game.Get().zombieLight = false;
+        if (ownsZombieLight)
+            Scene_Game.Get().zombieLight = false;
     }
 }
