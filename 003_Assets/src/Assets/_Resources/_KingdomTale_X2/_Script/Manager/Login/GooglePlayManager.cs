@@ -77,12 +77,14 @@ public class GooglePlayManager
         if (logined)
             GetUserEmail();
 
-        if (_loginCallback != null)
+        if (!logined && _loginCallback != null)
             _loginCallback(logined);
 
-        _loginCallback = null;
+        if (!logined)
+            _loginCallback = null;
 
-        ExceptionHandler.Get().PostError("Google PlayGames Login Failed");
+        if (!logined)
+            ExceptionHandler.Get().PostError("Google PlayGames Login Failed");
 
         Utility.Log("Login Result: " + logined);
     }
