@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 using UnityEngine;
 using SimpleJSON;
 
@@ -114,10 +115,10 @@ public class ResourceSprite {
             if (action["shadow_scaleX"] != null)
             {
                 t.shadow = new Shadow(
-                    float.Parse(action["shadow_scaleX"].Value),
-                    float.Parse(action["shadow_scaleY"].Value),
-                    float.Parse(action["shadow_offsetX"].Value),
-                    float.Parse(action["shadow_offsetY"].Value));
+                    float.Parse(action["shadow_scaleX"].Value, CultureInfo.InvariantCulture),
+                    float.Parse(action["shadow_scaleY"].Value, CultureInfo.InvariantCulture),
+                    float.Parse(action["shadow_offsetX"].Value, CultureInfo.InvariantCulture),
+                    float.Parse(action["shadow_offsetY"].Value, CultureInfo.InvariantCulture));
             }
             // shots
             JSONArray shots = action["shots"] as JSONArray;
@@ -180,10 +181,10 @@ public class ResourceSprite {
             if (action["shadow_scaleX"] != null)
             {
                 t.shadow = new Shadow(
-                    float.Parse(action["shadow_scaleX"].Value),
-                    float.Parse(action["shadow_scaleY"].Value),
-                    float.Parse(action["shadow_offsetX"].Value),
-                    float.Parse(action["shadow_offsetY"].Value));
+                    float.Parse(action["shadow_scaleX"].Value, CultureInfo.InvariantCulture),
+                    float.Parse(action["shadow_scaleY"].Value, CultureInfo.InvariantCulture),
+                    float.Parse(action["shadow_offsetX"].Value, CultureInfo.InvariantCulture),
+                    float.Parse(action["shadow_offsetY"].Value, CultureInfo.InvariantCulture));
             }
             // shots
             JSONArray shots = action["shots"] as JSONArray;
