@@ -79,8 +79,8 @@ public class GameSprite : UIRect
 	
 	public Color color
 	{
-	    get { return _renderer.color; }
-	    set { _renderer.color = value; }
+	    get { return _renderer != null ? _renderer.color : ngui2DSprite.color; }
+	    set { if(_renderer != null) _renderer.color = value; else ngui2DSprite.color = value; }
 	}
 	
 	public Sprite sprite
@@ -367,7 +367,7 @@ public class GameSprite : UIRect
 			ngui2DSprite.height = (int)sprite.textureRect.size.y;
 		}
 		
-		_transform.localScale = new Vector2(_transform.localScale.x * (shot.xFlip ? -1 : 1), _transform.localScale.y * (shot.yFlip ? -1 : 1));
+		_transform.localScale = new Vector2(Mathf.Abs(_transform.localScale.x) * (shot.xFlip ? -1 : 1), Mathf.Abs(_transform.localScale.y) * (shot.yFlip ? -1 : 1));
 
 	    _transform.localPosition = _originPos + new Vector3(shot.xOffset, shot.yOffset, 0);
 	}
