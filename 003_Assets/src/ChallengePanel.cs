@@ -100,7 +100,7 @@ public class ChallengePanel : PopupPanel
         //for void emblem
         if(emblem.isVoidEmblem)
         {
-            name.text = "lobby.emblem_special_info" + GetEmblemIndex(emblem, true) + emblem.name;
+            name.text = LocalizerUtility.Localized("lobby.emblem_special_info") + GetEmblemIndex(emblem, true) + emblem.name;
 
             Utility.SetActive(acheiveProgressBar, false);
             Utility.SetActive(acheivePercent, false);
@@ -113,7 +113,7 @@ public class ChallengePanel : PopupPanel
         //이미 가지고 있는 경우
         else if(myPlayer.hasValidEmblem(emblem.id))
         {
-            name.text = "lobby.emblem_now_using" + GetEmblemIndex(emblem, true) + emblem.name;
+            name.text = LocalizerUtility.Localized("lobby.emblem_now_using") + GetEmblemIndex(emblem, true) + emblem.name;
 
             //획득일을 표시해준다.
             Utility.SetActive(acheiveProgressBar, false);
@@ -145,7 +145,7 @@ public class ChallengePanel : PopupPanel
         //아직 안얻은 경우
         else
         {
-            name.text = "lobby.emblem_gains" + GetEmblemIndex(emblem, true) + emblem.name;
+            name.text = LocalizerUtility.Localized("lobby.emblem_gains") + GetEmblemIndex(emblem, true) + emblem.name;
 
             //달성도를 표시해준다.
 
@@ -259,7 +259,7 @@ public class ChallengePanel : PopupPanel
                     }
                 }
 
-                return -1;
+                return A.id.CompareTo(B.id);
             }
         );
 
