@@ -7,6 +7,11 @@ namespace UnityEngine
 	{
 		static readonly object gate = new object();
 
+		public static bool isDebugBuild
+		{
+			get { return false; }
+		}
+
 		static void Write(string level, object message)
 		{
 			lock (gate)

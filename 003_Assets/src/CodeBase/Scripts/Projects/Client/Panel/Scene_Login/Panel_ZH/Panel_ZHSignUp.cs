@@ -103,7 +103,7 @@ public class Panel_ZHSignUp : PopupPanel
             return;
         }
 
-        if (false == Constants.DEVELOPMENT_MODE && _name.text.Trim().Equals("test_apexkr"))
+        if (Debug.isDebugBuild && false == Constants.DEVELOPMENT_MODE && _name.text.Trim().Equals("test_apexkr"))
         {
             Constants.DEVELOPMENT_MODE = true;
             Constants.USE_AKAMAI = false;
