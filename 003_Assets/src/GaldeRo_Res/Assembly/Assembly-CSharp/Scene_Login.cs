@@ -223,7 +223,7 @@ public class Scene_Login : Scene_Base
 
 	public void OnRetry()
 	{
-		if (_retryTime <= 3) {
+		if (++_retryTime > 3) {
 			Popup_OneBtn.Show(LocalizerUtility.Localized("Verify_Corrupt_File"), () => {
 				Application.Quit();
 			}, null, null);
