@@ -68,7 +68,6 @@ public class GameClient : EventDispatcher
 
 			if (pingTimer > 5.0f) {
 				pingTimer = 0.0f;
-				lastPingAt = Time.time;
 				
 				// send ping.
 				Packet ping = new Packet();
