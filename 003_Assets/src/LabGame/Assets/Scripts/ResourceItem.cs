@@ -309,7 +309,7 @@ public class ResourceItem : ResourceBase {
         ret.subDesc = LocalizerUtility.Localized(Utility.GetChildText(n, "subDescription"));
         ret.price = int.Parse(Utility.GetChildText(n, "price", "0"));
         ret.cashPrice = int.Parse(Utility.GetChildText(n, "cashPrice", "0"));
-        ret.realPrice = float.Parse(Utility.GetChildText(n, "realPrice", "0"));
+        ret.realPrice = float.Parse(Utility.GetChildText(n, "realPrice", "0"), System.Globalization.CultureInfo.InvariantCulture);
         ret.actionName = Utility.GetChildText(n, "actionName", "Idle");
         ret.shopAction = Utility.GetChildText(n, "shopAction", "LoopIdle");
         ret.isPlayOnce = Utility.GetChildBoolean(n, "isPlayOnce", false);
