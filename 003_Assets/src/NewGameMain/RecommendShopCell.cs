@@ -9,6 +9,7 @@ public class RecommendShopCell : ShopCellBase
 	protected override void Refresh()
 	{
 		base.Refresh();
+		_behaviour = null;
 		if ((ResourceManager.EItemUseType)_resItem.type == ResourceManager.EItemUseType.special
             || (ResourceManager.EUILayoutType)_resItem.uiType == ResourceManager.EUILayoutType.Activeable)
         {
@@ -37,8 +38,11 @@ public class RecommendShopCell : ShopCellBase
 
 		RefreshRecommend ();
 
-        _behaviour.Initialize(this);
-        _behaviour.Refresh();
+        if (_behaviour != null)
+        {
+            _behaviour.Initialize(this);
+            _behaviour.Refresh();
+        }
 	}
 
 	public void OnClickButton()
