@@ -42,7 +42,7 @@ public partial class MovableUnit : UnitBase {
         // Textures
         if (_resourceUnit.sprite != null)
             _sprite.resourceSprite = _resourceUnit.sprite;
-        if (_resourceUnit.sprite != null)
+        if (_transparentSprite != null && _resourceUnit.sprite != null)
             _transparentSprite.resourceSprite = _resourceUnit.sprite;
     }
 
