@@ -46,7 +46,7 @@ public partial class Scene_Game : Scene_Base {
                 if (param.Count > 0)
                 {
                     var respawnUnit = GetUnitByID(param[0]);
-                    if (!respawnUnit.CannotSurvive)
+                    if (respawnUnit != null && !respawnUnit.CannotSurvive)
                     {
                         respawnUnit.SuccessRespawn();
                     }
@@ -57,7 +57,10 @@ public partial class Scene_Game : Scene_Base {
                 if (param.Count > 0)
                 {
                     var tryUnit = GetUnitByID(param[0]);
-                    tryUnit.OnTryRespawn();
+                    if (tryUnit != null)
+                    {
+                        tryUnit.OnTryRespawn();
+                    }
                 }
                 break;
 
