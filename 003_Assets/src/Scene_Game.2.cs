@@ -6,7 +6,7 @@ using sylefen.ADS;
 using sylefen.CE;
 using DG.Tweening;
 
-public class Scene_Game : Scene_Base
+public partial class Scene_Game : Scene_Base
 {
 	private IEnumerator OutroSC(float _duration, bool _tutorial)
 	{
