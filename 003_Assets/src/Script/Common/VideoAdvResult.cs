@@ -97,9 +97,9 @@ public class VideoAdvResult : MonoBehaviour
         _type = (Type)post.type;
         GetGiftTextures();
 
-        StartCoroutine(CollectGift());
-
         gameObject.SetActive(true);
+
+        StartCoroutine(CollectGift());
 
         _post = post;
     }
@@ -309,22 +309,22 @@ public class VideoAdvResult : MonoBehaviour
 
             if (_post.gold > 0) {
                 Utility.SetActive(_mineral, true);
-                sb.Append("STR_NPK");
+                sb.Append(LocalizerUtility.Localized("STR_NPK"));
                 sb.Append(_post.gold.ToString());
-                sb.Append("STR_BLANK");
+                sb.Append(LocalizerUtility.Localized("STR_BLANK"));
             }
 
             if (_post.cash > 0) {
                 Utility.SetActive(_gas, true);
-                sb.Append("STR_NPK");
+                sb.Append(LocalizerUtility.Localized("STR_NPK"));
                 sb.Append(_post.cash.ToString());
-                sb.Append("STR_BLANK");
+                sb.Append(LocalizerUtility.Localized("STR_BLANK"));
             }
 
             if (resourceBase != null) {
-                sb.Append("BTN_X");
+                sb.Append(LocalizerUtility.Localized("BTN_X"));
                 sb.Append(_post.itemCount.ToString());
-                sb.Append("STR_COUNT");
+                sb.Append(LocalizerUtility.Localized("STR_COUNT"));
                 sb.Append(LocalizerUtility.Localized("BTN_GET"));
             } else {
                 sb.Append(LocalizerUtility.Localized("STR_GET"));
