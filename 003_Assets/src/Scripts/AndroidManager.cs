@@ -477,7 +477,8 @@ public class AndroidManager : MonoBehaviour
         AndroidJavaObject objActivity = clsUnity.GetStatic<AndroidJavaObject>("currentActivity");
         AndroidJavaClass clsSettings = new AndroidJavaClass("android.provider.Settings$Secure");
         string AndroidId = clsSettings.GetStatic<string>("ANDROID_ID");
-        AndroidJavaObject objSettingsSecure = objActivity.Call<AndroidJavaObject>("getString", AndroidId);
+        AndroidJavaObject objResolver = objActivity.Call<AndroidJavaObject>("getContentResolver");
+        AndroidJavaObject objSettingsSecure = clsSettings.CallStatic<AndroidJavaObject>("getString", objResolver, AndroidId);
         bool error = false;
 
         try
