@@ -228,7 +228,7 @@ public class ResourceSkill : ResourceBase
 			a.shotSound = Path.GetFileNameWithoutExtension(a.shotSound);
 		}
 		a.penetration = Utility.GetChildBoolean(n, "penetration", false);
-		a.explodingTime = Utility.GetChildFloat(n, "explosion_time", -1f);
+		a.explodingTime = Utility.GetChildFloat(n, "explosion_time", a.effectType == ResourceSkill.EffectType.EXPLODE ? (float)a.explodingTime : -1f);
 		a.explodingDamage = Utility.GetChildInt(n, "explosion_dmg", -1);
 		a.shotAreaWidth = Utility.GetChildInt (n, "width", 1);
 		a.shotAreaHeight = Utility.GetChildInt (n, "height", 1);
