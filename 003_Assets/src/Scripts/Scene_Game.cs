@@ -142,7 +142,18 @@ public partial class Scene_Game : Scene_Base
 
         yield return null;
 
-        AndroidScreenshotPostProc(file_path, file_name);
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            float waitTime = 0f;
+            while (false == File.Exists(file_path) && waitTime < 10f)
+            {
+                yield return null;
+                waitTime += Time.deltaTime;
+            }
+
+            if (File.Exists(file_path))
+                AndroidScreenshotPostProc(file_path, file_name);
+        }
     }
 
     private void AndroidScreenshotPostProc(string filePath, string fileName)
