@@ -91,6 +91,7 @@ public class Panel_Awesomepack : PopupPanel
         _imageTweenPosition.PlayForward();
         _opened.SetActive(true);
         _opening.SetActive(false);
+        ShowItem();
     }
 
     void ShowItem()
