@@ -81,7 +81,7 @@ public class Panel_Emblem : MonoBehaviour
             emblemName.text = resourceEmblem.name;
             var createdAt = cell.createdAt;
             createdAt.text = string.Format(LocalizerUtility.Localized("created_at"), Utility.ToDateFromJava(emblem.createdAt));
-            cell.SetUsing(myEmblem.dataID == emblem.dataID);
+            cell.SetUsing(myEmblem != null && myEmblem.dataID == emblem.dataID);
 
             g.transform.localPosition = new Vector3(0, 1000, 0);
             NGUITools.SetActive(g, true);
