@@ -89,8 +89,10 @@ public partial class MovableUnit : UnitBase {
     } else {
       Remove(UnitState.UNIT_STATE_ICE, false);
       lbx(_iceObject, false);
-      _sprite.resourceSprite = _resourceUnit.sprite;
-      if (lbf(_transparentSprite, null)) _transparentSprite.resourceSprite = _resourceUnit.sprite;
+      if (!Contains(UnitState.UNIT_STATE_BOX)) {
+        _sprite.resourceSprite = _resourceUnit.sprite;
+        if (lbf(_transparentSprite, null)) _transparentSprite.resourceSprite = _resourceUnit.sprite;
+      }
     }
     /******************** 얼음 ********************/
 
@@ -142,8 +144,10 @@ public partial class MovableUnit : UnitBase {
     } else {
       Remove(UnitState.UNIT_STATE_ICE, false);
       lbx(_iceObject, false);
-      _sprite.resourceSprite = _resourceUnit.sprite;
-      if (lbf(_transparentSprite, null)) _transparentSprite.resourceSprite = _resourceUnit.sprite;
+      if (!Contains(UnitState.UNIT_STATE_BOX)) {
+        _sprite.resourceSprite = _resourceUnit.sprite;
+        if (lbf(_transparentSprite, null)) _transparentSprite.resourceSprite = _resourceUnit.sprite;
+      }
     }
     /******************** 얼음 ********************/
 
