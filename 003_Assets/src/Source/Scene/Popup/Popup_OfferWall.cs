@@ -32,8 +32,10 @@ public class Popup_OfferWall : PopupBase {
     InitTnk();
     InitTapjoy();
     if (GlobalManager.Get().nation != Global.Nations.KOREA) {
-      _isWaitingForTapjoyOfferwall = true;
-      OnTapjoyOfferwall();
+      if (_offerwallReady)
+        OnTapjoyOfferwall();
+      else
+        _isWaitingForTapjoyOfferwall = true;
     }
   }
 
