@@ -249,6 +249,11 @@ public class AwesomeSceneManager : MonoBehaviour
 			LoadShop();
 			return;
 		}
+		if(sceneName.Equals("Clan"))
+		{
+			LoadClan();
+			return;
+		}
 
 
 		SceneManager.LoadScene (sceneName);
