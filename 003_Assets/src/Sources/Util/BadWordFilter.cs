@@ -1,4 +1,5 @@
 using sylefen;
+using System.Text.RegularExpressions;
 
 public class BadWordFilter
 {
@@ -40,7 +41,7 @@ public class BadWordFilter
 			if (mBadWords [i].Length == 0)
 				continue;
 
-			str = str.Replace (mBadWords [i], new string ('*', mBadWords [i].Length));
+			str = Regex.Replace (str, Regex.Escape (mBadWords [i]), new string ('*', mBadWords [i].Length), RegexOptions.IgnoreCase);
 		}
 
 		return str;
@@ -59,7 +60,7 @@ public class BadWordFilter
 			if (mBadWords [i].Length == 0)
 				continue;
 
-			if (str.Contains (mBadWords [i]))
+			if (str.ToLower ().Contains (mBadWords [i]))
 				return true;
 		}
 
