@@ -45,8 +45,7 @@ public class FacebookManager {
 		} else {
 			if( _infoInit == false )
 				QueryUserInfo();
-
-			if( _loginCallback != null )
+			else if( _loginCallback != null )
 				_loginCallback(true);
 		}
 
