@@ -125,17 +125,17 @@ public class _2dxFX_Frozen : MonoBehaviour
 
 		if(ActiveChange){
 			if(GetComponent<SpriteRenderer>()!=null){
-				GetComponent<Renderer>().sharedMaterial.SetFloat("_Value",1f-_Alpha);
-				GetComponent<Renderer>().sharedMaterial.SetFloat("_Value", _Value1);
+				GetComponent<Renderer>().sharedMaterial.SetFloat("_Alpha",1f-_Alpha);
+				GetComponent<Renderer>().sharedMaterial.SetFloat("_Value1", _Value1);
 				GetComponent<Renderer>().sharedMaterial.SetFloat("_Value2", _Value2);
 				GetComponent<Renderer>().sharedMaterial.SetFloat("_Value3", _Value3);
 				GetComponent<Renderer>().sharedMaterial.SetFloat("_Value4", _Value4);
 			}else{
 				if(GetComponent<Image>()!=null){
-					CanvasImage.material.SetFloat("_Value",1f-_Alpha);
-					CanvasImage.material.SetFloat("_Value2",_Value1);
-					CanvasImage.material.SetFloat("_Value3",_Value2);
-					CanvasImage.material.SetFloat("_Value4",_Value3);
+					CanvasImage.material.SetFloat("_Alpha",1f-_Alpha);
+					CanvasImage.material.SetFloat("_Value1",_Value1);
+					CanvasImage.material.SetFloat("_Value2",_Value2);
+					CanvasImage.material.SetFloat("_Value3",_Value3);
 					CanvasImage.material.SetFloat("_Value4",_Value4);
 				}
 			}
