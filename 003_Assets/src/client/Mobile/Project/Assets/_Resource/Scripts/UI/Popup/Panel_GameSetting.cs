@@ -44,7 +44,10 @@ public class Panel_GameSetting : PopupPanel
         {
             map = ResourceManager.get().getMapByID(ableMaps[i]);
             if (map == null)
+            {
+                _mapNames.Add(null);
                 continue;
+            }
 
             string mapName = map.name;
             if (tRoom.mode != (int)Constants.Mode.DF2_SKILL)
@@ -107,7 +110,7 @@ public class Panel_GameSetting : PopupPanel
         }
         
         var packet = new SetGameSetting();
-        packet.round = GameManager.Get().room.troom.mode == (int)Constants.Mode.DF2_SKILL ? 0 : int.Parse(_roundList.value.Replace(string.Format("{0}", LocalizerUtility.Localized("STR_LEVEL")), string.Empty));
+        packet.round = GameManager.Get().room.troom.mode == (int)Constants.Mode.DF2_SKILL ? 0 : int.Parse(_roundList.value.Replace(string.Format("{0}", LocalizerUtility.Localized("STR_DF2_LEVEL_1")), string.Empty));
         packet.map = GetMapId();
 
         ClientManager.SendPacket(Packet.Type.LEGACY_OPTION_SAVE_BY_HOST_IN_ROOM, packet);
@@ -151,6 +154,8 @@ public class Panel_GameSetting : PopupPanel
             for(int i = 0; i < maps.Count; ++i)
             {
                 var map = ResourceManager.get().getMapByID(maps[i]);
+                if (map == null)
+                    continue;
                 string epName = map.GetEpisodeName();
                 if (epName != _mapList.value)
                     continue;
@@ -185,7 +190,7 @@ public class Panel_GameSetting : PopupPanel
         for(int i = 0; i < maps.Count; ++i)
         {
             map = ResourceManager.get().getMapByID(maps[i]);
-            if(map.episode != resMap.episode)
+            if(map == null || map.episode != resMap.episode)
                 continue;
 
             result.Add(map.df2Difficulty);
