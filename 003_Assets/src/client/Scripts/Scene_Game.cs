@@ -24,7 +24,7 @@ public partial class Scene_Game : Scene_Base {
 	public void UpdateSkillButtons(){
 		var oldskills = skills;
 		skills = new ResourceSkill[2];
-		if(room.mode == RoomMode.MODE_DEFENSE2){
+		if(room.mode == RoomMode.MODE_DEFENSE2 || room.mode == RoomMode.MODE_DEFENSE2_PVP){
 			skills = GetDF2Skills(room.myTPlayer.game.role, room.mode == RoomMode.MODE_DEFENSE2_PVP);
 			if(room.state == 3) skills[0] = null;
 		}else if(Constants.Mode.IsCanZombieDash(room.mode)){
