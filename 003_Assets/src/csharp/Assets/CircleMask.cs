@@ -124,7 +124,7 @@ public class CircleMask : MonoBehaviour {
                     indexList.AddRange(new int[] { index * 4 + 2, index * 4 + 1, index * 4 });
                     indexList.AddRange(new int[] { index * 4 + 3, index * 4 + 2, index * 4 });
 
-                    float uvLeft = 0, uvRight = 0, uvBottom = 0, uvTop = 0;
+                    float uvLeft = 0, uvRight = 0.15f, uvBottom = 0, uvTop = 0.1f;
                     if (j == 1)
                     {
                         uvLeft = 0.15f;
