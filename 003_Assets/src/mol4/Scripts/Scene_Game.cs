@@ -167,17 +167,25 @@ public partial class Scene_Game : Scene_Base {
                 continue;
             }
 
+            var exists = false;
             for (var j = 0; j < coupleList.Count; ++j)
             {
                 if (coupleList[j].player1 == player1)
                 {
-                    return;
+                    exists = true;
+                    break;
                 }
 
                 if (coupleList[j].player2 == player1)
                 {
-                    return;
+                    exists = true;
+                    break;
                 }
+            }
+
+            if (exists)
+            {
+                continue;
             }
 
             coupleList.Add(new Couple(player1, player2, null));
