@@ -164,8 +164,8 @@ public class ResourceSkill : ResourceBase
 		else if (type.Equals("shot"))
 		{
 			a.effectType = ResourceSkill.EffectType.THROW;
-			a.shotDistance = float.Parse(Utility.GetChildText(n, "distance","20"));
-			a.shotSpeed = float.Parse(Utility.GetChildText(n, "speed", "20"));
+			a.shotDistance = float.Parse(Utility.GetChildText(n, "distance","20"), System.Globalization.CultureInfo.InvariantCulture);
+			a.shotSpeed = float.Parse(Utility.GetChildText(n, "speed", "20"), System.Globalization.CultureInfo.InvariantCulture);
 		}
 		else if (type.Equals("pressing"))
 		{
@@ -174,10 +174,10 @@ public class ResourceSkill : ResourceBase
 		else if (type.Equals("explode"))
 		{
 			a.effectType = ResourceSkill.EffectType.EXPLODE;
-			a.shotDistance = float.Parse(Utility.GetChildText(n, "range", "1"));
-			a.shotSpeed = float.Parse(Utility.GetChildText(n, "speed", "20"));
-			a.explodingTime = float.Parse(Utility.GetChildText(n, "explode_time", "1"));
-			a.explodingRange = float.Parse (Utility.GetChildText (n, "explosion_range", "1"));
+			a.shotDistance = float.Parse(Utility.GetChildText(n, "range", "1"), System.Globalization.CultureInfo.InvariantCulture);
+			a.shotSpeed = float.Parse(Utility.GetChildText(n, "speed", "20"), System.Globalization.CultureInfo.InvariantCulture);
+			a.explodingTime = float.Parse(Utility.GetChildText(n, "explode_time", "1"), System.Globalization.CultureInfo.InvariantCulture);
+			a.explodingRange = float.Parse (Utility.GetChildText (n, "explosion_range", "1"), System.Globalization.CultureInfo.InvariantCulture);
 		}
 		else if (type.Equals("witch"))
 		{
@@ -221,7 +221,7 @@ public class ResourceSkill : ResourceBase
 			a.effectType = ResourceSkill.EffectType.CHARGE_START;
 		}
 
-		a.shotRange = float.Parse(Utility.GetChildText(n, "range", "5"));
+		a.shotRange = float.Parse(Utility.GetChildText(n, "range", "5"), System.Globalization.CultureInfo.InvariantCulture);
 		a.shotSound = Utility.GetChildText(n, "sound");
 		if (a.shotSound != null)
 		{
