@@ -36,6 +36,7 @@ public class BannerShopCell : ShopCellBase
     protected override void Refresh()
     {
         base.Refresh();
+        _behaviour = null;
 
         _desc.text = _resItem.desc;
 
@@ -66,8 +67,11 @@ public class BannerShopCell : ShopCellBase
                 _behaviour = new UsingBehaviour();
         }
 
-        _behaviour.Initialize(this);
-        _behaviour.Refresh();
+        if (_behaviour != null)
+        {
+            _behaviour.Initialize(this);
+            _behaviour.Refresh();
+        }
 
         RefreshStatus();
     }
