@@ -302,13 +302,15 @@ public class Panel_FriendsClans : PopupPanel, EventListener
 				{
 					GetClanResult gcResult = Utility.GetExtensible<sylefen.GetClanResult> (p);
 					GameManager.Get().myPlayer.tclan = gcResult.clan;
-					ShowClanUsersList();
+					if (_currentTab == Tabs.CLAN)
+						ShowClanUsersList();
 				}
 				else if ( p.type == Packet.Type.GET_FRIENDS_RESULT )
 				{
 					GetFriendsResult gfResult = Utility.GetExtensible<sylefen.GetFriendsResult> (p);
 					GameManager.Get().myPlayer.handleGetFriendsResult(gfResult);
-					ShowFriendsList();
+					if (_currentTab == Tabs.FRIENDS)
+						ShowFriendsList();
 				} else if ( p.type == Packet.Type.QUERY_PLAYER_RESULT ) {
 					QueryPlayerResult QPResult = Utility.GetExtensible<sylefen.QueryPlayerResult> (p);
 					if (LMPacketResult.isSuccess(QPResult.status))
