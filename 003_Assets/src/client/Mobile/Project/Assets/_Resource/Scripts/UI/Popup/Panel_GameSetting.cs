@@ -26,7 +26,7 @@ public class Panel_GameSetting : PopupPanel
 
         var bMap = ResourceManager.get().getMapByID(tRoom.selectedMap);
 
-        if (GameManager.Get().room.troom.mode == (int)Constants.Mode.DF2_SKILL)
+        if (GameManager.Get().room.troom.mode == (int)Constants.Mode.DF2_SKILL && bMap != null)
         {
             if (_difficulty != null)
                 Utility.SetActive(_difficulty, true);
@@ -67,7 +67,7 @@ public class Panel_GameSetting : PopupPanel
             _mapList.items.Add(LocalizerUtility.Localized("STR_DF2_CARD_NONE"));
             _mapList.value = tRoom.selectedMap == -1 ? LocalizerUtility.Localized("STR_DF2_CARD_NONE") : bMap.name;
         }
-        else
+        else if (bMap != null)
         {
             string selectedEpName = bMap.GetEpisodeName();
             for (int i = 0; i < _mapList.items.Count; ++i)
@@ -89,7 +89,7 @@ public class Panel_GameSetting : PopupPanel
                 _roundList.items.Add(string.Format("{0}{1}", ableRounds[i], LocalizerUtility.Localized("STR_DF2_LEVEL_1")));
             _roundList.value = string.Format("{0}{1}", tRoom.maxRound, LocalizerUtility.Localized("STR_DF2_LEVEL_1"));
         }
-        else
+        else if (bMap != null)
         {
             var availableDifficulties = this.GetAvailableDifficulty(bMap);
             for(int i = 0; i < availableDifficulties.Count; ++i)
