@@ -40,7 +40,7 @@ public class Panel_Cash : PopupPanel
 			}
 
 			ResourceItem item = ResourceManager.get().getItemByID(itemID);
-			if (item.spriteName != null) {
+			if (item != null && item.spriteName != null) {
 				Sprite sprite = Utility.LoadResource(string.Format("Korea_Icons9{0}", item.spriteName.Replace("Cash", string.Empty)), typeof(Sprite)) as Sprite;
 				image.sprite2D = sprite;
 				image.MakePixelPerfect();
