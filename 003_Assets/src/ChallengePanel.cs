@@ -217,13 +217,13 @@ public class ChallengePanel : PopupPanel
             {
                 Utility.SetActive(cell.acheiveRatio, false);
 
-                cell.challengeNumber.text = "lobby.emblem_challenge" + GetEmblemIndex(emblem,false);
+                cell.challengeNumber.text = LocalizerUtility.Localized("lobby.emblem_challenge") + GetEmblemIndex(emblem,false);
             }
             else
             {
                 Utility.SetActive(cell.acheiveRatio, true);
                 cell.acheiveRatio.value = myPlayer.getEmblemAcheivRatio(emblem.id);
-                cell.challengeNumber.text = "lobby.emblem_grade_info" + GetEmblemIndex(emblem,false);
+                cell.challengeNumber.text = LocalizerUtility.Localized("lobby.emblem_grade_info") + GetEmblemIndex(emblem,false);
             }
 
             if (_lastSelectedEmblem != null && emblem.id == _lastSelectedEmblem.id)
