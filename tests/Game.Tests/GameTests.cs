@@ -200,6 +200,18 @@ namespace Game.Tests
 			}
 		}
 
+		// A room of the mode from another player; the lobby joins it from its cell.
+		static OtherPlayer JoinAnotherPlayersRoom(GameServer.Server server, int mode)
+		{
+			OtherPlayer other = new OtherPlayer(server);
+			other.Send(Packet.Type.CreateRoom, new CreateSubRoom { name = "mode " + mode, mode = mode, playerLimit = 8 });
+			Play.LoginAsGuest(server);
+			Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab") != null));
+			GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab").SendMessage("onClickCell");
+			Assert.True(Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().currentScene == Scene_Game.Get()));
+			return other;
+		}
+
 		[Fact]
 		public void ARoomsModeStartsItsModeManager()
 		{
@@ -207,16 +219,27 @@ namespace Game.Tests
 			OtherPlayer other = null;
 			try
 			{
-				// a room of mode 6 from another player; the lobby joins it from its cell
-				other = new OtherPlayer(server);
-				other.Send(Packet.Type.CreateRoom, new CreateSubRoom { name = "mode 6", mode = 6, playerLimit = 8 });
-				Play.LoginAsGuest(server);
-				Assert.True(Play.RunUntil(() => GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab") != null));
-				GameObject.Find("Scene_Lobby/roomGrid/roomCellPrefab").SendMessage("onClickCell");
-				Assert.True(Play.RunUntil(() => Scene_Game.Get() != null && GameManager.Get().currentScene == Scene_Game.Get()));
-
+				other = JoinAnotherPlayersRoom(server, 6);
 				Assert.IsType<ModeManager6>(Scene_Game.Get().room.modeManager);
 				Assert.True(Play.RunUntil(() => !string.IsNullOrEmpty(Scene_Game.Get().recordLabel.text)));
+			}
+			finally
+			{
+				if (other != null)
+					other.Close();
+				server.Stop();
+			}
+		}
+
+		[Fact]
+		public void ADefenseRoomWithNoKnownMapShowsItsSettingLine()
+		{
+			GameServer.Server server = Play.StartServer();
+			OtherPlayer other = null;
+			try
+			{
+				other = JoinAnotherPlayersRoom(server, 22);
+				Scene_Game.Get().refresh();
 			}
 			finally
 			{

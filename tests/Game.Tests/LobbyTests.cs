@@ -191,6 +191,11 @@ namespace Game.Tests
 				Assert.Equal(3, table.childCount);
 				Assert.Equal("LOCAL 2", table.GetChild(1).GetComponent<ChannelCell>().channelLabel.text);
 
+				// with no channel tapped, the login button does nothing
+				UnityEngine.GameObject.Find("Scene_Lobby/changeChannelPannel").SendMessage("OnClickLogin");
+				Play.RunFor(0.5f);
+				Assert.Null(Play.TextAt("Scene_Lobby/root/panel_alert/messageLabel"));
+
 				// the third lets in level 10 and up: its message (a lost string of Module1, which reads as its number) and no move
 				table.GetChild(2).GetComponent<ChannelCell>().OnClickCell();
 				UnityEngine.GameObject.Find("Scene_Lobby/changeChannelPannel").SendMessage("OnClickLogin");
@@ -223,6 +228,9 @@ namespace Game.Tests
 					lobby.chattingManager.input.value = "Hello there";
 					lobby.chattingManager.OnSubmitChatting();
 					Assert.Equal("Hello there", other.Receive<Say>(Packet.Type.Say).text);
+					lobby.chattingManager.input.value = "Shit happens";
+					lobby.chattingManager.OnSubmitChatting();
+					Assert.Equal("**** happens", other.Receive<Say>(Packet.Type.Say).text);
 
 					other.Send(Packet.Type.Say, new Say { text = "Hi back", type = (int)ChattingManager.Type.Clan });
 					Assert.True(Play.RunUntil(() => Play.TextAt("Scene_Lobby/chattingManager/_lastChat") == "[F474D1][c] other : Hi back[/c][-]"));

@@ -148,6 +148,13 @@ namespace Game.Tests
 				deposit.onOK();
 				Assert.True(Play.RunUntil(() => Shows("300 minerals have been deposited.") && Play.TextAt("Scene_Clan/topBar/mineralLabel") == (GameServer.World.NEW_PLAYER_MINERALS - 300).ToString()));
 
+				// Buying member slots shows the loading alert; the answer closes it.
+				Play.RunFor(1);
+				clan.OnClickIncreaseMembers();
+				Alert("클랜 인원 추가(10명)를 하시겠습니까?\n추가 인원 구매에는 500 GP 가 필요하며 최대 80명 까지 구매 가능합니다.").onOK();
+				Assert.True(Play.RunUntil(() => Shows("This item is not for sale.")));
+				Assert.DoesNotContain(UnityEngine.Object.FindObjectsOfType<Panel_Alert>(), a => a.enabled && a.messageLabel.text == "로딩중 입니다.");
+
 				clan.OnClickLeaveClan();
 				Alert("클랜을 탈퇴하시겠습니까?").onOK();
 				Assert.True(Play.RunUntil(() => Shows("You left the clan Knights.") && GameManager.Get().myPlayer.tclan == null));
