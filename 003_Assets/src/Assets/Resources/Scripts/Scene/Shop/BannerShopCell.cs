@@ -36,6 +36,7 @@ public class BannerShopCell : ShopCellBase
     protected override void Refresh()
     {
         base.Refresh();
+        _behaviour = null;
 
         _desc.text = _resItem.desc;
 
@@ -66,8 +67,11 @@ public class BannerShopCell : ShopCellBase
                 _behaviour = new UsingBehaviour();
         }
 
-        _behaviour.Initialize(this);
-        _behaviour.Refresh();
+        if (_behaviour != null)
+        {
+            _behaviour.Initialize(this);
+            _behaviour.Refresh();
+        }
 
         RefreshStatus();
     }
@@ -98,19 +102,19 @@ public class BannerShopCell : ShopCellBase
         else if (resItem.id == 2001)
         {
             int levelNum = myPlayer.tplayer.@private.expBonusLevel;
-            countStr = string.Format(Locale.PLAYER_BUTTON_LEVEL, levelNum);
+            countStr = string.Format(LocalizerUtility.Localized(Locale.PLAYER_BUTTON_LEVEL), levelNum);
             _status.text = countStr;
         }
         else if (resItem.id == 2002)
         {
             int levelNum = myPlayer.tplayer.@private.mineralBonusLevel;
-            countStr = string.Format(Locale.PLAYER_BUTTON_LEVEL, levelNum);
+            countStr = string.Format(LocalizerUtility.Localized(Locale.PLAYER_BUTTON_LEVEL), levelNum);
             _status.text = countStr;
         }
         else if (resItem.id == 2003)
         {
             int levelNum = myPlayer.tplayer.@private.criticalBonusLevel;
-            countStr = string.Format(Locale.PLAYER_BUTTON_LEVEL, levelNum);
+            countStr = string.Format(LocalizerUtility.Localized(Locale.PLAYER_BUTTON_LEVEL), levelNum);
             _status.text = countStr;
         }
         else if (resItem.id == 2004)

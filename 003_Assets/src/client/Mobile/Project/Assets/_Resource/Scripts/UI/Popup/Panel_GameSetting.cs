@@ -26,7 +26,7 @@ public class Panel_GameSetting : PopupPanel
 
         var bMap = ResourceManager.get().getMapByID(tRoom.selectedMap);
 
-        if (GameManager.Get().room.troom.mode == (int)Constants.Mode.DF2_SKILL)
+        if (GameManager.Get().room.troom.mode == (int)Constants.Mode.DF2_SKILL && bMap != null)
         {
             if (_difficulty != null)
                 Utility.SetActive(_difficulty, true);
@@ -44,7 +44,10 @@ public class Panel_GameSetting : PopupPanel
         {
             map = ResourceManager.get().getMapByID(ableMaps[i]);
             if (map == null)
+            {
+                _mapNames.Add(null);
                 continue;
+            }
 
             string mapName = map.name;
             if (tRoom.mode != (int)Constants.Mode.DF2_SKILL)
@@ -64,7 +67,7 @@ public class Panel_GameSetting : PopupPanel
             _mapList.items.Add(LocalizerUtility.Localized("STR_DF2_CARD_NONE"));
             _mapList.value = tRoom.selectedMap == -1 ? LocalizerUtility.Localized("STR_DF2_CARD_NONE") : bMap.name;
         }
-        else
+        else if (bMap != null)
         {
             string selectedEpName = bMap.GetEpisodeName();
             for (int i = 0; i < _mapList.items.Count; ++i)
@@ -86,7 +89,7 @@ public class Panel_GameSetting : PopupPanel
                 _roundList.items.Add(string.Format("{0}{1}", ableRounds[i], LocalizerUtility.Localized("STR_DF2_LEVEL_1")));
             _roundList.value = string.Format("{0}{1}", tRoom.maxRound, LocalizerUtility.Localized("STR_DF2_LEVEL_1"));
         }
-        else
+        else if (bMap != null)
         {
             var availableDifficulties = this.GetAvailableDifficulty(bMap);
             for(int i = 0; i < availableDifficulties.Count; ++i)
@@ -107,7 +110,7 @@ public class Panel_GameSetting : PopupPanel
         }
         
         var packet = new SetGameSetting();
-        packet.round = GameManager.Get().room.troom.mode == (int)Constants.Mode.DF2_SKILL ? 0 : int.Parse(_roundList.value.Replace(string.Format("{0}", LocalizerUtility.Localized("STR_LEVEL")), string.Empty));
+        packet.round = GameManager.Get().room.troom.mode == (int)Constants.Mode.DF2_SKILL ? 0 : int.Parse(_roundList.value.Replace(string.Format("{0}", LocalizerUtility.Localized("STR_DF2_LEVEL_1")), string.Empty));
         packet.map = GetMapId();
 
         ClientManager.SendPacket(Packet.Type.LEGACY_OPTION_SAVE_BY_HOST_IN_ROOM, packet);
@@ -151,6 +154,8 @@ public class Panel_GameSetting : PopupPanel
             for(int i = 0; i < maps.Count; ++i)
             {
                 var map = ResourceManager.get().getMapByID(maps[i]);
+                if (map == null)
+                    continue;
                 string epName = map.GetEpisodeName();
                 if (epName != _mapList.value)
                     continue;
@@ -185,7 +190,7 @@ public class Panel_GameSetting : PopupPanel
         for(int i = 0; i < maps.Count; ++i)
         {
             map = ResourceManager.get().getMapByID(maps[i]);
-            if(map.episode != resMap.episode)
+            if(map == null || map.episode != resMap.episode)
                 continue;
 
             result.Add(map.df2Difficulty);
