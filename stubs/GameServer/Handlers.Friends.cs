@@ -25,7 +25,6 @@ namespace GameServer
 			session.Send(Packet.Type.GetFriendsResult, result);
 		}
 
-		// By user id, by name, or by player id (accepting a request): a request, or a friendship when the other has asked already.
 		// Following a friend into the room they are in; one who is in none is refused.
 		void HandleFollowFriend(Session session, FollowFriend follow)
 		{
@@ -39,6 +38,7 @@ namespace GameServer
 			HandleJoinRoom(session, friend.room.id, friend.room.secret);
 		}
 
+		// By user id, by name, or by player id (accepting a request): a request, or a friendship when the other has asked already.
 		void HandleAddFriend(Session session, AddFriend add)
 		{
 			Player player = session.player;

@@ -30,7 +30,6 @@ namespace UnityEngine
 
 		public static int frameCount { get; private set; }
 
-		// What the player does when the application ends: OnApplicationQuit to every behaviour, then the prefs are written.
 		// What a text on screen shows, printed in place of drawing it: the object's path and the text.
 		public static void ShowText(Component text, string value)
 		{
@@ -42,6 +41,7 @@ namespace UnityEngine
 			Debug.Log("Text " + path + ": " + value);
 		}
 
+		// What the player does when the application ends: OnApplicationQuit to every behaviour, then the prefs are written.
 		public static void Shutdown()
 		{
 			foreach (Behaviour b in behaviours.ToArray())
