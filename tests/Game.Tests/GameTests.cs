@@ -33,9 +33,9 @@ namespace Game.Tests
 					{
 					}
 				}) { IsBackground = true }.Start();
-				Send(Packet.Type.CreateAccount, new CreateAccount { userID = "other", name = "other", accountType = 4 });
+				Send(Packet.Type.CreateAccount, new CreateAccount { userID = "other", name = "other", accountType = Constants.AccountType.GUEST });
 				Play.RunUntil(() => Find(Packet.Type.CreateAccountResult) != null);
-				Send(Packet.Type.Login, new Login { userID = "other", accountType = 4 });
+				Send(Packet.Type.Login, new Login { userID = "other", accountType = Constants.AccountType.GUEST });
 				Play.RunUntil(() => Find(Packet.Type.LoginResult) != null);
 				id = GameServer.PacketCodec.GetMessage<LoginResult>(Find(Packet.Type.LoginResult)).player.id;
 			}

@@ -30,9 +30,9 @@ namespace Game.Tests
 					}
 					catch (System.Exception) { }
 				}) { IsBackground = true }.Start();
-				Send(Packet.Type.CreateAccount, new CreateAccount { userID = userID, name = userID, accountType = (int)Constants.AccountType.GUEST });
+				Send(Packet.Type.CreateAccount, new CreateAccount { userID = userID, name = userID, accountType = Constants.AccountType.GUEST });
 				Receive<CreateAccountResult>(Packet.Type.CreateAccountResult);
-				Send(Packet.Type.Login, new Login { userID = userID, accountType = (int)Constants.AccountType.GUEST });
+				Send(Packet.Type.Login, new Login { userID = userID, accountType = Constants.AccountType.GUEST });
 				Receive<LoginResult>(Packet.Type.LoginResult);
 			}
 
@@ -104,7 +104,7 @@ namespace Game.Tests
 				{
 					Play.LoginAsGuest(server);
 					GameServer.Player me = server.World.FindByID(GameManager.Get().myPlayer.id);
-					GameServer.Player friend = server.World.FindByUserID("friend", (int)Constants.AccountType.GUEST);
+					GameServer.Player friend = server.World.FindByUserID("friend", Constants.AccountType.GUEST);
 					me.friends.Add(friend);
 					friend.friends.Add(me);
 

@@ -21,7 +21,7 @@ namespace Game.Tests
 				Assert.StartsWith("guest", guestID);
 
 				// a second start with the same PlayerPrefs
-				Assert.Equal((int)Constants.AccountType.GUEST, PlayerPrefs.GetInt(Constants.KEY_LATEST_LOGIN_TYPE, -1));
+				Assert.Equal(Constants.AccountType.GUEST, PlayerPrefs.GetInt(Constants.KEY_LATEST_LOGIN_TYPE, -1));
 				Assert.NotNull(Play.LoginAgain(server, guestID));
 				Assert.Equal(playerID, GameManager.Get().myPlayer.id);
 			}

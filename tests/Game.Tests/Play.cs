@@ -67,7 +67,7 @@ namespace Game.Tests
 		{
 			ToLoginScreen(server);
 			PlayerPrefs.SetString(Constants.KEY_ID, guestID);
-			PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, (int)Constants.AccountType.GUEST);
+			PlayerPrefs.SetInt(Constants.KEY_LATEST_LOGIN_TYPE, Constants.AccountType.GUEST);
 			Scene_Lobby old = Scene_Lobby.Get();
 			Scene_Login.Get().OnLoginGuest();
 			return InLobby(old);

@@ -150,7 +150,7 @@ namespace Game.Tests
 			try
 			{
 				OpenShop(server);
-				GameServer.Player friend = server.World.AddAccount("friend", string.Empty, "Friend", string.Empty, 4);
+				GameServer.Player friend = server.World.AddAccount("friend", string.Empty, "Friend", string.Empty, Constants.AccountType.GUEST);
 
 				Topbar.Get().OnClickCashCharge();
 				Popup_Gas popup = Object.FindObjectOfType<Popup_Gas>();
@@ -253,7 +253,7 @@ namespace Game.Tests
 			{
 				GameServer.Player player = OpenShop(server);
 				lock (server.World.sync)
-					server.World.AddAccount("other", string.Empty, "Other", string.Empty, 4);
+					server.World.AddAccount("other", string.Empty, "Other", string.Empty, Constants.AccountType.GUEST);
 
 				Scene_Shop.Get().OnClickRename();
 				GameObject.Find("Scene_Shop/root/panel_alert_input").GetComponent<Panel_Input_Alert>().text = "Other";

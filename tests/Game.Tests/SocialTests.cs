@@ -177,7 +177,7 @@ namespace Game.Tests
 				Assert.Equal("lobby.emblem_grade_info001", Play.TextAt("Scene_Lobby/challengePanel/scrollView/Item_2/challengeNumber"));
 				GameObject.Find("Scene_Lobby/challengePanel/scrollView/Item_2").GetComponent<ChallengeCell>().OnClick();
 				lobby.challengePanel.OnClickEquip();
-				Assert.True(Play.RunUntil(() => server.World.FindByUserID(guestID, (int)Constants.AccountType.GUEST).emblem.dataID == 200));
+				Assert.True(Play.RunUntil(() => server.World.FindByUserID(guestID, Constants.AccountType.GUEST).emblem.dataID == 200));
 
 				Play.LoginAgain(server, guestID);
 				Scene_Lobby.Get().OnClickChallenge();
