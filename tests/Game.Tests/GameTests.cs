@@ -219,7 +219,7 @@ namespace Game.Tests
 			OtherPlayer other = null;
 			try
 			{
-				other = JoinAnotherPlayersRoom(server, 6);
+				other = JoinAnotherPlayersRoom(server, Constants.Mode.DEFENSE);
 				Assert.IsType<ModeManager6>(Scene_Game.Get().room.modeManager);
 				Assert.True(Play.RunUntil(() => !string.IsNullOrEmpty(Scene_Game.Get().recordLabel.text)));
 			}
@@ -238,7 +238,7 @@ namespace Game.Tests
 			OtherPlayer other = null;
 			try
 			{
-				other = JoinAnotherPlayersRoom(server, 22);
+				other = JoinAnotherPlayersRoom(server, Constants.Mode.DEFENSE2);
 				Scene_Game.Get().refresh();
 			}
 			finally

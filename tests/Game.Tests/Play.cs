@@ -28,7 +28,7 @@ namespace Game.Tests
 			{
 				if (clock.Elapsed.TotalSeconds > seconds)
 					return false;
-				PlayerLoop.RunFrame(1f / 60f);
+				PlayerLoop.RunFrame(Host.InputRunner.FrameTime);
 				Thread.Sleep(1);
 			}
 			return true;

@@ -161,7 +161,7 @@ namespace Game.Tests
 			lab.lab.status = (int)TLab.Status.UPGRADING;
 			lab.lab.discount = 0.25f;
 			LabResult labBack = Parse<LabResult>(Bytes(lab));
-			Assert.Equal(4, labBack.lab.status);
+			Assert.Equal((int)TLab.Status.UPGRADING, labBack.lab.status);
 			Assert.Equal(0.25f, labBack.lab.discount);
 		}
 	}
