@@ -73,7 +73,7 @@ public partial class Scene_Game : Scene_Base {
 
 	void OnCustomEventInputAlert(Panel_Alert sender, int result)
 	{
-		if (result != 1)
+		if (result != (int)Panel_Alert.RetValue.YES)
 			return;
 
 		Panel_Input_Alert alert = sender as Panel_Input_Alert;

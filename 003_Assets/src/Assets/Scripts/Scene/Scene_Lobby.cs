@@ -170,7 +170,7 @@ public class Scene_Lobby : Scene_Base
 
 		GameManager.Get().showAlert(LocalizerUtility.Localized("Popup_GameEnd"), Panel_Alert.ButtonType.YES_NO, delegate(Panel_Alert alert, int result)
 		{
-			if (result == 1)
+			if (result == (int)Panel_Alert.RetValue.YES)
 			{
 				GameManager.Get().clear();
 
@@ -304,7 +304,7 @@ public class Scene_Lobby : Scene_Base
 
 		GameManager.Get().showAlert(LocalizerUtility.Localized("Key_Secret"), Panel_Alert.ButtonType.INPUT, delegate(Panel_Alert sender, int result)
 		{
-			if (result == 1)
+			if (result == (int)Panel_Alert.RetValue.YES)
 			{
 				JoinRoom(roomID, false, ((Panel_Input_Alert)sender).text.Trim());
 			}

@@ -72,7 +72,7 @@ public partial class Scene_Game : Scene_Base
                 }
                 _kickAlert = false;
 
-                if (result != 1)
+                if (result != (int)Panel_Alert.RetValue.YES)
                 {
                     return;
                 }

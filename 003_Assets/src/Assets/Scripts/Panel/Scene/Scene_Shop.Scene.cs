@@ -277,7 +277,7 @@ public class Scene_Shop : Scene_Base
 
 		GameManager.Get().showAlert(string.Format(LocalizerUtility.Localized("BUY_ITEM"), price), Panel_Alert.ButtonType.YES_NO, delegate(Panel_Alert alert, int result)
 		{
-			if (result == 1)
+			if (result == (int)Panel_Alert.RetValue.YES)
 			{
 				showLoadingAlert();
 				SendBuyItemRequest(resItem.id, 0, null, null, null, -1, priceType == ResourceItem.PriceType.Event ? 1 : 0);
@@ -370,7 +370,7 @@ public class Scene_Shop : Scene_Base
 	{
 		Panel_Alert alert = GameManager.Get().showAlert(LocalizerUtility.Localized("Rename"), Panel_Alert.ButtonType.INPUT, delegate(Panel_Alert sender, int result)
 		{
-			if (result != 1)
+			if (result != (int)Panel_Alert.RetValue.YES)
 				return;
 
 			string name = ((Panel_Input_Alert)sender).text.Trim();
