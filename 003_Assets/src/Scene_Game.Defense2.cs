@@ -82,7 +82,7 @@ public partial class Scene_Game : Scene_Base {
 			return;
 
 		FireCustomEvent customEvent = new FireCustomEvent();
-		customEvent.type = 34;
+		customEvent.type = Constants.CustomEventType.REQUEST_SUBROOM_SECRET;
 		customEvent.@params.Add(answer);
 		ClientManager.SendPacket(Packet.Type.FIRE_CUSTOM_EVENT, customEvent);
 	}
