@@ -4,16 +4,6 @@ using sylefen;
 
 public class Scene_Shop : Scene_Base
 {
-	private const int EXP_UPGRADE_ITEM_ID = 2001;
-	private const int MINERAL_UPGRADE_ITEM_ID = 2002;
-	private const int CRITICAL_UPGRADE_ITEM_ID = 2003;
-	private const int MACRO_SLOT_UPGRADE_ITEM_ID = 2004;
-	private const int RECOVER_LADDER_ITEM_ID = 1002;
-	private const int RESET_LADDER_ID_ITEM_ID = 1011;
-	private const int RENAME_ITEM_ID = 1017;
-	private const int PET_RENAME_ITEM_ID = 5201;
-	private const int PET_NAME_COLOR_ITEM_ID = 5202;
-
 	private const string SHOP_CELL_PREFAB = "Prefab/ShopCell";
 
 	// the item types that each tab of the shop lists: tab 0 the recommended items, tab 3 the pets that item 1103 (GO_TO_PET_SHOP) leads to
@@ -338,32 +328,32 @@ public class Scene_Shop : Scene_Base
 
 	public void OnClickExpUpgrade()
 	{
-		BuyByID(EXP_UPGRADE_ITEM_ID);
+		BuyByID(Constants.ItemID.UPGRADE_EXP);
 	}
 
 	public void OnClickMineralUpgrade()
 	{
-		BuyByID(MINERAL_UPGRADE_ITEM_ID);
+		BuyByID(Constants.ItemID.UPGRADE_GOLD);
 	}
 
 	public void OnClickCriticalUpgrade()
 	{
-		BuyByID(CRITICAL_UPGRADE_ITEM_ID);
+		BuyByID(Constants.ItemID.UPGRADE_CRITICAL);
 	}
 
 	public void OnClickMacroSlotUpgrade()
 	{
-		BuyByID(MACRO_SLOT_UPGRADE_ITEM_ID);
+		BuyByID(Constants.ItemID.UPGRADE_CHATTING_MACRO_SLOT);
 	}
 
 	public void OnClickRecoverLadder()
 	{
-		BuyByID(RECOVER_LADDER_ITEM_ID);
+		BuyByID(Constants.ItemID.RECOVER_LADDER);
 	}
 
 	public void OnClickResetLadderID()
 	{
-		BuyByID(RESET_LADDER_ID_ITEM_ID);
+		BuyByID(Constants.ItemID.RESET_LADDER_ID);
 	}
 
 	public void OnClickRename()
@@ -378,7 +368,7 @@ public class Scene_Shop : Scene_Base
 				return;
 
 			BuyItem buyItem = new BuyItem();
-			buyItem.dataID = RENAME_ITEM_ID;
+			buyItem.dataID = Constants.ItemID.RENAME;
 			buyItem.param2 = name;
 
 			showLoadingAlert();
@@ -389,12 +379,12 @@ public class Scene_Shop : Scene_Base
 	public void OnClickPetRename()
 	{
 		TPet pet = GameManager.Get().myPlayer.tplayer.@private.pets[0];
-		petNicknameCheck.Initialize(PET_RENAME_ITEM_ID, false, pet);
+		petNicknameCheck.Initialize(Constants.ItemID.PET_RENAME, false, pet);
 	}
 
 	public void OnClickPetNameColor()
 	{
-		BuyByID(PET_NAME_COLOR_ITEM_ID);
+		BuyByID(Constants.ItemID.PET_NAME_COLOR);
 	}
 
 	public void OnTakeOff()
