@@ -118,7 +118,7 @@ public partial class MovableUnit : UnitBase
 		}
 
 		float speed = unitInfo != null ? unitInfo.moveSpeed : 0;
-		moveRatio += dt * speed * _dashVelocityRatio / 32f;
+		moveRatio += dt * speed * _dashVelocityRatio / Constants.TILE_SIZE;
 
 		if (moveRatio >= 1f)
 		{
@@ -126,7 +126,7 @@ public partial class MovableUnit : UnitBase
 			isMoving = false;
 			Remove(UnitState.UNIT_STATE_MOVING);
 			_lastMoveAt = currentTime;
-			gamePosition = gamePosition + dir * 32f;
+			gamePosition = gamePosition + dir * Constants.TILE_SIZE;
 		}
 		else
 		{
@@ -146,13 +146,13 @@ public partial class MovableUnit : UnitBase
 			return;
 		}
 
-		moveRatio += dt * (float)pushSpeed / 32f;
+		moveRatio += dt * (float)pushSpeed / Constants.TILE_SIZE;
 
 		if (moveRatio >= 1f)
 		{
 			moveRatio = 0;
 			pushRemain = (int)pushRemain - 1;
-			gamePosition = gamePosition + dir * 32f;
+			gamePosition = gamePosition + dir * Constants.TILE_SIZE;
 		}
 		else
 		{
