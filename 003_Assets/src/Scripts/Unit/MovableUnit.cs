@@ -42,7 +42,7 @@ public partial class MovableUnit : UnitBase
                     speedTimer = Time.deltaTime;
                 }
 
-                Scene_Game.Get().followCamera.MoveRatio = speedRatio + (1f - speedRatio) * ((float)speedTimer / (speedTerm * 1f));
+                Scene_Game.Get().followCamera.MoveRatio = speedRatio + (1f - speedRatio) * ((float)speedTimer / speedTerm);
             }
         }
         else
