@@ -73,7 +73,7 @@ public partial class Scene_Game : Scene_Base {
 
 	void OnCustomEventInputAlert(Panel_Alert sender, int result)
 	{
-		if (result != 1)
+		if (result != (int)Panel_Alert.RetValue.YES)
 			return;
 
 		Panel_Input_Alert alert = sender as Panel_Input_Alert;
@@ -82,7 +82,7 @@ public partial class Scene_Game : Scene_Base {
 			return;
 
 		FireCustomEvent customEvent = new FireCustomEvent();
-		customEvent.type = 34;
+		customEvent.type = Constants.CustomEventType.REQUEST_SUBROOM_SECRET;
 		customEvent.@params.Add(answer);
 		ClientManager.SendPacket(Packet.Type.FIRE_CUSTOM_EVENT, customEvent);
 	}

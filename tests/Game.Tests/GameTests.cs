@@ -33,9 +33,9 @@ namespace Game.Tests
 					{
 					}
 				}) { IsBackground = true }.Start();
-				Send(Packet.Type.CreateAccount, new CreateAccount { userID = "other", name = "other", accountType = 4 });
+				Send(Packet.Type.CreateAccount, new CreateAccount { userID = "other", name = "other", accountType = Constants.AccountType.GUEST });
 				Play.RunUntil(() => Find(Packet.Type.CreateAccountResult) != null);
-				Send(Packet.Type.Login, new Login { userID = "other", accountType = 4 });
+				Send(Packet.Type.Login, new Login { userID = "other", accountType = Constants.AccountType.GUEST });
 				Play.RunUntil(() => Find(Packet.Type.LoginResult) != null);
 				id = GameServer.PacketCodec.GetMessage<LoginResult>(Find(Packet.Type.LoginResult)).player.id;
 			}
@@ -219,7 +219,7 @@ namespace Game.Tests
 			OtherPlayer other = null;
 			try
 			{
-				other = JoinAnotherPlayersRoom(server, 6);
+				other = JoinAnotherPlayersRoom(server, Constants.Mode.DEFENSE);
 				Assert.IsType<ModeManager6>(Scene_Game.Get().room.modeManager);
 				Assert.True(Play.RunUntil(() => !string.IsNullOrEmpty(Scene_Game.Get().recordLabel.text)));
 			}
@@ -238,7 +238,7 @@ namespace Game.Tests
 			OtherPlayer other = null;
 			try
 			{
-				other = JoinAnotherPlayersRoom(server, 22);
+				other = JoinAnotherPlayersRoom(server, Constants.Mode.DEFENSE2);
 				Scene_Game.Get().refresh();
 			}
 			finally
