@@ -76,15 +76,15 @@ public class GooglePlayManager
         logined = result;
         if (logined)
             GetUserEmail();
+        else
+        {
+            if (_loginCallback != null)
+                _loginCallback(logined);
 
-        if (!logined && _loginCallback != null)
-            _loginCallback(logined);
-
-        if (!logined)
             _loginCallback = null;
 
-        if (!logined)
             ExceptionHandler.Get().PostError("Google PlayGames Login Failed");
+        }
 
         Utility.Log("Login Result: " + logined);
     }
