@@ -104,6 +104,8 @@ namespace Game.Tests
 				GameObject.Find("Scene_Login/_panelZHLogin").SendMessage("Login");
 				Assert.NotNull(Play.InLobby());
 				Assert.Equal("Alice", GameManager.Get().myPlayer.tplayer.@public.name);
+				Assert.Equal("alice", PlayerPrefs.GetString(Constants.KEY_ID, string.Empty));
+				Assert.False(PlayerPrefs.HasKey(Constants.KEY_PASSWORD));
 			}
 			finally
 			{

@@ -455,7 +455,7 @@ public class Scene_Login : Scene_Base
 
 				if (GameManager.Get().accountType == Constants.ACCOUNT_TYPE_ZH) {
 					PlayerPrefs.SetString(Constants.KEY_ID, _panelZHLogin.Id);
-					PlayerPrefs.SetString(Constants.KEY_PASSWORD, _panelZHLogin.Password);
+					PlayerPrefs.DeleteKey(Constants.KEY_PASSWORD);
 				}
 			} else if (_funcType == FuncType.SignUp) {
 				message = new CreateAccount() {
