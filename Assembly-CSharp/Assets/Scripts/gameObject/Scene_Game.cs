@@ -244,7 +244,7 @@ public partial class Scene_Game : Scene_Base
 
 	private IEnumerator SetEP2BossBerserk()
 	{
-		string bossMode = "NormalMode";
+		string bossMode = "BerserkMode";
 		PathologicalGames.SpawnPool pool = PathologicalGames.PoolManager.Pools["BossAttackRoute"];
 		Transform bossSkill = pool.Spawn("NormalMode");
 		bossSkill.position = new Vector3(0f, 0f, 0f);
