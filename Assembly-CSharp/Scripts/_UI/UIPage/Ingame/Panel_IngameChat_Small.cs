@@ -52,10 +52,10 @@ public class Panel_IngameChat_Small : MonoBehaviour
 		else
         {
 			Utility.SetActive(_modeEnableBtns[2], true);
-			_modeEnableBtns[0].SetType(ChattingManager.Type.Room);
-
 			if (_chattingManager.IsListening(_modeEnableBtns[0].type))
 				_chattingManager.SetListen(ChattingManager.Type.Room, true, false);
+
+			_modeEnableBtns[0].SetType(ChattingManager.Type.Room);
 
 			if (_chattingManager.chattingMode == ChattingManager.Type.Team)
 				_chattingManager.SetChattingMode(ChattingManager.Type.Room);
