@@ -44,9 +44,9 @@ public class Panel_TeamResult : MonoBehaviour {
 			lt2.text = record.round.ToString();
             lt2.color = record.mine ? Color.green : Color.white;
 			if(timeAttack)
-				lt4.text = record.score.ToString();
-			else
 				lt4.text = Utility.beautyTime((int)record.time);
+			else
+				lt4.text = record.score.ToString();
             lt4.color = record.mine ? Color.green : Color.white;
             cell.focus.SetActive(record.mine);
             cell.medal.SetActive(record.rank > 0);
